@@ -1,0 +1,1357 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Media;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Terminal {
+
+	public partial class TerminalForm : Form {
+
+		//////////////////////////////////////PC
+		//  Below are the PC copy and paste routines for cutting out
+		// CSV values...
+		//////////////////////////////////////PC
+
+		private bool my_paste_csv()
+		{
+			if (Screen.xq)
+			{
+				return false;
+			}
+			string s = null;
+			try
+			{
+				IDataObject iData = Clipboard.GetDataObject();
+				if (iData.GetDataPresent(DataFormats.CommaSeparatedValue))
+				{
+					Encoding ae = Encoding.GetEncoding(CodePage);
+
+					StreamReader sr = new StreamReader((Stream)iData.GetData(DataFormats.CommaSeparatedValue), ae);
+					s = sr.ReadToEnd();
+					sr.Close();
+					if (s == null || s.Length == 0)
+					{
+						return false;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+				return false;
+			}
+
+			if (s == null)
+			{
+				return false;
+			}
+			ConfirmOnExit = true;
+
+			int x = Screen.yb;
+			int y = Screen.ya;
+			ConfirmOnExit = true;
+			byte[] inp_bytes;
+			if (s.Length > 0)
+			{
+				inp_bytes = Screen.A(s);
+				int lci_status = 0;
+				for (int i = 0; i < inp_bytes.Length; i++)
+				{
+					if (inp_bytes[i] == 34) // '"'
+					{
+						if (lci_status != 0)
+						{
+							lci_status = 0;
+						}
+						else
+						{
+							lci_status++;
+						}
+					}
+					else if (inp_bytes[i] == 44 && lci_status == 0 || lci_status == 0 && IsConnected && inp_bytes[i] == 59)
+					{
+						Screen.a(Localization.RegistryKeys.dK());
+					}
+					else // 13 - CR, 10 - LF, 44 - ',', 59 - ';'
+					{
+						if (inp_bytes[i] != 13 && inp_bytes[i] != 10)
+						{
+							Screen.A(inp_bytes[i], false, false);
+						}
+						else if (inp_bytes[i] == 10)
+						{
+							Screen.yb = x;
+							Screen.ya = y;
+							Screen.a(Localization.RegistryKeys.dI());
+							x = Screen.yb;
+							y = Screen.ya;
+						}
+					}
+				}
+			}
+			inp_bytes = Screen.c();
+			if (inp_bytes != null && inp_bytes.Length != 0)
+			{
+				this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+			}
+			this.UpdateStatusBar();
+			ConfirmOnExit = false;
+			return true;
+		}
+
+		//////////////////////////////////////PC
+		//  Below are the PC copy and paste routines for cutting out
+		// Just plain text values to the window...
+		//////////////////////////////////////PC
+
+		private void pasteToolStripButton_Click(object sender, EventArgs e)
+		{
+			if (Screen.xq)
+			{
+				SystemSounds.Asterisk.Play();
+				return;
+			}
+			mouse_active = false;
+			this.b();
+			if (e == null && CsvPasteEnabled)
+			{
+				if (my_paste_csv())
+					return;
+			}
+
+			string s = null;
+			try
+			{
+				s = (string)Clipboard.GetData(DataFormats.Text);
+			}
+			catch (System.Exception)
+			{
+				// This catch clause is to prevent a "Clipboard Failed To Empty"
+				// error from bombing out the program and making it useless.
+				return;
+			}
+			if (s == null)
+			{
+				return;
+			}
+			int x = Screen.yb;
+			int y = Screen.ya;
+			ModeFlags = 0;
+			ConfirmOnExit = false;
+			byte[] inp_bytes;
+			if (s.Length > 0)
+			{
+				inp_bytes = Screen.A(s);
+				for (int i = 0; i < inp_bytes.Length; i++)
+				{
+					if (inp_bytes[i] != 13 && inp_bytes[i] != 10)
+					{
+						Screen.A(inp_bytes[i], false, false);
+					}
+					else if (inp_bytes[i] == 10)
+					{
+						Screen.yb = x;
+						Screen.ya = y;
+						Screen.a(Localization.RegistryKeys.dI());
+						x = Screen.yb;
+						y = Screen.ya;
+					}
+				}
+			}
+			inp_bytes = Screen.c();
+			if (inp_bytes != null && inp_bytes.Length != 0)
+			{
+				this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+			}
+			this.UpdateStatusBar();
+		}
+		private void appendToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			do_copy_clipboard(true);
+		}
+
+		private void cutToolStripButton_Click(object sender, EventArgs e)
+		{
+			int _mouse_start_x;
+			int _mouse_start_y;
+			int _mouse_stop_x;
+			int _mouse_stop_y;
+			if (!mouse_active)
+			{
+				return;
+			}
+			if (mouse_start_y > mouse_stop_y)
+			{
+				_mouse_start_y = mouse_stop_y;
+				_mouse_stop_y = mouse_start_y;
+				_mouse_start_x = mouse_stop_x;
+				_mouse_stop_x = mouse_start_x;
+			}
+			else if (mouse_start_y < mouse_stop_y)
+			{
+				_mouse_start_y = mouse_start_y;
+				_mouse_stop_y = mouse_stop_y;
+				_mouse_start_x = mouse_start_x;
+				_mouse_stop_x = mouse_stop_x;
+			}
+			else
+			{
+				_mouse_start_y = _mouse_stop_y = mouse_start_y;
+				if (mouse_start_x > mouse_stop_x)
+				{
+					_mouse_start_x = mouse_stop_x;
+					_mouse_stop_x = mouse_start_x;
+				}
+				else
+				{
+					_mouse_start_x = mouse_start_x;
+					_mouse_stop_x = mouse_stop_x;
+				}
+			}
+
+			this.do_copy_clipboard(false);
+			Screen.yd = false;
+
+			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
+			{
+				for (int c = _mouse_start_x; c <= _mouse_stop_x; c++)
+				{
+					Screen.yb = c;
+					Screen.ya = r;
+					Screen.A((byte)32, false, false);
+				}
+			}
+			Screen.yg = false;
+		}
+		private void copyToolStripButton_Click(object sender, EventArgs e)
+		{
+			do_copy_clipboard(false);
+		}
+
+		private void do_copy_clipboard(bool append_mode)
+		{
+			string s = Localization.RegistryKeys.W();
+			int _mouse_start_x;
+			int _mouse_start_y;
+			int _mouse_stop_x;
+			int _mouse_stop_y;
+			if (!mouse_active)
+			{
+				return;
+			}
+			if (mouse_start_y > mouse_stop_y)
+			{
+				_mouse_start_y = mouse_stop_y;
+				_mouse_stop_y = mouse_start_y;
+				_mouse_start_x = mouse_stop_x;
+				_mouse_stop_x = mouse_start_x;
+			}
+			else if (mouse_start_y < mouse_stop_y)
+			{
+				_mouse_start_y = mouse_start_y;
+				_mouse_stop_y = mouse_stop_y;
+				_mouse_start_x = mouse_start_x;
+				_mouse_stop_x = mouse_stop_x;
+			}
+			else
+			{
+				_mouse_start_y = _mouse_stop_y = mouse_start_y;
+				if (mouse_start_x > mouse_stop_x)
+				{
+					_mouse_start_x = mouse_stop_x;
+					_mouse_stop_x = mouse_start_x;
+				}
+				else
+				{
+					_mouse_start_x = mouse_start_x;
+					_mouse_stop_x = mouse_stop_x;
+				}
+			}
+			if (append_mode)
+			{
+				try
+				{
+					s = (string)Clipboard.GetData(DataFormats.Text);
+				}
+				catch (System.Exception)
+				{
+					// This catch clause is to prevent a "Clipboard Failed To Empty"
+					// error from bombing out the program and making it useless.
+					return;
+				}
+			}
+
+			if (s == null)
+			{
+				return;
+			}
+
+			byte[] to_1 = new byte[2];
+
+			if (append_mode)
+			{
+				if (s.Length > 0)
+				{
+					to_1[0] = 13;
+					to_1[1] = 10;
+					s += Screen.A(to_1, 0, 2);
+				}
+			}
+			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
+			{
+				for (int c = _mouse_start_x; c <= _mouse_stop_x; c++)
+				{
+					ulong cell = this.GetCell(r, c);
+					if ((cell & 16777216uL) == 16777216uL)
+					{
+						to_1[0] = 32;
+					}
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)Screen.A((byte)1))
+					{
+						to_1[0] = 32;
+					}
+					else
+					{
+						to_1[0] = (byte)(cell & 255uL);
+					}
+					s += Screen.A(to_1, 0, 1);
+				}
+				if (r < _mouse_stop_y)
+				{
+					to_1[0] = 13;
+					to_1[1] = 10;
+					s += Screen.A(to_1, 0, 2);
+				}
+			}
+			DataObject d = new DataObject();
+			d.SetData(DataFormats.Text, true, s);
+
+			string csv_string = Localization.RegistryKeys.W();
+
+			if (append_mode)
+			{
+				// Append to Existing CSV string...
+				try
+				{
+					IDataObject iData = Clipboard.GetDataObject();
+					if (iData.GetDataPresent(DataFormats.CommaSeparatedValue))
+					{
+						Encoding ae = Encoding.GetEncoding(CodePage);
+
+						StreamReader sr = new StreamReader((Stream)iData.GetData(DataFormats.CommaSeparatedValue), ae);
+						csv_string = sr.ReadToEnd();
+						sr.Close();
+					}
+				}
+				catch (System.Exception)
+				{
+					return;
+				}
+
+				to_1[0] = 10;
+				csv_string += Screen.A(to_1, 0, 1);
+			}
+			string csv_eol;
+			if (IsConnected)
+			{
+				csv_eol = Localization.RegistryKeys.Fe();
+			}
+			else
+			{
+				csv_eol = Localization.RegistryKeys.Fb();
+			}
+
+			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
+			{
+				// We want to handle blank lines specially, all
+				//   blank lines should be blank elements in the CSV set and none of the,
+				//   lines should have a trailing space or anything like that
+				bool lci_new_line = true;
+				bool lci_blank_seen = false;
+				for (int c = _mouse_start_x; c <= _mouse_stop_x; c++)
+				{
+					ulong cell = this.GetCell(r, c);
+					if ((cell & 16777216uL) == 16777216uL)
+					{
+						to_1[0] = 42;
+					}
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)Screen.A((byte)1))
+					{
+						to_1[0] = 32;
+					}
+					else
+					{
+						to_1[0] = (byte)(cell & 255uL);
+					}
+					bool lci_blank_line_or_last_new_line = false;
+					if (!(_mouse_start_x == c || c == 1))
+					{
+						int prev_field = Screen.a(c - 1, r);
+						int cur_field = Screen.a(c, r);
+						if (prev_field > 0 && cur_field > 0 && prev_field == cur_field)
+						{
+							lci_blank_line_or_last_new_line = true;
+						}
+					}
+
+					if ((lci_blank_line_or_last_new_line == false) && to_1[0] == 32)
+					{
+						//
+						// If we get in here, it means we have a blank char
+						// outside of a run of the same field.
+						// We need to get rid of this blank char...
+						//
+						if (lci_new_line == false)
+						{
+							// A string came after a bunch of blanks, so
+							// close the current value.
+							lci_blank_seen = true;
+							lci_new_line = true;
+							csv_string += Localization.RegistryKeys.FF();
+						}
+					}
+					else if (to_1[0] != 34) // '"'
+					{
+						//
+						// If we get in here, it means we have a real char, so we
+						// should output it...
+						//
+						if (lci_new_line)
+						{
+							lci_new_line = false;
+							if (lci_blank_seen == true)
+							{
+								csv_string += csv_eol;
+							}
+							csv_string += Localization.RegistryKeys.FF();
+							csv_string += Screen.A(to_1, 0, 1);
+						}
+						else
+						{
+							csv_string += Screen.A(to_1, 0, 1);
+						}
+					}
+				}
+				if (lci_new_line == false)
+				{
+					csv_string += Localization.RegistryKeys.FF();
+				}
+				if (r < _mouse_stop_y)
+				{
+					to_1[0] = 10;
+					csv_string += Screen.A(to_1, 0, 1);
+				}
+			}
+			if (csv_string != null && csv_string.Length > 0)
+			{
+				MemoryStream csv_stream = new MemoryStream(Encoding.GetEncoding(CodePage).GetBytes(csv_string));
+				d.SetData(DataFormats.CommaSeparatedValue, true, csv_stream);
+			}
+
+			try
+			{
+				Clipboard.SetDataObject(d, true);
+			}
+			catch (System.Exception)
+			{
+			}
+
+			// Ensure we set back the mouse_active...
+			mouse_active = false;
+			this.c();
+			this.b();
+		}
+		private void copy_screen_to_clipboard_as_img(object sender, EventArgs e)
+		{
+			this.screen_capture_flag = true;
+			this.B();
+		}
+		// The screen grab itself is done here...
+
+		private void copy_screen_to_clipboard_as_img_from_paint()
+		{
+			DataObject d = new DataObject();
+			try
+			{
+				// Grab the window's image and put it on the clipboard as a bitmap...
+
+				ScreenCapture capture = new ScreenCapture();
+				System.Drawing.Image img = capture.A(this.Handle);
+				if (img != null)
+				{
+					d.SetData(DataFormats.Bitmap, true, img);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			try
+			{
+				Clipboard.SetDataObject(d, true);
+			}
+			catch (System.Exception)
+			{
+			}
+			if (BeepOnAlert)
+			{
+				// Load a sound file from the resources...
+				SoundPlayer player = new SoundPlayer(tn5250.Properties.Resources.click);
+				player.Play();
+			}
+		}
+
+		private void runexplorer(string t)
+		{
+			try
+			{
+				Process.Start(t);
+			}
+			catch (System.Exception ex)
+			{
+				MessageBox.Show(Localization.RegistryKeys.ai() + ex);
+			}
+		}
+
+		private void run_hotkey(int fkey)
+		{
+			do_toolbar_key(Localization.RegistryKeys.Ff() + fkey.ToString());
+			this.UpdateStatusBar();
+		}
+
+		//////////////////////////////////////PC
+		//  Below are the PC mouse & keyboard routines...
+		//////////////////////////////////////PC
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			int column = get_xcor(e.X);
+			int row = get_ycor(e.Y);
+			if (Screen.xq)
+			{
+				SystemSounds.Asterisk.Play();
+				return;
+			}
+			if (ConnectionStatus.Text.StartsWith(Localization.RegistryKeys.Bi()))
+			{
+				// Then Error Message Must Be Activated Because We Aren't Connected!
+				connect_time_counter = 0;
+				ConnectionStatus.Text = Localization.RegistryKeys.W();
+				if (Session != null)
+				{
+					Session.A();
+				}
+				MessageBox.Show(Localization.RegistryKeys.FG(), Localization.RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+			if (e.Button == MouseButtons.Right)
+			{
+				menu_context();
+			}
+			else
+			{
+				if (just_got_focus)
+				{
+					just_got_focus = false;
+					mouse_active = false;
+					this.mouse_start_x_real = 0;
+					this.mouse_start_y_real = 0;
+					this.mouse_start_x = 0;
+					this.mouse_start_y = 0;
+					this.mouse_stop_x = 0;
+					this.mouse_stop_y = 0;
+				}
+				else
+				{
+					if (column > ColumnCount2)
+					{
+						column = ColumnCount2;
+					}
+					if (row > RowCount)
+					{
+						row = RowCount;
+					}
+					ulong cell = this.GetCell(row, column);
+					if ((cell & 536870912uL) == 536870912uL)
+					{
+						// Clicked on a hotspot: either a link or a function key label...
+						int col = column;
+						for (; col > 0 && (this.GetCell(row, col) & 536870912uL) == 536870912uL; col--)
+						{
+						}
+						col++;
+						byte[] link_bytes = new byte[200];
+						int link_length = 0;
+						while (col < ColumnCount2 && (this.GetCell(row, col) & 536870912uL) == 536870912uL)
+						{
+							link_bytes[link_length] = (byte)(this.GetCell(row, col) & 255uL);
+							col++;
+							link_length++;
+						}
+						string link_text = Screen.A(link_bytes, 0, link_length);
+						if (link_text.StartsWith(Localization.RegistryKeys.Fg(), true, null))
+						{
+							runexplorer(link_text);
+							this.mouse_active = false;
+							this.mouse_start_x_real = 0;
+							this.mouse_start_y_real = 0;
+							this.mouse_start_x = 0;
+							this.mouse_start_y = 0;
+							this.mouse_stop_x = 0;
+							this.mouse_stop_y = 0;
+							return;
+						}
+						if (link_text.StartsWith(Localization.RegistryKeys.FH(), true, null))
+						{
+							runexplorer(link_text);
+							this.mouse_active = false;
+							this.mouse_start_x_real = 0;
+							this.mouse_start_y_real = 0;
+							this.mouse_start_x = 0;
+							this.mouse_start_y = 0;
+							this.mouse_stop_x = 0;
+							this.mouse_stop_y = 0;
+							return;
+						}
+
+						if (link_text.StartsWith(Localization.RegistryKeys.Fh(), true, null))
+						{
+							runexplorer(Localization.RegistryKeys.FI() + link_text);
+							this.mouse_active = false;
+							this.mouse_start_x_real = 0;
+							this.mouse_start_y_real = 0;
+							this.mouse_start_x = 0;
+							this.mouse_start_y = 0;
+							this.mouse_stop_x = 0;
+							this.mouse_stop_y = 0;
+							return;
+						}
+						// Function key label such as "F3"...
+						if ((byte)(cell & 255uL) != 70)
+						{
+							column--;
+							cell = this.GetCell(row, column);
+							if ((byte)(cell & 255uL) != 70)
+							{
+								column--;
+								cell = this.GetCell(row, column);
+								if ((byte)(cell & 255uL) != 70)
+								{
+									return;
+								}
+							}
+						}
+						byte digit1 = (byte)(this.GetCell(row, column + 1) & 255uL);
+						byte digit2 = (byte)(this.GetCell(row, column + 2) & 255uL);
+						int fkey = 0;
+						if (digit1 >= 48 && digit1 <= 57)
+						{
+							fkey = digit1 - 48;
+						}
+						if (digit2 >= 48 && digit2 <= 57)
+						{
+							fkey = digit2 - 48 + fkey * 10;
+						}
+
+						vram[row, column] |= 1073741824uL;
+						vram_rewrite_flag[row, column] = 1;
+						vram[row, column + 1] |= 1073741824uL;
+						vram_rewrite_flag[row, column + 1] = 1;
+						if (fkey > 9)
+						{
+							vram[row, column + 2] |= 1073741824uL;
+							vram_rewrite_flag[row, column + 2] = 1;
+						}
+						d_status[row] = true;
+
+						this.b();
+						this.mouse_active = false;
+						this.mouse_start_x_real = 0;
+						this.mouse_start_y_real = 0;
+						this.mouse_start_x = 0;
+						this.mouse_start_y = 0;
+						this.mouse_stop_x = 0;
+						this.mouse_stop_y = 0;
+						run_hotkey(fkey);
+					}
+					else
+					{
+						this.mouse_active = false;
+						this.mouse_start_x_real = e.X;
+						this.mouse_start_y_real = e.Y;
+						this.mouse_start_x = column;
+						this.mouse_start_y = row;
+						this.mouse_stop_x = column;
+						this.mouse_stop_y = row;
+					}
+				}
+			}
+			base.OnMouseDown(e);
+		}
+
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			bool lci_is_emulation_connection = false;
+			int col;
+			if (Screen.xq)
+			{
+				SystemSounds.Asterisk.Play();
+				return;
+			}
+			if (Session != null && Session.a())
+			{
+				lci_is_emulation_connection = true;
+			}
+
+			if (lci_is_emulation_connection)
+			{
+				int mouse_x = get_xcor(e.X);
+				int mouse_y = get_ycor(e.Y);
+				if (KeyboardLocked2)
+				{
+					// Select the word, copy it and paste it at the cursor...
+					Console.WriteLine(Localization.RegistryKeys.Fi() + husk_x + Localization.RegistryKeys.Bm() + husk_y);
+					for (col = mouse_x; col > 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col--)
+					{
+					}
+					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL)
+					{
+						col++;
+					}
+					mouse_start_x = col;
+					mouse_start_y = mouse_y;
+					for (col = mouse_x; col < ColumnCount2 - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
+					{
+					}
+					Console.WriteLine(Localization.RegistryKeys.FJ() + (this.GetCell(mouse_y, col) & 255uL) + Localization.RegistryKeys.Fj() + col);
+					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL || (this.GetCell(mouse_y, col) & 255uL) == 46uL || (this.GetCell(mouse_y, col) & 255uL) == 58uL)
+					{
+						// Drop a trailing blank, '.' or ':' from the selection...
+						Console.WriteLine(Localization.RegistryKeys.FK() + col);
+						col--;
+					}
+					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL || (this.GetCell(mouse_y, col) & 255uL) == 46uL || (this.GetCell(mouse_y, col) & 255uL) == 58uL)
+					{
+						// ...and a second one before it.
+						Console.WriteLine(Localization.RegistryKeys.Fk() + col);
+						col--;
+					}
+					mouse_stop_x = col;
+					mouse_stop_y = mouse_y;
+					Console.WriteLine(Localization.RegistryKeys.FL() + mouse_start_x + Localization.RegistryKeys.Bm() + mouse_stop_x + Localization.RegistryKeys.Fl() + mouse_start_y + Localization.RegistryKeys.Bm() + mouse_stop_y);
+					if (mouse_start_x > mouse_stop_x)
+					{
+						return;
+					}
+					mouse_active = true;
+					// Now do Copy...
+					do_copy_clipboard(false);
+					// Need to jump to original spot...
+					if (husk_x != 0 && husk_y != 0)
+					{
+						Screen.A(husk_x, husk_y);
+					}
+					// Paste in the text into the current field...
+					this.pasteToolStripButton_Click(null, null);
+					this.b();
+					if (DoubleClickAction == 1)
+					{
+						do_toolbar_key(Localization.RegistryKeys.dF());
+					}
+				}
+				else if (DoubleClickAction == 2) // Must Be Copying...
+				{
+					for (col = mouse_x; col > 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col--)
+					{
+					}
+					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL)
+					{
+						col++;
+					}
+					mouse_start_x = col;
+					mouse_start_y = mouse_y;
+					for (col = mouse_x; col < ColumnCount2 - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
+					{
+					}
+					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL)
+					{
+						col--;
+					}
+					mouse_stop_x = col;
+					mouse_stop_y = mouse_y;
+					mouse_active = true;
+					Screen.A(husk_x, husk_y);
+					this.b();
+				}
+				else if (DoubleClickAction == 1)
+				{
+					Screen.A(mouse_x, mouse_y);
+					do_toolbar_key(Localization.RegistryKeys.dF());
+				}
+			}
+			base.OnMouseDoubleClick(e);
+		}
+
+		private int my_diff(int a, int b)
+		{
+			if (a > b) { return a - b; }
+			return b - a;
+		}
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			if (Screen.xq)
+			{
+				return;
+			}
+			if (check_license_flag == true)
+			{
+				//
+				// Do Our Licence Check...
+				//
+				check_license_flag = false;
+
+				if (check_license() == false)
+				{
+					show_license_bad_flag = true;
+				}
+				else
+				{
+					show_license_ok_flag = true;
+				}
+			}
+
+			if (e.Button == System.Windows.Forms.MouseButtons.Left && mouse_start_x_real > 0 && mouse_start_y_real > 0)
+			{
+				mouse_active = true;
+
+				int _mouse_stop_x = get_xcor(e.X);
+				int _mouse_stop_y = get_ycor(e.Y);
+				if (_mouse_stop_x > ColumnCount2)
+				{
+					_mouse_stop_x = ColumnCount2;
+				}
+				if (_mouse_stop_y > RowCount)
+				{
+					_mouse_stop_y = RowCount;
+				}
+				mouse_stop_x = _mouse_stop_x;
+				mouse_stop_y = _mouse_stop_y;
+				// Giant Hack To Allow mouse clicks, which are slightly "off"
+				// to work...
+				if (my_diff(this.mouse_start_x_real, e.X) < 4 && my_diff(this.mouse_start_y_real, e.Y) < 4)
+				{
+					mouse_active = false;
+				}
+				this.b();
+			}
+			if (show_license_ok_flag == true)
+			{
+				show_license_ok_flag = false;
+				MessageBox.Show(ok_license, Localization.RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+			this.c();
+			if (show_license_bad_flag == true)
+			{
+				show_license_bad_flag = false;
+				MessageBox.Show(bad_license, Localization.RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Question);
+			}
+			base.OnMouseMove(e);
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			if (Screen.xq)
+			{
+				return;
+			}
+			int column = get_xcor(e.X);
+			int row = get_ycor(e.Y);
+			if (column == mouse_start_x && !mouse_active && row == mouse_start_y)
+			{
+				// A plain click: remember the cursor and move it to the clicked cell...
+				mouse_active = false;
+				husk_x = Screen.yb;
+				husk_y = Screen.ya;
+				Screen.A(column, row);
+			}
+			base.OnMouseUp(e);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (ignore_next)
+			{
+				ignore_next = false;
+				return;
+			}
+			char key_char = e.KeyChar;
+			if (key_char >= 32)
+			{
+				byte[] key_bytes = Screen.A(key_char.ToString() ?? Localization.RegistryKeys.W());
+				if (key_bytes.Length != 0)
+				{
+					Screen.A(key_bytes[0], false, false);
+				}
+			}
+			// Clear out default...
+			e.Handled = true;
+			this.UpdateStatusBar();
+			base.OnKeyPress(e);
+		}
+
+		private void status_xwait_Click(object sender, System.EventArgs e)
+		{
+			if (ConnectionStatusLabel.Text.CompareTo(Localization.RegistryKeys.FM()) == 0)
+			{
+				do_toolbar_key(Localization.RegistryKeys.cu());
+			}
+		}
+
+		private void status_insert_Click(object sender, System.EventArgs e)
+		{
+			do_toolbar_key(Localization.RegistryKeys.Dx());
+			UpdateStatusBar();
+		}
+
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			bool lci_ctrl = e.Control;
+			bool lci_shift = e.Shift;
+			// A lone control key press is sent when it is released...
+			if (flag_left_ctrl_down == true)
+			{
+				flag_left_ctrl_down = false;
+				if (Screen.a(keyActionNames[79]))
+				{
+					byte[] inp_bytes = Screen.c();
+					if (inp_bytes != null && inp_bytes.Length != 0)
+					{
+						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+					}
+				}
+				this.UpdateStatusBar();
+			}
+			//
+			// Print Screen is handled when the key is released...
+			//
+			if (e.KeyCode == System.Windows.Forms.Keys.Snapshot)
+			{
+				int idx_KeyClipboard = 68;
+				if (Screen.a(keyActionNames[idx_KeyClipboard]))
+				{
+					byte[] inp_bytes = Screen.c();
+					if (inp_bytes != null && inp_bytes.Length != 0)
+					{
+						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+					}
+				}
+				this.UpdateStatusBar();
+				return;
+			}
+			if (lci_ctrl == false)
+			{
+				this.status_ctrl.Text = Localization.RegistryKeys.Fm();
+			}
+			if (lci_shift == false)
+			{
+				this.status_shift.Text = Localization.RegistryKeys.FN();
+			}
+			base.OnKeyUp(e);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			bool control = e.Control;
+			bool shift = e.Shift;
+			global_alt = (e.Modifiers & System.Windows.Forms.Keys.Alt) == System.Windows.Forms.Keys.Alt;
+			if (global_alt && control)
+			{
+				flag_left_ctrl_down = false;
+			}
+			OnKeyDown2(e.KeyCode, control, shift);
+			this.b();
+			this.UpdateStatusBar();
+		}
+
+		private void OnKeyDown2(System.Windows.Forms.Keys KeyCode, bool is_ctrl, bool is_shift)
+		{
+			//
+			// Maps a key with its control and shift state to an index
+			// into the key action table and sends that action.
+			//
+			bool wf4 = ((ModeFlags & 16777216) == 16777216);
+			int key_value = ((int)KeyCode);
+			int idx = -1;
+			if (is_ctrl)
+			{
+				this.status_ctrl.Text = Localization.RegistryKeys.Fn();
+			}
+			if (is_shift)
+			{
+				this.status_shift.Text = Localization.RegistryKeys.FO();
+			}
+			if (wf4 && is_ctrl && (KeyCode == System.Windows.Forms.Keys.ControlKey))
+			{
+				idx = 80;
+			}
+			else
+			{
+				if (is_ctrl && !global_alt)
+				{
+					if (wf4 == false)
+					{
+						idx = 79;
+					}
+					else
+					{
+						idx = 80;
+					}
+				}
+				if (global_alt == false && this.KeyboardLocked && is_ctrl && (key_value == 67 || key_value == 1284))
+				{
+					flag_left_ctrl_down = false;
+					// Control-C copies the selection...
+					copyToolStripButton_Click(null, null);
+					return;
+				}
+				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 86)
+				{
+					flag_left_ctrl_down = false;
+					// Control-V pastes...
+					pasteToolStripButton_Click(null, null);
+					return;
+				}
+				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 88)
+				{
+					flag_left_ctrl_down = false;
+					// Control-X cuts the selection...
+					this.cutToolStripButton_Click(null, null);
+					return;
+				}
+				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 65) // A
+				{
+					flag_left_ctrl_down = false;
+					// Control-A selects all...
+					this.selectAllToolStripMenuItem_Click(null, null);
+					return;
+				}
+				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 78) // N
+				{
+					flag_left_ctrl_down = false;
+					// Control-N appends the selection to the clipboard...
+					appendToolStripMenuItem_Click(null, null);
+					return;
+				}
+				else
+				{
+					if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 80) // P - plain text print
+					{
+						flag_left_ctrl_down = false;
+						idx = 83;
+					}
+					else
+					{
+						// Handle Pause keys as F10
+						if (KeyCode == System.Windows.Forms.Keys.Pa1)
+						{
+							KeyCode = System.Windows.Forms.Keys.F10;
+						}
+						switch (KeyCode)
+						{
+							case System.Windows.Forms.Keys.F1:
+							case System.Windows.Forms.Keys.F2:
+							case System.Windows.Forms.Keys.F3:
+							case System.Windows.Forms.Keys.F4:
+							case System.Windows.Forms.Keys.F5:
+							case System.Windows.Forms.Keys.F6:
+							case System.Windows.Forms.Keys.F7:
+							case System.Windows.Forms.Keys.F8:
+							case System.Windows.Forms.Keys.F9:
+							case System.Windows.Forms.Keys.F10:
+							case System.Windows.Forms.Keys.F11:
+							case System.Windows.Forms.Keys.F12:
+							case System.Windows.Forms.Keys.F13:
+							case System.Windows.Forms.Keys.F14:
+							case System.Windows.Forms.Keys.F15:
+							case System.Windows.Forms.Keys.F16:
+							case System.Windows.Forms.Keys.F17:
+							case System.Windows.Forms.Keys.F18:
+							case System.Windows.Forms.Keys.F19:
+							case System.Windows.Forms.Keys.F20:
+							case System.Windows.Forms.Keys.F21:
+							case System.Windows.Forms.Keys.F22:
+							case System.Windows.Forms.Keys.F23:
+							case System.Windows.Forms.Keys.F24:
+								{
+									// assume that the first function key (F1) is #112
+									if (is_ctrl)
+									{
+										flag_left_ctrl_down = false;
+										if (is_shift)
+										{
+											idx = ((int)KeyCode - 112 + 48);
+										}
+										else
+										{
+											idx = ((int)KeyCode - 112 + 36);
+										}
+									}
+									else
+									{
+										if (is_shift)
+										{
+											idx = ((int)KeyCode - 112 + 24);
+										}
+										else
+										{
+											idx = ((int)KeyCode - 112 + 4);
+										}
+									}
+									break;
+								}
+							case System.Windows.Forms.Keys.Back:
+								idx = 66;
+								break;
+							case System.Windows.Forms.Keys.Escape:
+								if (is_shift)
+								{
+									idx = 77;
+								}
+								else
+								{
+									idx = 76;
+								}
+								break;
+							case System.Windows.Forms.Keys.Insert:
+								idx = 64;
+								break;
+							case System.Windows.Forms.Keys.Delete:
+								idx = 65;
+								break;
+							case System.Windows.Forms.Keys.Up:
+								if (is_shift)
+								{
+									idx = 91;
+								}
+								else if (is_ctrl)
+								{
+									flag_left_ctrl_down = false;
+									idx = 85;
+								}
+								else
+								{
+									idx = 0;
+								}
+								break;
+							case System.Windows.Forms.Keys.Down:
+								if (is_shift)
+								{
+									idx = 92;
+								}
+								else if (is_ctrl)
+								{
+									flag_left_ctrl_down = false;
+									idx = 86;
+								}
+								else
+								{
+									idx = 1;
+								}
+								break;
+							case System.Windows.Forms.Keys.Right:
+								if (is_shift)
+								{
+									idx = 94;
+								}
+								else if (is_ctrl)
+								{
+									flag_left_ctrl_down = false;
+									idx = 88;
+								}
+								else
+								{
+									idx = 2;
+								}
+								break;
+							case System.Windows.Forms.Keys.Left:
+								if (is_shift)
+								{
+									idx = 93;
+								}
+								else if (is_ctrl)
+								{
+									flag_left_ctrl_down = false;
+									idx = 87;
+								}
+								else
+								{
+									idx = 3;
+								}
+								break;
+							case System.Windows.Forms.Keys.Pause:
+								idx = 69;
+								break;
+							case System.Windows.Forms.Keys.Print:
+							case System.Windows.Forms.Keys.Snapshot:
+								idx = 68;
+								break;
+							case System.Windows.Forms.Keys.Scroll:
+								idx = 67;
+								break;
+							case System.Windows.Forms.Keys.Home:
+								idx = 60;
+								break;
+							case System.Windows.Forms.Keys.End:
+								idx = 61;
+								break;
+							case System.Windows.Forms.Keys.Prior:
+								idx = 62;
+								break;
+							case System.Windows.Forms.Keys.Next:
+								idx = 63;
+								break;
+							case System.Windows.Forms.Keys.Add:
+								ignore_next = true;
+								// Kludge for number pad +
+								idx = 71;
+								break;
+							case System.Windows.Forms.Keys.Subtract:
+								ignore_next = true;
+								// Kludge for number pad -
+								idx = 72;
+								break;
+							case System.Windows.Forms.Keys.Multiply:
+								ignore_next = true;
+								// Kludge for number pad *
+								idx = 89;
+								break;
+							case System.Windows.Forms.Keys.Divide:
+								ignore_next = true;
+								// Kludge for number pad /
+								idx = 90;
+								break;
+							case System.Windows.Forms.Keys.Tab:
+								if (is_shift)
+								{
+									idx = 74;
+								}
+								else
+								{
+									idx = 73;
+								}
+								break;
+							case System.Windows.Forms.Keys.Return:
+								ignore_next = true;
+								if (!BinaryMode)
+								{
+									byte[] to;
+									if (Echo)
+									{
+										byte[] to_1 = new byte[2];
+										to_1[0] = 13;
+										to_1[1] = 10;
+										to = to_1; // CR LF
+										this.SendEscapedBytes(to, 2);
+										return;
+									}
+									else
+									{
+										byte[] to_2 = new byte[1];
+										to_2[0] = 10;
+										to = to_2; // LF only
+										this.SendEscapedBytes(to, 1);
+										return;
+									}
+								}
+								else
+								{
+									if (wf4)
+									{
+										if (is_ctrl)
+										{
+											flag_left_ctrl_down = false;
+											idx = 82;
+										}
+										else if (is_shift)
+										{
+											idx = 84;
+										}
+										else
+										{
+											idx = 70;
+										}
+									}
+									else
+									{
+										if (is_ctrl)
+										{
+											flag_left_ctrl_down = false;
+											idx = 81;
+										}
+										else if (is_shift)
+										{
+											idx = 78;
+										}
+										else
+										{
+											idx = 75;
+										}
+									}
+								}
+								break;
+						}
+					}
+				}
+			}
+			if (idx != -1)
+			{
+				if (idx == 79)
+				{
+					// Don't actually send it now, it is sent when the key is released...
+					flag_left_ctrl_down = true;
+				}
+				else if (Screen.a(keyActionNames[idx]))
+				{
+					byte[] inp_bytes = Screen.c();
+					if (inp_bytes != null && inp_bytes.Length != 0)
+					{
+						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+					}
+				}
+			}
+		}
+		private void tool_fxx_key(string tt)
+		{
+			//
+			// Called only from buttons...
+			//
+			if (Screen.a(tt))
+			{
+				byte[] inp_bytes = Screen.c();
+				if (inp_bytes != null && inp_bytes.Length != 0)
+				{
+					this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
+				}
+			}
+		}
+		// We have to have the IsInputKey to get around the .NET Framework
+		// TAB, arrow and ENTER keys not going to the form object's
+		// OnKeyDown method, so they are sent up to the form's key events
+		// for processing like an ordinary key...
+		protected override bool IsInputKey(Keys keyData)
+		{
+			switch (keyData)
+			{
+				case Keys.Tab:
+				case Keys.Return:
+				case Keys.Escape:
+				case Keys.Left:
+				case Keys.Up:
+				case Keys.Right:
+				case Keys.Down:
+					return true;
+				default:
+					return base.IsInputKey(keyData);
+			}
+		}
+	}
+}

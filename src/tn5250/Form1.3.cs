@@ -1,0 +1,1110 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.IO;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Configuration;
+using System.Security.Authentication;
+
+namespace tn5250
+{
+    public partial class Form1 : System.Windows.Forms.Form
+	{
+		// public key handling
+		public bool param_paste_csv = true;			// allow comma delimited paste
+		public byte doubleclick = 1;				// double click delay
+		public bool separator = true;				// use the scs separator for paste (default true)
+		public string param_codepage="037";			// codepage to use
+		public HelpProvider helpProvider1 = new HelpProvider();		// used for help
+		public int P_MAX_SESSIONS=20;						// maximum number of sessions we may have
+
+		private string lictype="";							// which type or license
+		public bool vtlogstart = true;						// start the vt logfile when connecting
+
+		public Form1.connect_t[] connect_ary = new Form1.connect_t[20];		// all the connection info we ever need
+
+		// Things that can support up to 40 toolbar buttons
+		private string[] toolbar_ary = new string[40];		// the actual buttons for the toolbar
+		public string write_filename = "";					// used by owner pc writes
+
+		public bool param_bell = true;						// ring the bell
+		public bool param_message_bell = true;				// ring the bell on messages
+		public string param_company = "";					// company name for the license
+		public string param_lickey = "";					// license key
+		public string param_unregister = "esc";
+		public bool param_blink_cursor = true;				// blink the cursor
+		public bool param_wheel = true;
+		public bool param_use_c_and_v = true;
+		public int vt_width = 80;							// screen width
+		public int vt_height = 24;							// screen height
+		private bool param_toolStrip1 = true;				// show the tool bar
+		private bool param_statusStrip1 = true;				// show the status bar
+
+		// colors
+		public Color color_bg = Color.White;
+		public Color color_fg = Color.Black;
+		public Color color_bold = Color.Red;
+		public Color color_select = Color.Red;
+		public Color color_cursor = Color.Green;
+		public Color color_blue = Color.Blue;
+		public Color color_green = Color.Green;
+		public Color color_red = Color.Red;
+		public Color color_yellow = Color.Yellow;
+		public Color color_white = Color.White;
+		public Color color_turquoise = Color.Turquoise;
+		public Color color_pink = Color.Pink;
+
+		private int print_number=1;							// needed to name the print document
+
+		// tn5250 key functions
+		public string[] tn5250_names = new string[] {
+			"F1",
+			"F2",
+			"F3",
+			"F4",
+			"F5",
+			"F6",
+			"F7",
+			"F8",
+			"F9",
+			"F10",
+			"F11",
+			"F12",
+			"F13",
+			"F14",
+			"F15",
+			"F16",
+			"F17",
+			"F18",
+			"F19",
+			"F20",
+			"F21",
+			"F22",
+			"F23",
+			"F24",
+			"ATTN",
+			"SYSREQ",
+			"INSERT",
+			"ERASEINPUT",
+			"DUP",
+			"LAST",
+			"BEGIN",
+			"END",
+			"HELP",
+			"CLEAR",
+			"RECORD",
+			"FIELDEXIT",
+			"FIELD+",
+			"FIELD-",
+			"HEX",
+			"PGUP",
+			"PGDN",
+			"RESET",
+			"ENTER",
+			"NEWLINE",
+			"DELETE",
+			"LEFTDELETE",
+			"PRINT",
+			"UP",
+			"DOWN",
+			"RIGHT",
+			"LEFT",
+			"HARDCOPY",
+			"NEXT",
+			"PREVIOUS",
+			"FIELDEXITENTER",
+			"FASTUP",
+			"FASTDOWN",
+			"FASTLEFT",
+			"FASTRIGHT",
+			"SELECTUP",
+			"SELECTDOWN",
+			"SELECTLEFT",
+			"SELECTRIGHT",
+			"CURSOR"
+			};
+
+		// things for keymaps
+		// 95 hardware keyboard key definitions
+		public string[] key_names = new string[95] {
+		
+			"arrow up",
+			"arrow down",
+			"arrow right",
+			"arrow left",
+			"f1",
+			"f2",
+			"f3",
+			"f4",
+			"f5",
+			"f6",
+			"f7",
+			"f8",
+			"f9",
+			"f10",
+			"f11",
+			"f12",
+			"f13",
+			"f14",
+			"f15",
+			"f16",
+			"f17",
+			"f18",
+			"f19",
+			"f20",
+			"shift f1",
+			"shift f2",
+			"shift f3",
+			"shift f4",
+			"shift f5",
+			"shift f6",
+			"shift f7",
+			"shift f8",
+			"shift f9",
+			"shift f10",
+			"shift f11",
+			"shift f12",
+			"ctrl f1",
+			"ctrl f2",
+			"ctrl f3",
+			"ctrl f4",
+			"ctrl f5",
+			"ctrl f6",
+			"ctrl f7",
+			"ctrl f8",
+			"ctrl f9",
+			"ctrl f10",
+			"ctrl f11",
+			"ctrl f12",
+			"ctrl shift f1",
+			"ctrl shift f2",
+			"ctrl shift f3",
+			"ctrl shift f4",
+			"ctrl shift f5",
+			"ctrl shift f6",
+			"ctrl shift f7",
+			"ctrl shift f8",
+			"ctrl shift f9",
+			"ctrl shift f10",
+			"ctrl shift f11",
+			"ctrl shift f12",
+			"home",
+			"end",
+			"pgup",
+			"pgdn",
+			"insert",
+			"delete",
+			"backspace",
+			"scroll",
+			"print",
+			"pause",
+			"keypad enter",
+			"keypad +",
+			"keypad -",
+			"tab",
+			"shift tab",
+			"return",
+			"esc",
+			"shift esc",
+			"shift return",
+			"left ctrl",
+			"right ctrl",
+			"ctrl return",
+			"ctrl keypad enter",
+			"ctrl p",
+			"shift keypad enter",
+			"ctrl arrow up",
+			"ctrl arrow down",
+			"ctrl arrow left",
+			"ctrl arrow right",
+			"keypad *",
+			"keypad /",
+			"shift up",
+			"shift down",
+			"shift left",
+			"shift right"
+
+			};
+			public string[] key_array = new string[95];
+			// end of things for keymaps
+
+
+		public int scriptno = 1;						// font character set
+
+		// printing constants
+		public float p_top_margin = 1.0f;				// top margin
+		public float p_left_margin = 1.0f;				// left margin
+		public bool p_showprintdialog = true;			// show print dialog box when it prints
+		public string p_printername="";				// printer name for printing
+
+		// virtual screen
+		private bool[] d_status = new bool[28];					// rows that must be rewritten
+		private ulong[,] vram = new ulong[28,133];				// the virtual screen
+		private ulong[] cvram = new ulong[133];
+		private byte[,] vram_rewrite_flag = new byte[28,133];	// characters that must be rewritten
+
+		bool[] d_super = new bool[32];			// used during a 5250 superfunction
+		private bool blink_mode = true;
+		private bool my_in_focus = true;		// the window has focus
+		public bool param_log_traffic = true;
+		public string param_logfilename = "";
+		public bool param_fieldexit = true;
+		public bool param_field_del = true;
+		public Form1()
+		{
+			//
+			// Windows フォーム デザイナ サポートに必要です。
+			//
+			InitializeComponent();
+
+			// Check for special commands
+			do_command_parameters();
+
+			// Create our configuration system
+			if (command_flag_U) {
+				configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+			} else {
+				configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+			}
+
+			// Find and set up help
+			string locationpath;
+			int locationint;
+			locationpath=Assembly.GetExecutingAssembly().Location;
+			locationint=locationpath.LastIndexOf('\\');
+			String locationstring;
+			if (locationint==0) {		// defaults to working directory if can't find !
+				locationstring="mtn5250.chm";
+			} else {
+				locationstring=locationpath.Remove(locationint)+"\\mtn5250.chm";
+			}
+			helpProvider1.HelpNamespace = locationstring;
+
+			// Attempt to upgrade the configurations from previous versions
+			try {
+				if (tn5250.Properties.Settings.Default.UpgradeRequired) {
+					tn5250.Properties.Settings.Default.Upgrade();
+					tn5250.Properties.Settings.Default.Reload();
+					tn5250.Properties.Settings.Default.UpgradeRequired = false;
+					tn5250.Properties.Settings.Default.Save();
+				}
+			} catch (Exception ex) {
+				string aMessage = string.Format(
+					"{0}\n\nConfiguration update failed. Try again next time?", 
+					 ex.Message);
+				DialogResult result = MessageBox.Show(aMessage, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+				if (result == DialogResult.No) {
+					tn5250.Properties.Settings.Default.UpgradeRequired = false;
+					tn5250.Properties.Settings.Default.Save(); 
+				}
+			} // end try-catch-finally block
+
+			// Check for /X params before loading configs
+			if (command_string_X != null) {
+				try {
+					File.Copy(command_string_X,configuration.FilePath,true);
+				} catch (Exception e1) {
+					MessageBox.Show("Loading configuration with parameter /X failed: "+e1.Message,"Kestrel TN5250",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				}
+				tn5250.Properties.Settings.Default.Reload();
+			}
+
+			// Check for /Y params before loading configs
+			if (command_string_Y != null) {
+				try {
+					File.Copy(command_string_Y,configuration.FilePath,true);
+				} catch (Exception e2) {
+					MessageBox.Show("Loading configuration with parameter /Y failed: "+e2.Message,"Kestrel TN5250",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				}
+				tn5250.Properties.Settings.Default.Reload();
+			}
+
+			// Check for /Z params before loading configs
+			if (command_string_Z != null) {
+				try {
+					File.Copy(command_string_Z,configuration.FilePath,true);
+				} catch (Exception e3) {
+					force_close_flag=true;				// config file not found close before showing it!
+					MessageBox.Show("Loading configuration with parameter /Z failed: "+e3.Message,"Kestrel TN5250",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				}
+				force_close_flag=true;					// close before showing it!
+				tn5250.Properties.Settings.Default.Reload();
+			}
+			
+
+			// Initialize
+			load_configuration();						// load the specific external configuration
+
+			if ((param_codepage==null) || (param_codepage.Length==0)) {
+				load_default_codepage();				// new default default is based on languaage - changed behavior
+			}
+
+			do_toolbar();								// set up the tool bar
+			msgFliter = new MyMessageFilter(this);		// keydown occurs before the OnKeyDown, so we can handle double/triple keys.
+			Application.AddMessageFilter(msgFliter);
+			if (param_statusStrip1==false) {
+				statusStrip1.Visible=false;
+			}
+			if (param_toolStrip1==false) {
+				toolStrip1.Visible=false;
+			}
+
+			if (command_flag_T) {
+				toolStrip1.Visible=false;
+			}
+			if (command_flag_M) {
+				menuStrip1.Visible=false;
+			}
+			mytcp = new tn5250.tcp.tn5250tcp(this);			// our tcp support
+			this.xvt = new tn5250.xvt.tn5250xvt(this);		// our virtual terminal support
+			init_vram();								// initialize the virutal screen
+	
+			// calculate but don't show the license key is bad
+
+			// license
+			check_license_flag=false;					// don't check the license key unless asked
+			show_license_bad_flag=false;						// the license key is bad after the check
+			show_license_ok_flag=false;							// also show the user, that the key have bin changed
+			string mycurdir;
+			mycurdir=Directory.GetCurrentDirectory();
+
+
+			// Set the delegate functions
+			m_disconnect = new do_disconnect(Ondisconnect);
+			m_show_message = new show_message(Onshowmessage);
+			m_logdata = new logrwloga(Onlogdata);
+			m_terminal_data = new terminal_data(Onterminal_data);
+			m_tcpfail = new tcp_fail(Ontcpfail);
+			m_vtwrite = new vtwrite(Onvtwrite);
+			m_vtwrite_ansi = new vtwrite_ansi(Onvtwrite_ansi);
+
+			// add the statusbar menu item delegate
+			statusBarToolStripMenuItem.Click += new System.EventHandler(Onstatusbartoggle);
+
+			// load the license messages
+			ok_license = "License key has been accepted";
+			bad_license = "Wrong license key. Please check the spelling";
+
+			// Redraw on resize
+			SetStyle(ControlStyles.ResizeRedraw,true);
+
+			// Start the timer for blinking and such
+			_timer = new Timer();
+			_timer.Tick += new EventHandler(OnTimer);
+			_timer.Interval = 500; // half hertz
+			_timer.Start();
+
+			// Update the toolbar
+			toolStrip1.Invalidate();
+			
+			// Update the status toolbar stuff
+			update_toolbar_status();
+			load_ebcdic_file();
+
+			// If auto sign on is on we should not display of the setup was accessed
+			if (command_flag_S) {
+				licenseToolStripMenuItem.Enabled=false;
+				optionsToolStripMenuItem.Enabled=false;
+				customizeToolStripMenuItem.Enabled=false;
+				keyboardLayoutToolStripMenuItem.Enabled=false;
+				configurationToolStripMenuItem.Enabled=false;
+				saveShortcutToolStripMenuItem.Enabled=false;
+				logTrafficToolStripMenuItem.Enabled=false;
+				macroToolStripMenuItem.Enabled=false;
+			}
+
+			// Check parameter /C before Auto Connect .. /H 
+			if (command_string_C != null) {
+				do_auto_connect_with_session_name();
+				return;
+			}  
+
+			// Check Auto Connect
+			if (command_string_H != null) {
+				do_auto_connect();
+				return;
+			}  										  
+
+			// Check for auto connect and do it
+			for (int i=0;i<MAX_SESSIONS;i++) {
+				if ((connect_ary[i].inuse) && (connect_ary[i].name.Length>0) && (connect_ary[i].use_as_default_host)) {
+					my_session=i;									// set the session to the correct one
+					do_connect(true);								// do connect as a command and not user selected
+				}
+			}
+		} 
+
+		// pick the codepage from the language of the current keyboard layout
+		private void load_default_codepage() {
+			System.Windows.Forms.InputLanguage il = System.Windows.Forms.Application.CurrentInputLanguage;
+			int hkl = (int) il.Handle.ToInt32();
+			uint v = (uint) hkl;
+			// the language of the keyboard layout is held in bits 16-23
+
+			byte keyboard = (byte) ((v & 0x00FF0000) >> 16);
+
+			switch (keyboard) {
+				case 0x0B:					// Finnish
+				case 0x1D:					// Swedish
+                    param_codepage = "278";
+					break;
+				case 0x06:					// Danish
+				case 0x14:					// Norwegian
+					param_codepage="277";
+					break;
+				case 0x10:					// Italian
+					param_codepage="280";
+					break;
+				case 0x07:					// German
+                    param_codepage="273";
+					break;
+				case 0x0C:					// French
+					param_codepage="297";
+					break;
+				case 0x0A:					// Spanish
+					param_codepage="284";
+					break;
+				case 0x08:					// Greek
+					param_codepage="875";
+					break;
+				case 0x1F:					// Turkish
+					param_codepage="1026";
+					break;
+				case 0x0F:					// Icelandic
+					param_codepage="871";
+					break;
+				default:
+					param_codepage="037";
+					break;
+			}
+		}
+		public void load_ebcdic_file() {
+			// Get executable location
+			string locationpath;
+			int locationint;
+			locationpath=Assembly.GetExecutingAssembly().Location;
+			locationint=locationpath.LastIndexOf('\\');
+			String locationstring;
+			if (locationint==0) {
+				locationstring="ebcdic."+param_codepage;
+			} else {
+				locationstring=locationpath.Remove(locationint)+"\\ebcdic."+param_codepage;
+			}
+			
+			try {			// load up the new codepage
+				xvt.reset_ebcdic();
+				using (StreamReader sr = new StreamReader(locationstring, System.Text.Encoding.UTF8))
+				{
+					String line;
+					int i;
+					string s1="";
+					string s2="";
+					while ((line = sr.ReadLine()) != null) {
+						// if it is not a comment line process it
+						if ((line!=null) && (line.Length>1) && (line[0]!='#')) {
+							s1="";
+							s2="";
+							for (i=0;i<line.Length;i++) {
+								if (line[i]!=' ') {
+									s1=s1+line[i];			// left side
+								} else {
+									break;
+								}
+							}
+							i++;
+							if (i<line.Length) {
+								for (;i<line.Length;i++) {
+									if (line[i]!=' ') {
+										s2=s2+line[i];
+									} else {
+										break;
+									}
+								}
+								if ((s1.Length>0) && (s2.Length>0)) {
+									xvt.save_ebcdic(s1,s2);
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception) {
+				MessageBox.Show("Cannot open EBCDIC mapping file. The display will not be correct\nMissing file: " + locationstring,"Kestrel Telnet",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
+		}
+		// a parameter was passed telling us to do autoconnect
+		private void do_auto_connect_with_session_name() {
+
+			// too short
+			if ((command_string_C==null) || (command_string_C.Length<1)) {
+				return;
+			}
+
+			// search the session name
+			my_session=0;
+			while ((my_session<MAX_SESSIONS) && (command_string_C.CompareTo(connect_ary[my_session].name)!=0)) {
+				my_session++;
+			}
+
+			// if we did not find the session say so
+			if (my_session==MAX_SESSIONS) {
+				MessageBox.Show("Wrong Session parameter: /C "+command_string_C,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				my_session=0;
+				return;
+			}
+
+			// session name found we can now continue with the normal connection
+			do_connect(true);
+		}
+		// a parameter was passed telling us to do autoconnect
+		private void do_auto_connect() {
+
+			// temporary storage space for parameters should not clash with connect form
+			my_session=19;
+
+			// set up the data to be correct
+			connect_ary[my_session].inuse=true;
+			connect_ary[my_session].name=command_string_H;
+
+			// do we do ssl?
+			if (command_flag_SSL) {
+				connect_ary[my_session].is_ssl=true;
+			} else {
+				connect_ary[my_session].is_ssl=false;		// must be done for connections tp other functions that use the array
+			}
+			connect_ary[my_session].exit_on_session=false;
+			connect_ary[my_session].confirm_exit=true;
+			connect_ary[my_session].send_keep_alive=false;
+			connect_ary[my_session].ip=command_string_H;
+
+			if (command_string_P!=null) {
+				connect_ary[my_session].port=my_convert_string(command_string_P);
+			} else if (connect_ary[my_session].is_ssl) {
+				connect_ary[my_session].port=992;
+			} else {
+				connect_ary[my_session].port=23;
+			}
+
+			// now connect just like usual
+			do_connect(true);
+		}
+		// no need to do anything special here
+		private void printDocument_EndPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+		
+		}
+		// figure out if this is printer preview or print
+		private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+			if (e.PrintAction == System.Drawing.Printing.PrintAction.PrintToPreview) {
+				preview = true;
+			} else {
+				preview = false;
+			}
+		}
+		// invoke the printer preview dialog box
+		private void printPreviewDialogButton_Click(object sender, System.EventArgs e) {
+			preview=true;
+			printPreviewDialog.Document=printDocument;
+			printPreviewDialog.ShowDialog();
+		}
+		// don't paint the background - buzz me - sometimes the invalidation does not trigger
+		// client command to rewrite the background anyway
+		protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs e) {
+
+		}
+		// show the setup dialog box
+		private void pageSetupButton_Click(object sender, System.EventArgs e) {
+			pageSetupDialog.Document=printDocument;
+				pageSetupDialog.AllowMargins = false;
+				pageSetupDialog.AllowPaper = false;
+			pageSetupDialog.PageSettings.Landscape=p_landscape;
+			if ((p_printername!=null) && (p_printername.Length>0)) {
+				pageSetupDialog.PrinterSettings.PrinterName=p_printername;
+			}
+			if (pageSetupDialog.ShowDialog()==System.Windows.Forms.DialogResult.OK) {
+				p_landscape=pageSetupDialog.PageSettings.Landscape;
+				p_printername=pageSetupDialog.PrinterSettings.PrinterName;
+			}
+		}
+		// show the license dialog box
+		private void licenseToolStripMenuItem_Click(object sender, System.EventArgs e) {
+			license licensedialog = new license(this);
+			licensedialog.textBox_company.Text=param_company;
+			licensedialog.textBox_key.Text=param_lickey;
+			if (licensedialog.ShowDialog()==DialogResult.OK) {
+				param_company=licensedialog.textBox_company.Text.Trim();
+				param_lickey=licensedialog.textBox_key.Text.Trim();
+				check_license_flag=true;
+			}
+		} 
+
+		// check the license key against the company name and remember the type of license
+		private bool check_license() {
+			int i;
+			uint sum=0;
+			if ((param_company==null) || (param_company.Length<2)) {
+				return false;
+			}
+			byte[] bb=xvt.StrToByteArray(param_company);
+			if ((param_lickey== null) || (param_lickey.Length<6)) {
+				return false;
+			}
+
+			// sum all the high bits (force name to lowercase)
+			for (i=0;i<bb.Length;i++) {
+				if ((bb[i]>='A') && (bb[i]<='Z')) {
+					bb[i]+=32;
+				};
+			}
+			for (i=0;i<bb.Length;i++) {
+				if (bb[i]>='A') {
+					sum=sum+(uint)(bb[i]+128);
+				}
+			}
+			sum=sum*(uint)param_lickey[0];				// license type * the first byte of the key
+			sum=(sum*(sum%256))%65536;					// figure the final key
+			if (sum<100) {
+				sum=2728;
+			}
+			String part1=""+param_lickey[0];
+			String part2=part1+sum;
+			if (param_lickey.StartsWith(part2)) {
+				lictype=param_lickey.Substring(0,1);
+				return true;
+			} else {
+				lictype="";
+				return false;
+			}
+		}
+		// this is the menu print button not the print preview
+		public void printButton_Click(object sender, System.EventArgs e) {
+			if (print_busy) {				// only allow one print at a time or we will lock up
+				return;
+			}
+			// Assure that they don't get reset
+			PrintController aPrintController = new StandardPrintController();
+
+			printDocument.PrintController = aPrintController;
+
+			printDocument.PrinterSettings.FromPage=1;
+			printDocument.PrinterSettings.ToPage=1;
+			printDocument.PrinterSettings.MinimumPage=1;
+			printDocument.PrinterSettings.MaximumPage=1;
+			printDocument.DefaultPageSettings.Landscape = p_landscape;
+			if ((p_printername!=null) &&  (p_printername.Length>0)) {
+				printDocument.DefaultPageSettings.PrinterSettings.PrinterName=p_printername;
+				printDialog.PrinterSettings.PrinterName=p_printername;
+			}
+			printDialog.PrinterSettings.DefaultPageSettings.Landscape=p_landscape;
+			printDialog.AllowSomePages=false;
+			printDialog.Document=printDocument;
+			printDialog.UseEXDialog=true;
+			if (p_showprintdialog) {
+				print_busy=true;
+				if (printDialog.ShowDialog()==DialogResult.OK) {
+					p_landscape=printDialog.PrinterSettings.DefaultPageSettings.Landscape;
+					p_printername=printDialog.PrinterSettings.PrinterName;
+					printDocument.DocumentName="tn5250 Screen"+print_number;
+					print_number++;
+					printDocument.Print();
+				}
+				print_busy=false;
+			} else {
+				printDocument.DocumentName="tn5250 Screen"+print_number;
+				print_number++;
+				printDocument.Print();
+			}
+
+		}
+		// 7/30/2002 microsoft doesn't always set this so we must do it
+		private void printDocument_QueryPageSettings(object sender, System.Drawing.Printing.QueryPageSettingsEventArgs e) {
+			e.PageSettings.Landscape=p_landscape;
+		}
+		// actually print the screen contents in the font displayed
+		private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+			TextFormatFlags myTextFormatFlags = TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
+			// Just assume a single page for now.
+			e.HasMorePages=false;
+
+			float dpi=e.Graphics.DpiY;
+			float f1 = font_print.SizeInPoints;		// this should be in points always
+			float f2 = f1 * dpi / 72f;				// convert to points to dpi
+			FontStyle tfs = System.Drawing.FontStyle.Regular;
+			if (font_print.Bold) {
+				tfs = tfs | FontStyle.Bold;
+			}
+			if (font_print.Italic) {
+				tfs = tfs | FontStyle.Italic;
+			}
+
+			using (Font f = new Font(font_print.Name,f2,tfs,GraphicsUnit.Pixel ,(byte) scriptno)) {
+
+				PrinterSettings settings = printDocument.PrinterSettings;
+				RectangleF bounds = System.Drawing.RectangleF.Empty;
+
+				// Figure out what area we have to work with
+				bounds = GetRealMarginBounds(e, preview);
+				bounds = TranslateBounds(e.Graphics, Rectangle.Truncate(bounds));
+
+				Point charsize = new Point();
+				charsize = GetCharSize(f,e.Graphics);
+				int charwidth = charsize.X;
+				int charheight = charsize.Y;
+
+				int x1 = (int)(bounds.X + dpi * p_left_margin);
+				int y1 = (int)(bounds.Y + dpi * p_top_margin);
+				int x,y;
+				for (y=1;y<=vt_height;y++) {
+					int y2=y;
+					byte[] cc = new byte[200];
+					ulong[] aa = new ulong[200];
+					for (x=1;x<=vt_width;x++) {
+						ulong iii = vram[y2,x];
+						if ((iii & 0x1000000UL)==0x1000000UL) {		// non display
+							cc[x]=32;
+						} else {
+							cc[x]=(byte) (vram[y2,x]&255);
+						}
+						aa[x]=vram[y2,x];
+					}
+					int x2=1;
+					int offset=0;
+					while (x2<=vt_width) {
+						offset=1;
+						Color bColor = Color.Black;
+						string bString = xvt.ByteArrayToStr(cc,x2,offset);
+					
+						// Don't print the spaces
+						Point pp = new Point(x1+(x2-1)*charwidth,y1+(y-1)*charheight);
+						if (cc[x2]!=32) {
+							TextRenderer.DrawText(e.Graphics,
+								bString,f,pp,bColor,myTextFormatFlags);
+						}
+						if ((aa[x2] & 0x200000UL)==0x200000UL) {		// field display
+							TextRenderer.DrawText(e.Graphics,
+								"_",f,pp,bColor,myTextFormatFlags);
+						}
+
+						x2=x2+offset;
+					}
+				}
+			}
+		}
+		// get the "real" page boundaries
+		private static Rectangle GetRealPageBounds(PrintPageEventArgs e, bool preview) {
+
+			if (preview) {
+				return e.PageBounds;
+			}
+			RectangleF clipRectInGraphics = e.Graphics.VisibleClipBounds;
+
+	
+		
+			PointF[] points = new PointF[]{ 
+										   new PointF(clipRectInGraphics.Size.Width, clipRectInGraphics.Size.Height)		
+									   };
+	
+			e.Graphics.TransformPoints(CoordinateSpace.Device, CoordinateSpace.Page, points);
+			float inchX = e.Graphics.DpiX;
+			float inchY = e.Graphics.DpiY;
+			return new Rectangle(0,0,(int)(points[0].X*100/inchX), (int)(points[0].Y*100/inchY));
+
+		}
+		// translate the "real" margin boundaries to the screen boundaries
+		private static RectangleF TranslateBounds(Graphics g, Rectangle bounds) {
+			float dpiX = g.DpiX;
+			float dpiY = g.DpiY;
+			PointF[] points = new PointF[2];
+			points[0] = new PointF(bounds.X * dpiX/100, bounds.Y * dpiY/100);
+			points[1] = new PointF(bounds.Width * dpiX/100, bounds.Height * dpiX/100);
+			g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.Device, points);
+			RectangleF retRectf = new RectangleF(points[0].X, points[0].Y, points[1].X, points[1].Y);
+			return retRectf;
+		}
+		// get the margin settings in "real" margin boundaries
+		private static Rectangle GetRealMarginBounds(PrintPageEventArgs e, bool preview) {
+
+			if (preview) {
+				return e.MarginBounds;
+			}
+
+			float dx = e.PageSettings.HardMarginX;
+			float dy = e.PageSettings.HardMarginY;
+
+			// The HardMargin properties are the offsets of the (0,0) position 
+			// from the upper left corner of the actual printable area of the paper
+
+			// The bounds of the printable PageBounds is derived from the margin bounds.
+			Rectangle retRect = e.MarginBounds;
+
+			// We have to correlate the Graphics object context:
+			// Note that we assume here that the page rotation has not changed.
+			// One might need to use the TransformPoints method to reverse the process
+			// for a more general solution.
+			float inchX = e.Graphics.DpiX;
+			float inchY = e.Graphics.DpiY;
+
+			// Finally we have to make an adjustment to the PageBounds to make it the actual 
+			// printable area.
+			retRect.Offset((int)(-dx * 100 / inchX), (int)(-dy * 100 / inchY));
+			return retRect;
+		}
+		public void setscreenmode(bool inverse) {
+			display_inverse = inverse;
+			rewrite_all();
+		}
+		// get the pixels necessary to hold the points based on the dpi
+		private float GetPixelsFromPoints(float points, float dpi) {
+			return dpi * points / 72f;
+		}
+		// remove the cursor from the vram
+		protected void remove_cursor() {
+			vram[last_cursor_y,last_cursor_x] &=(~0x2000000UL);		// cursor
+			d_status[last_cursor_y]=true;
+		}
+		// set a new height and screen size
+		// this is sent out of xvt for new screen sizes
+		// so we must reset the virtual screen size to match this info
+		public void setheight(int HEIGHT5250,int WIDTH5250) {
+			vt_width=WIDTH5250;
+			vt_height=HEIGHT5250;
+			this.init_vram();
+			mouse_active = false;						// no mouse
+			recalc_flag=true;							// must recalculate the window
+			rewrite_all();								// and rewrite all the text
+		}
+		// rewrites a hotspot when asked to fix the problem of trailing characters
+		// works left
+		private void rewrite_hotspot(int y,int x) {
+			int i;
+			for (i=x;i>=0;i--) {
+				if ((vram[y,i] & 0x20000000UL)==0x20000000UL) {		// hotspot
+					vram_rewrite_flag[y,i]=1;
+				} else {
+					break;
+				}
+			}
+			// then works to the right
+			for (i=x;i<vt_width;i++) {
+				if ((vram[y,i] & 0x20000000UL)==0x20000000UL) {		// hotspot
+					vram_rewrite_flag[y,i]=1;
+				} else {
+					break;
+				}
+			}
+		}
+
+		// turns the cursor on/off (currently always on)
+		private bool make_cursor() {
+			int ay = (int)(xvt.cursor_y);			// y position
+			int ax = (int)(xvt.cursor_x);			// x position
+			bool forcechange;
+			forcechange=false;						// assume no cursor movement
+			if (eor_state==false) {					// can't work now, wait until screen is done painting
+				return false;
+			}
+			load_mouse_area();						// get mouse area
+			if ((ay!=last_cursor_y) || (ax!=last_cursor_x) || (param_blink_cursor==true)) {
+				forcechange=true;
+				d_status[ay]=true;
+				d_status[last_cursor_y]=true;
+				// if the last cursor location is a hotspot field we need to rewrite the whole field
+				if ((vram[last_cursor_y,last_cursor_x] & 0x20000000UL)==0x20000000UL) {
+					rewrite_hotspot(last_cursor_y,last_cursor_x);
+				}
+				// if the new cursor location is a hotspot field we need to rewrite the whole field
+				if ((vram[ay,ax] & 0x20000000UL)==0x20000000UL) {
+					rewrite_hotspot(ay,ax);
+				}
+				vram_rewrite_flag[ay,ax]=1;
+				vram_rewrite_flag[last_cursor_y,last_cursor_x]=1;
+				vram[last_cursor_y,last_cursor_x] &= (~0x2000000UL);		// cursor
+				if (my_in_focus==true) {							// only make the cursor visible if the window has focus
+					vram[ay,ax] |= 0x2000000UL;
+				}
+				if (crosshair) {
+					if ((xvt.cursor_y!=cross_last_cursor_y) ||( xvt.cursor_x!=cross_last_cursor_x)) {
+						int i=0;
+						if (toolStrip1.Visible == true) {
+							i += toolStrip1.Size.Height;
+						}
+						if (menuStrip1.Visible == true) {
+							i += menuStrip1.Size.Height;
+						}
+						Rectangle rr33 = new Rectangle(((ax-1)*charwidth),i,(int)(1),vt_height*charheight);
+						Invalidate(rr33);
+
+						Rectangle rr34 = new Rectangle(((last_cursor_x - 1)*charwidth), i, (int)(1), vt_height*charheight);
+						Invalidate(rr34);
+
+						Rectangle rr35 = new Rectangle(((int)(1)),(i+(ay)*charheight-extra_height),(int)(vt_width*charwidth),(int)(1));
+						Invalidate(rr35);
+
+						Rectangle rr36 = new Rectangle(((int)(1)),(i+(last_cursor_y)*charheight-extra_height),(int)(vt_width*charwidth),(int)(1));
+						Invalidate(rr36);
+					}
+				}
+				last_cursor_y=ay;
+				last_cursor_x=ax;
+			} else {
+				vram[ay,ax] |= 0x2000000UL;
+			}
+			return forcechange;
+		}
+		// invalidate the whole thing
+		public void rewrite_all() {
+			base.Invalidate();
+		}
+		// get the mouse area highlighted
+		private void load_mouse_area() {
+			int x,y;
+			int x1,y1,x2,y2;
+			if (mouse_active==false) {
+				if ((last_mus_x1!=0) || (last_mus_x2!=0)) {
+					y=last_mus_y1;
+					for (;y<=last_mus_y2;y++) {
+						x=last_mus_x1;
+						for (;x<=last_mus_x2;x++) {
+							d_status[y]=true;
+							vram_rewrite_flag[y,x]=1;
+
+							vram[y,x] &= (~0x4000000UL);		// mouse
+						}
+					}
+					last_mus_x1=0;
+					last_mus_y1=0;
+					last_mus_x2=0;
+					last_mus_y2=0;
+				}
+				return;
+			}
+			if ((last_mus_x1!=0) || (last_mus_x2!=0)) {
+				y=last_mus_y1;
+				for (;y<=last_mus_y2;y++) {
+					x=last_mus_x1;
+					for (;x<=last_mus_x2;x++) {
+						vram_rewrite_flag[y,x]=8;		// reset for mouse stuff
+					}
+				}
+			}
+			if (mouse_start_y>mouse_stop_y) {
+				y1=mouse_stop_y;
+				y2=mouse_start_y;
+				x2=mouse_stop_x;
+				x1=mouse_start_x;
+			} else if (mouse_start_y<mouse_stop_y) {
+				y1=mouse_start_y;
+				y2=mouse_stop_y;
+				x1=mouse_start_x;
+				x2=mouse_stop_x;
+			} else {
+				y1=mouse_start_y;
+				y2=mouse_start_y;
+				if (mouse_start_x>mouse_stop_x) {
+					x2=mouse_stop_x;
+					x1=mouse_start_x;
+				} else {
+					x1=mouse_start_x;
+					x2=mouse_stop_x;
+				}
+			}
+			if (x1<0) {
+				x1=0;
+			}
+			if (x2<0) {
+				x2=0;
+			}
+			if (y1<0) {
+				y1=0;
+			}
+			if (y2<0) {
+				y2=0;
+			}
+			y=y1;
+
+			// show the new mouse area
+			for (;y<=y2;y++) {
+				x=x1;
+				for (;x<=x2;x++) {
+					if (vram_rewrite_flag[y,x]==8) {
+						vram_rewrite_flag[y,x]=0;
+					} else {
+						d_status[y]=true;
+						vram_rewrite_flag[y,x]=1;
+						vram[y,x] |= 0x4000000UL;		// mouse
+					}
+				}
+			}
+			// hide the place where the mouse was
+			if ((last_mus_x1!=0) || (last_mus_x2!=0)) {
+				y=last_mus_y1;
+				for (;y<=last_mus_y2;y++) {
+					x=last_mus_x1;
+					for (;x<=last_mus_x2;x++) {
+						if (vram_rewrite_flag[y,x]==8) {
+							d_status[y]=true;
+							vram_rewrite_flag[y,x]=1;
+							vram[y,x] &= (~0x4000000UL);		// mouse
+						}
+					}
+				}
+			}
+			last_mus_x1=x1;
+			last_mus_x2=x2;
+			last_mus_y1=y1;
+			last_mus_y2=y2;
+		}
+		// rewrite a small portion of the separate rows that have to be rewritten
+		// we will rewrite a max of 2 x screens in the small method before
+		// making it a large method
+		public bool rewrite_small() {
+			bool skipped=false;
+			int count,x;
+			int off_top=0;
+			if (toolStrip1.Visible == true) {
+				off_top += toolStrip1.Size.Height;
+			}
+			if (menuStrip1.Visible == true) {
+				off_top += menuStrip1.Size.Height;
+			}
+
+			skipped= make_cursor();
+			int y;
+			for (y=1;y<=vt_height;y++) {
+				if (d_status[y]) {
+					// count the number of differences
+					// 50 used to be (vt_width/4) but this is a more solid large value
+					// as of 4/20/2002
+					count=0;
+					x=1;
+					for (;(x<=vt_width) && (count<50); x++) {
+						if (vram_rewrite_flag[y,x]>0) {
+							count++;
+						}
+					}
+
+					// always do a full row
+					if (count>=50) {
+						Rectangle r1 =new Rectangle(((int)(0)),(off_top+(y-1)*charheight),(int)(vt_width*charwidth),charheight);
+						Invalidate(r1);
+						skipped=true;						// since we are going to redo a full row we may as well mess up the small rewrite lines
+					} else {						
+						// draw each character individually, for some reason this
+						// looks faster than doing a range paint
+						x=1;
+						for (;x<=vt_width;x++) {
+							if (vram_rewrite_flag[y,x]>0) {
+								Rectangle r2 =new Rectangle((x-1)*(charwidth)-1, off_top+(y-1)*(charheight), (int)(charwidth+2),charheight);
+								Invalidate(r2);
+								skipped=true;
+							}
+						}
+					}
+				}
+			}
+			return skipped;
+		}
+	}
+}
