@@ -274,12 +274,12 @@ namespace tn5250
 			string locationpath;
 			int locationint;
 			locationpath=Assembly.GetExecutingAssembly().Location;
-			locationint=locationpath.LastIndexOf('\\');
+			locationint=locationpath.LastIndexOf(Path.DirectorySeparatorChar);
 			String locationstring;
 			if (locationint==0) {		// defaults to working directory if can't find !
 				locationstring="mtn5250.chm";
 			} else {
-				locationstring=locationpath.Remove(locationint)+"\\mtn5250.chm";
+				locationstring=Path.Combine(locationpath.Remove(locationint),"mtn5250.chm");
 			}
 			helpProvider1.HelpNamespace = locationstring;
 
@@ -486,12 +486,12 @@ namespace tn5250
 			string locationpath;
 			int locationint;
 			locationpath=Assembly.GetExecutingAssembly().Location;
-			locationint=locationpath.LastIndexOf('\\');
+			locationint=locationpath.LastIndexOf(Path.DirectorySeparatorChar);
 			String locationstring;
 			if (locationint==0) {
 				locationstring="ebcdic."+param_codepage;
 			} else {
-				locationstring=locationpath.Remove(locationint)+"\\ebcdic."+param_codepage;
+				locationstring=Path.Combine(locationpath.Remove(locationint),"ebcdic."+param_codepage);
 			}
 			
 			try {			// load up the new codepage
@@ -1105,6 +1105,277 @@ namespace tn5250
 				}
 			}
 			return skipped;
+		}
+		// the size of one character cell of a font, in pixels
+		public Point GetCharSize(Font f, Graphics g) {
+			Size s = TextRenderer.MeasureText(g, "W", f, new Size(1000, 1000), TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
+			return new Point(s.Width, s.Height);
+		}
+		// the screen starts below the menu and the tool bar
+		private int screen_top() {
+			int off_top = 0;
+			if (toolStrip1.Visible == true) {
+				off_top += toolStrip1.Size.Height;
+			}
+			if (menuStrip1.Visible == true) {
+				off_top += menuStrip1.Size.Height;
+			}
+			return off_top;
+		}
+		// pixel to column (1 based)
+		private int get_xcor(int x) {
+			if (charwidth < 1) {
+				return 1;
+			}
+			return Math.Min(vt_width, Math.Max(1, x / charwidth + 1));
+		}
+		// pixel to row (1 based)
+		private int get_ycor(int y) {
+			if (charheight < 1) {
+				return 1;
+			}
+			return Math.Min(vt_height, Math.Max(1, (y - screen_top()) / charheight + 1));
+		}
+		// the font size follows the window size: find the largest font whose cells fit the window
+		private void recalc_window(Graphics g) {
+			int bottom = 0;
+			if (statusStrip1.Visible == true) {
+				bottom = statusStrip1.Size.Height;
+			}
+			window_width = ClientSize.Width;
+			window_height = ClientSize.Height - screen_top() - bottom;
+			Point cs = new Point(1, 1);
+			int i;
+			font_size = 4;
+			for (i = 4; i < 100; i++) {
+				using (Font f = new Font(font_screen.Name, (float) i, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno)) {
+					Point t = GetCharSize(f, g);
+					if ((t.X * vt_width > window_width) || (t.Y * vt_height > window_height)) {
+						break;
+					}
+					cs = t;
+					font_size = i;
+				}
+			}
+			if (font_display != null) {
+				font_display.Dispose();
+			}
+			font_display = new Font(font_screen.Name, (float) font_size, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno);
+			charwidth = cs.X;
+			charheight = cs.Y;
+			if (param_fixed_width == false) {		// stretch the cells to fill the window
+				charwidth = Math.Max(cs.X, window_width / vt_width);
+				charheight = Math.Max(cs.Y, window_height / vt_height);
+			}
+			extra_width = charwidth - cs.X;
+			extra_height = charheight - cs.Y;
+			recalc_flag = false;
+		}
+		protected override void OnResize(EventArgs e) {
+			recalc_flag = true;
+			base.OnResize(e);
+		}
+		// a 5250 colour index (bits 8-10 of a cell) to the colour set for it
+		private Color screen_color(int index) {
+			switch (index) {
+				case 1: return color_white;
+				case 2: return color_red;
+				case 3: return color_turquoise;
+				case 4: return color_yellow;
+				case 5: return color_pink;
+				case 6: return color_blue;
+				default: return color_green;
+			}
+		}
+		// draw the cells of the clip area, then clear the flags of what has been drawn
+		protected override void OnPaint(PaintEventArgs e) {
+			Graphics g = e.Graphics;
+			int top = screen_top();
+			if ((recalc_flag) || (window_height == 0) || (font_display == null)) {
+				recalc_window(g);
+			}
+			using (SolidBrush bb = new SolidBrush(display_inverse ? color_green : color_bg)) {
+				g.FillRectangle(bb, e.ClipRectangle);
+			}
+			Rectangle clip = e.ClipRectangle;
+			int x1 = Math.Max(1, clip.Left / charwidth + 1);
+			int x2 = Math.Min(vt_width, (clip.Right - 1) / charwidth + 1);
+			int y1 = Math.Max(1, (clip.Top - top) / charheight + 1);
+			int y2 = Math.Min(vt_height, (clip.Bottom - 1 - top) / charheight + 1);
+			int x, y;
+			for (y = y1; y <= y2; y++) {
+				for (x = x1; x <= x2; x++) {
+					draw_cell(g, y, x, top);
+					vram_rewrite_flag[y, x] = 0;
+				}
+				d_status[y] = false;
+				for (x = 1; x <= vt_width; x++) {
+					if (vram_rewrite_flag[y, x] > 0) {
+						d_status[y] = true;
+						break;
+					}
+				}
+			}
+			if ((crosshair) && (eor_state)) {
+				using (Pen p = new Pen(color_cursor)) {
+					int cx = (xvt.cursor_x - 1) * charwidth;
+					int cy = top + xvt.cursor_y * charheight - extra_height;
+					g.DrawLine(p, cx, top, cx, top + vt_height * charheight);
+					g.DrawLine(p, 1, cy, vt_width * charwidth, cy);
+				}
+				cross_last_cursor_x = xvt.cursor_x;
+				cross_last_cursor_y = xvt.cursor_y;
+			}
+			if (screen_capture_flag) {
+				screen_capture_flag = false;
+				copy_screen_to_clipboard_as_img_from_paint();
+			}
+		}
+		// draw one cell: colour, reverse, underline, column separator, blink, non display, cursor,
+		// mouse selection and hotspot
+		private void draw_cell(Graphics g, int y, int x, int top) {
+			ulong v = vram[y, x];
+			Rectangle r = new Rectangle((x - 1) * charwidth, top + (y - 1) * charheight, charwidth, charheight);
+			Color fg = screen_color((int) ((v >> 8) & 7));
+			Color bg = color_bg;
+			Color t;
+			if ((v & 0x100000UL) == 0x100000UL) {		// reverse image
+				t = fg; fg = bg; bg = t;
+			}
+			if (display_inverse) {
+				t = fg; fg = bg; bg = t;
+			}
+			if ((v & 0x20000000UL) == 0x20000000UL) {		// hotspot
+				bg = ((v & 0x40000000UL) == 0x40000000UL) ? SystemColors.ControlDark : SystemColors.Control;
+				fg = SystemColors.ControlText;
+			}
+			if ((v & 0x4000000UL) == 0x4000000UL) {		// mouse selection
+				bg = color_select;
+			}
+			using (SolidBrush b = new SolidBrush(bg)) {
+				g.FillRectangle(b, r);
+			}
+			if (((v & 0x2000000UL) == 0x2000000UL) && ((param_blink_cursor == false) || (blink_mode))) {	// cursor
+				Rectangle rc = r;
+				if (param_cursor_type == 1) {			// half
+					rc = new Rectangle(r.X, r.Y + r.Height / 2, r.Width, r.Height - r.Height / 2);
+				} else if (param_cursor_type == 2) {	// line
+					rc = new Rectangle(r.X, r.Bottom - 2, r.Width, 2);
+				} else {
+					fg = bg;
+				}
+				using (SolidBrush b = new SolidBrush(color_cursor)) {
+					g.FillRectangle(b, rc);
+				}
+			}
+			byte ch = (byte) (v & 0xFF);
+			bool hidden = ((v & 0x1000000UL) == 0x1000000UL) || (((v & 0x400000UL) == 0x400000UL) && (blink_mode == false));
+			if ((!hidden) && (ch != 32) && (ch != 0)) {
+				TextRenderer.DrawText(g, xvt.ByteArrayToStr(new byte[] { ch }, 0, 1), font_display, r.Location, fg, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
+			}
+			using (Pen p = new Pen(fg)) {
+				if ((v & 0x200000UL) == 0x200000UL) {		// underline
+					g.DrawLine(p, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
+				}
+				if ((v & 0x800UL) == 0x800UL) {				// column separator
+					if (separator) {
+						g.DrawLine(p, r.Left, r.Bottom - 2, r.Left + 1, r.Bottom - 2);
+					} else {
+						g.DrawLine(p, r.Left, r.Top, r.Left, r.Bottom - 1);
+					}
+				}
+			}
+		}
+		// every 500 ms: blink, keep the session alive, count while connecting, check a new license
+		// key and draw what changed
+		private void OnTimer(object sender, EventArgs e) {
+			blink_counter++;
+			if ((param_blink_cursor_fast) || ((blink_counter & 1) == 0)) {
+				blink_mode = !blink_mode;
+				HasDirtyCells();
+			}
+			if ((mytcp != null) && (mytcp.has_connection())) {
+				if (connect_time_counter > 0) {			// connected
+					connect_time_counter = 0;
+					status_menutext.Text = "";
+				}
+				if (connect_ary[my_session].send_keep_alive) {
+					keep_alive_counter++;
+					if (keep_alive_counter >= KEEP_ALIVE_INTERVAL) {
+						keep_alive_counter = 0;
+						mytcp.m_netop.keep_alive();
+					}
+				}
+			} else if (connect_time_counter > 0) {
+				status_menutext.Text = "Connecting " + (connect_time_counter / 2) + " s";
+				connect_time_counter++;
+			}
+			if (check_license_flag) {
+				check_license_flag = false;
+				if (check_license()) {
+					MessageBox.Show(ok_license, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				} else {
+					MessageBox.Show(bad_license, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+				}
+			}
+			rewrite_small();
+		}
+		// the cursor shows only while the window has focus
+		protected override void OnActivated(EventArgs e) {
+			has_focus = true;
+			just_got_focus = true;
+			my_in_focus = true;
+			rewrite_small();
+			base.OnActivated(e);
+		}
+		protected override void OnDeactivate(EventArgs e) {
+			has_focus = false;
+			my_in_focus = false;
+			remove_cursor();
+			rewrite_small();
+			base.OnDeactivate(e);
+		}
+		// the mouse wheel works as page up/down keys
+		protected override void OnMouseWheel(MouseEventArgs e) {
+			if ((param_wheel) && (eor_state)) {
+				do_toolbar_key(e.Delta > 0 ? "PGUP" : "PGDN");
+			}
+			base.OnMouseWheel(e);
+		}
+		// show what the host or a key changed, with the hotspots
+		private void update_cursor() {
+			MarkKeywordRuns();
+			rewrite_small();
+		}
+		// show the whole screen again
+		private void put_vram_chain() {
+			rewrite_all();
+		}
+		private void nextscreen() {
+			rewrite_all();
+		}
+		private void selectAllToolStripMenuItem_Click(object sender, EventArgs e) {
+			mouse_start_x = 1;
+			mouse_start_y = 1;
+			mouse_stop_x = vt_width;
+			mouse_stop_y = vt_height;
+			mouse_active = true;
+			rewrite_small();
+		}
+		private void pasteInExcelCSVFormatToolStripMenuItem_Click(object sender, EventArgs e) {
+			my_paste_csv();
+		}
+		// connect to the session named by the menu item
+		private void connect_name_Click(object sender, EventArgs e) {
+			string name = ((ToolStripItem) sender).Text;
+			int i;
+			for (i = 0; i < MAX_SESSIONS; i++) {
+				if ((connect_ary[i].inuse) && (name.CompareTo(connect_ary[i].name) == 0)) {
+					my_session = i;
+					do_connect(false);
+					return;
+				}
+			}
 		}
 	}
 }

@@ -42,6 +42,9 @@ namespace tn5250 {
 		private bool screen_capture_flag = false;
 		public int jancc = 0;
 
+		public bool param_text_to_cursor = false;
+		public bool param_always_focus = false;
+		public string p_printheader = "";
 		public bool param_eu_paste = false;
 		public bool param_hotspots = false;
 		public bool crosshair = false;
@@ -59,12 +62,12 @@ namespace tn5250 {
 		private bool command_flag_M = false;
 		private bool command_flag_T = false;
 		private bool command_flag_SSL = false;
-		private string command_string_H = "";
-		private string command_string_N = "";
-		public string command_string_D = "";
-		private string command_string_P = "";
-		private string command_string_C = "";
-		private string command_string_X = "";
+		private string command_string_H = null;
+		private string command_string_N = null;
+		public string command_string_D = null;
+		private string command_string_P = null;
+		private string command_string_C = null;
+		private string command_string_X = null;
 		private string command_string_Y = null;
 		private string command_string_Z = null;
 		private System.Configuration.Configuration configuration;
@@ -106,9 +109,37 @@ namespace tn5250 {
         private int extra_width = 0;
         public Font font_screen;
         public Font font_print;
+        private Font font_display;				// the screen font at the size that fits the window
 
 		public bool p_landscape;
 		public int font_size;
+
+		public struct connect_t {
+			public bool inuse;
+			public string name;
+			public string ip;
+			public int port;
+			public bool is_ssl;
+			public bool ssl_128;
+			public bool exit_on_session;
+			public bool confirm_exit;
+			public bool send_keep_alive;
+			public bool use_as_default_host;
+			public bool auto_login;
+			public string auto_user;
+			public string auto_password;
+			public string termtype;
+			public string devicename;
+			public string automacro;
+			public bool doautomacro;
+		}
+		public delegate void show_message(string s);
+		public delegate void logrwloga(string who, byte[] b, int start, int size);
+		public delegate void terminal_data(byte[] b, int start, int len);
+		public delegate void tcp_fail();
+		public delegate void do_disconnect();
+		public delegate void vtwrite(string s);
+		public delegate void vtwrite_ansi(byte[] b);
 
 		public show_message m_show_message;
 		public logrwloga m_logdata;
@@ -126,10 +157,10 @@ namespace tn5250 {
 		private int mouse_stop_y;
 		private bool mouse_active = false;
 		/// <summary>
-		/// -1 marks that no mouse selection rectangle has been drawn yet, so the first pass has no
-		/// previous rectangle to clear.
+		/// 0 (with last_mus_x2 0) marks that no mouse selection rectangle has been drawn yet, so the
+		/// first pass has no previous rectangle to clear.
 		/// </summary>
-		private int last_mus_x1=-1;
+		private int last_mus_x1=0;
 		private int last_mus_y1;
 		private int last_mus_x2;
 		private int last_mus_y2;
@@ -310,5 +341,24 @@ namespace tn5250 {
 			}
 
 		}
+		// keydown occurs before OnKeyDown: keep the lParam of each key message, whose bit 24 tells
+		// the extended keys (right ctrl, keypad enter) apart
+		class MyMessageFilter : IMessageFilter {
+			private Form1 m_form;
+
+			public MyMessageFilter(Form1 form) {
+				m_form = form;
+			}
+			public bool PreFilterMessage(ref Message m) {
+				if ((m.Msg == 0x100) || (m.Msg == 0x104)) {		// WM_KEYDOWN, WM_SYSKEYDOWN
+					m_form.mylparam = (int) m.LParam.ToInt64();
+				}
+				return false;
+			}
+		}
+	}
+
+	class Terminal {
+		public const int ASCII_ENCODING = 0;		// 0 = the system code page
 	}
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace tn5250.Properties {
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.10.0.0")]
-    internal sealed class Settings : ApplicationSettingsBase {
+    internal sealed partial class Settings : ApplicationSettingsBase {
 
         private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
 

@@ -5,9 +5,9 @@ using System.Media;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Terminal {
+namespace tn5250 {
 
-	public partial class TerminalForm : Form {
+	public partial class Form1 : Form {
 
 		//////////////////////////////////////PC
 		//  Below are the PC copy and paste routines for cutting out
@@ -16,7 +16,7 @@ namespace Terminal {
 
 		private bool my_paste_csv()
 		{
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				return false;
 			}
@@ -26,7 +26,7 @@ namespace Terminal {
 				IDataObject iData = Clipboard.GetDataObject();
 				if (iData.GetDataPresent(DataFormats.CommaSeparatedValue))
 				{
-					Encoding ae = Encoding.GetEncoding(CodePage);
+					Encoding ae = Encoding.GetEncoding(param_encoding);
 
 					StreamReader sr = new StreamReader((Stream)iData.GetData(DataFormats.CommaSeparatedValue), ae);
 					s = sr.ReadToEnd();
@@ -46,15 +46,15 @@ namespace Terminal {
 			{
 				return false;
 			}
-			ConfirmOnExit = true;
+			global_paste_mode = true;
 
-			int x = Screen.yb;
-			int y = Screen.ya;
-			ConfirmOnExit = true;
+			int x = xvt.cursor_x;
+			int y = xvt.cursor_y;
+			global_paste_mode = true;
 			byte[] inp_bytes;
 			if (s.Length > 0)
 			{
-				inp_bytes = Screen.A(s);
+				inp_bytes = xvt.StrToByteArray(s);
 				int lci_status = 0;
 				for (int i = 0; i < inp_bytes.Length; i++)
 				{
@@ -69,34 +69,34 @@ namespace Terminal {
 							lci_status++;
 						}
 					}
-					else if (inp_bytes[i] == 44 && lci_status == 0 || lci_status == 0 && IsConnected && inp_bytes[i] == 59)
+					else if (inp_bytes[i] == 44 && lci_status == 0 || lci_status == 0 && param_eu_paste && inp_bytes[i] == 59)
 					{
-						Screen.a(Localization.RegistryKeys.dK());
+						xvt.ChangeKey(Localization.RegistryKeys.dK());
 					}
 					else // 13 - CR, 10 - LF, 44 - ',', 59 - ';'
 					{
 						if (inp_bytes[i] != 13 && inp_bytes[i] != 10)
 						{
-							Screen.A(inp_bytes[i], false, false);
+							xvt.put_char(inp_bytes[i], false, false);
 						}
 						else if (inp_bytes[i] == 10)
 						{
-							Screen.yb = x;
-							Screen.ya = y;
-							Screen.a(Localization.RegistryKeys.dI());
-							x = Screen.yb;
-							y = Screen.ya;
+							xvt.cursor_x = x;
+							xvt.cursor_y = y;
+							xvt.ChangeKey(Localization.RegistryKeys.dI());
+							x = xvt.cursor_x;
+							y = xvt.cursor_y;
 						}
 					}
 				}
 			}
-			inp_bytes = Screen.c();
+			inp_bytes = xvt.SendToHost();
 			if (inp_bytes != null && inp_bytes.Length != 0)
 			{
 				this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
 			}
-			this.UpdateStatusBar();
-			ConfirmOnExit = false;
+			this.update_toolbar_status();
+			global_paste_mode = false;
 			return true;
 		}
 
@@ -107,14 +107,14 @@ namespace Terminal {
 
 		private void pasteToolStripButton_Click(object sender, EventArgs e)
 		{
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				SystemSounds.Asterisk.Play();
 				return;
 			}
 			mouse_active = false;
-			this.b();
-			if (e == null && CsvPasteEnabled)
+			this.rewrite_small();
+			if (e == null && param_paste_csv)
 			{
 				if (my_paste_csv())
 					return;
@@ -135,36 +135,36 @@ namespace Terminal {
 			{
 				return;
 			}
-			int x = Screen.yb;
-			int y = Screen.ya;
-			ModeFlags = 0;
-			ConfirmOnExit = false;
+			int x = xvt.cursor_x;
+			int y = xvt.cursor_y;
+			mylparam = 0;
+			global_paste_mode = false;
 			byte[] inp_bytes;
 			if (s.Length > 0)
 			{
-				inp_bytes = Screen.A(s);
+				inp_bytes = xvt.StrToByteArray(s);
 				for (int i = 0; i < inp_bytes.Length; i++)
 				{
 					if (inp_bytes[i] != 13 && inp_bytes[i] != 10)
 					{
-						Screen.A(inp_bytes[i], false, false);
+						xvt.put_char(inp_bytes[i], false, false);
 					}
 					else if (inp_bytes[i] == 10)
 					{
-						Screen.yb = x;
-						Screen.ya = y;
-						Screen.a(Localization.RegistryKeys.dI());
-						x = Screen.yb;
-						y = Screen.ya;
+						xvt.cursor_x = x;
+						xvt.cursor_y = y;
+						xvt.ChangeKey(Localization.RegistryKeys.dI());
+						x = xvt.cursor_x;
+						y = xvt.cursor_y;
 					}
 				}
 			}
-			inp_bytes = Screen.c();
+			inp_bytes = xvt.SendToHost();
 			if (inp_bytes != null && inp_bytes.Length != 0)
 			{
 				this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
 			}
-			this.UpdateStatusBar();
+			this.update_toolbar_status();
 		}
 		private void appendToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -211,18 +211,18 @@ namespace Terminal {
 			}
 
 			this.do_copy_clipboard(false);
-			Screen.yd = false;
+			xvt.insert_modeON = false;
 
 			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
 			{
 				for (int c = _mouse_start_x; c <= _mouse_stop_x; c++)
 				{
-					Screen.yb = c;
-					Screen.ya = r;
-					Screen.A((byte)32, false, false);
+					xvt.cursor_x = c;
+					xvt.cursor_y = r;
+					xvt.put_char((byte)32, false, false);
 				}
 			}
-			Screen.yg = false;
+			xvt.error_lightOn = false;
 		}
 		private void copyToolStripButton_Click(object sender, EventArgs e)
 		{
@@ -295,7 +295,7 @@ namespace Terminal {
 				{
 					to_1[0] = 13;
 					to_1[1] = 10;
-					s += Screen.A(to_1, 0, 2);
+					s += xvt.ByteArrayToStr(to_1, 0, 2);
 				}
 			}
 			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
@@ -307,7 +307,7 @@ namespace Terminal {
 					{
 						to_1[0] = 32;
 					}
-					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)Screen.A((byte)1))
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)xvt.to_ascii((byte)1))
 					{
 						to_1[0] = 32;
 					}
@@ -315,13 +315,13 @@ namespace Terminal {
 					{
 						to_1[0] = (byte)(cell & 255uL);
 					}
-					s += Screen.A(to_1, 0, 1);
+					s += xvt.ByteArrayToStr(to_1, 0, 1);
 				}
 				if (r < _mouse_stop_y)
 				{
 					to_1[0] = 13;
 					to_1[1] = 10;
-					s += Screen.A(to_1, 0, 2);
+					s += xvt.ByteArrayToStr(to_1, 0, 2);
 				}
 			}
 			DataObject d = new DataObject();
@@ -337,7 +337,7 @@ namespace Terminal {
 					IDataObject iData = Clipboard.GetDataObject();
 					if (iData.GetDataPresent(DataFormats.CommaSeparatedValue))
 					{
-						Encoding ae = Encoding.GetEncoding(CodePage);
+						Encoding ae = Encoding.GetEncoding(param_encoding);
 
 						StreamReader sr = new StreamReader((Stream)iData.GetData(DataFormats.CommaSeparatedValue), ae);
 						csv_string = sr.ReadToEnd();
@@ -350,10 +350,10 @@ namespace Terminal {
 				}
 
 				to_1[0] = 10;
-				csv_string += Screen.A(to_1, 0, 1);
+				csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
 			}
 			string csv_eol;
-			if (IsConnected)
+			if (param_eu_paste)
 			{
 				csv_eol = Localization.RegistryKeys.Fe();
 			}
@@ -376,7 +376,7 @@ namespace Terminal {
 					{
 						to_1[0] = 42;
 					}
-					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)Screen.A((byte)1))
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)xvt.to_ascii((byte)1))
 					{
 						to_1[0] = 32;
 					}
@@ -387,8 +387,8 @@ namespace Terminal {
 					bool lci_blank_line_or_last_new_line = false;
 					if (!(_mouse_start_x == c || c == 1))
 					{
-						int prev_field = Screen.a(c - 1, r);
-						int cur_field = Screen.a(c, r);
+						int prev_field = xvt.field_at(c - 1, r);
+						int cur_field = xvt.field_at(c, r);
 						if (prev_field > 0 && cur_field > 0 && prev_field == cur_field)
 						{
 							lci_blank_line_or_last_new_line = true;
@@ -425,11 +425,11 @@ namespace Terminal {
 								csv_string += csv_eol;
 							}
 							csv_string += Localization.RegistryKeys.FF();
-							csv_string += Screen.A(to_1, 0, 1);
+							csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
 						}
 						else
 						{
-							csv_string += Screen.A(to_1, 0, 1);
+							csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
 						}
 					}
 				}
@@ -440,12 +440,12 @@ namespace Terminal {
 				if (r < _mouse_stop_y)
 				{
 					to_1[0] = 10;
-					csv_string += Screen.A(to_1, 0, 1);
+					csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
 				}
 			}
 			if (csv_string != null && csv_string.Length > 0)
 			{
-				MemoryStream csv_stream = new MemoryStream(Encoding.GetEncoding(CodePage).GetBytes(csv_string));
+				MemoryStream csv_stream = new MemoryStream(Encoding.GetEncoding(param_encoding).GetBytes(csv_string));
 				d.SetData(DataFormats.CommaSeparatedValue, true, csv_stream);
 			}
 
@@ -459,13 +459,13 @@ namespace Terminal {
 
 			// Ensure we set back the mouse_active...
 			mouse_active = false;
-			this.c();
-			this.b();
+			this.load_mouse_area();
+			this.rewrite_small();
 		}
 		private void copy_screen_to_clipboard_as_img(object sender, EventArgs e)
 		{
 			this.screen_capture_flag = true;
-			this.B();
+			this.rewrite_all();
 		}
 		// The screen grab itself is done here...
 
@@ -477,7 +477,7 @@ namespace Terminal {
 				// Grab the window's image and put it on the clipboard as a bitmap...
 
 				ScreenCapture capture = new ScreenCapture();
-				System.Drawing.Image img = capture.A(this.Handle);
+				System.Drawing.Image img = capture.CaptureWindow(this.Handle);
 				if (img != null)
 				{
 					d.SetData(DataFormats.Bitmap, true, img);
@@ -493,7 +493,7 @@ namespace Terminal {
 			catch (System.Exception)
 			{
 			}
-			if (BeepOnAlert)
+			if (param_bell)
 			{
 				// Load a sound file from the resources...
 				SoundPlayer player = new SoundPlayer(tn5250.Properties.Resources.click);
@@ -516,7 +516,7 @@ namespace Terminal {
 		private void run_hotkey(int fkey)
 		{
 			do_toolbar_key(Localization.RegistryKeys.Ff() + fkey.ToString());
-			this.UpdateStatusBar();
+			this.update_toolbar_status();
 		}
 
 		//////////////////////////////////////PC
@@ -527,19 +527,19 @@ namespace Terminal {
 		{
 			int column = get_xcor(e.X);
 			int row = get_ycor(e.Y);
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				SystemSounds.Asterisk.Play();
 				return;
 			}
-			if (ConnectionStatus.Text.StartsWith(Localization.RegistryKeys.Bi()))
+			if (status_menutext.Text.StartsWith(Localization.RegistryKeys.Bi()))
 			{
 				// Then Error Message Must Be Activated Because We Aren't Connected!
 				connect_time_counter = 0;
-				ConnectionStatus.Text = Localization.RegistryKeys.W();
-				if (Session != null)
+				status_menutext.Text = Localization.RegistryKeys.W();
+				if (mytcp != null)
 				{
-					Session.A();
+					mytcp.abort();
 				}
 				MessageBox.Show(Localization.RegistryKeys.FG(), Localization.RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -562,13 +562,13 @@ namespace Terminal {
 				}
 				else
 				{
-					if (column > ColumnCount2)
+					if (column > vt_width)
 					{
-						column = ColumnCount2;
+						column = vt_width;
 					}
-					if (row > RowCount)
+					if (row > vt_height)
 					{
-						row = RowCount;
+						row = vt_height;
 					}
 					ulong cell = this.GetCell(row, column);
 					if ((cell & 536870912uL) == 536870912uL)
@@ -581,13 +581,13 @@ namespace Terminal {
 						col++;
 						byte[] link_bytes = new byte[200];
 						int link_length = 0;
-						while (col < ColumnCount2 && (this.GetCell(row, col) & 536870912uL) == 536870912uL)
+						while (col < vt_width && (this.GetCell(row, col) & 536870912uL) == 536870912uL)
 						{
 							link_bytes[link_length] = (byte)(this.GetCell(row, col) & 255uL);
 							col++;
 							link_length++;
 						}
-						string link_text = Screen.A(link_bytes, 0, link_length);
+						string link_text = xvt.ByteArrayToStr(link_bytes, 0, link_length);
 						if (link_text.StartsWith(Localization.RegistryKeys.Fg(), true, null))
 						{
 							runexplorer(link_text);
@@ -663,7 +663,7 @@ namespace Terminal {
 						}
 						d_status[row] = true;
 
-						this.b();
+						this.rewrite_small();
 						this.mouse_active = false;
 						this.mouse_start_x_real = 0;
 						this.mouse_start_y_real = 0;
@@ -692,12 +692,12 @@ namespace Terminal {
 		{
 			bool lci_is_emulation_connection = false;
 			int col;
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				SystemSounds.Asterisk.Play();
 				return;
 			}
-			if (Session != null && Session.a())
+			if (mytcp != null && mytcp.has_connection())
 			{
 				lci_is_emulation_connection = true;
 			}
@@ -706,7 +706,7 @@ namespace Terminal {
 			{
 				int mouse_x = get_xcor(e.X);
 				int mouse_y = get_ycor(e.Y);
-				if (KeyboardLocked2)
+				if (param_text_to_cursor)
 				{
 					// Select the word, copy it and paste it at the cursor...
 					Console.WriteLine(Localization.RegistryKeys.Fi() + husk_x + Localization.RegistryKeys.Bm() + husk_y);
@@ -719,7 +719,7 @@ namespace Terminal {
 					}
 					mouse_start_x = col;
 					mouse_start_y = mouse_y;
-					for (col = mouse_x; col < ColumnCount2 - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
+					for (col = mouse_x; col < vt_width - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
 					{
 					}
 					Console.WriteLine(Localization.RegistryKeys.FJ() + (this.GetCell(mouse_y, col) & 255uL) + Localization.RegistryKeys.Fj() + col);
@@ -748,17 +748,17 @@ namespace Terminal {
 					// Need to jump to original spot...
 					if (husk_x != 0 && husk_y != 0)
 					{
-						Screen.A(husk_x, husk_y);
+						xvt.set_cursor(husk_x, husk_y);
 					}
 					// Paste in the text into the current field...
 					this.pasteToolStripButton_Click(null, null);
-					this.b();
-					if (DoubleClickAction == 1)
+					this.rewrite_small();
+					if (doubleclick == 1)
 					{
 						do_toolbar_key(Localization.RegistryKeys.dF());
 					}
 				}
-				else if (DoubleClickAction == 2) // Must Be Copying...
+				else if (doubleclick == 2) // Must Be Copying...
 				{
 					for (col = mouse_x; col > 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col--)
 					{
@@ -769,7 +769,7 @@ namespace Terminal {
 					}
 					mouse_start_x = col;
 					mouse_start_y = mouse_y;
-					for (col = mouse_x; col < ColumnCount2 - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
+					for (col = mouse_x; col < vt_width - 1 && (this.GetCell(mouse_y, col) & 255uL) > 32uL; col++)
 					{
 					}
 					if ((this.GetCell(mouse_y, col) & 255uL) <= 32uL)
@@ -779,12 +779,12 @@ namespace Terminal {
 					mouse_stop_x = col;
 					mouse_stop_y = mouse_y;
 					mouse_active = true;
-					Screen.A(husk_x, husk_y);
-					this.b();
+					xvt.set_cursor(husk_x, husk_y);
+					this.rewrite_small();
 				}
-				else if (DoubleClickAction == 1)
+				else if (doubleclick == 1)
 				{
-					Screen.A(mouse_x, mouse_y);
+					xvt.set_cursor(mouse_x, mouse_y);
 					do_toolbar_key(Localization.RegistryKeys.dF());
 				}
 			}
@@ -798,7 +798,7 @@ namespace Terminal {
 		}
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				return;
 			}
@@ -825,13 +825,13 @@ namespace Terminal {
 
 				int _mouse_stop_x = get_xcor(e.X);
 				int _mouse_stop_y = get_ycor(e.Y);
-				if (_mouse_stop_x > ColumnCount2)
+				if (_mouse_stop_x > vt_width)
 				{
-					_mouse_stop_x = ColumnCount2;
+					_mouse_stop_x = vt_width;
 				}
-				if (_mouse_stop_y > RowCount)
+				if (_mouse_stop_y > vt_height)
 				{
-					_mouse_stop_y = RowCount;
+					_mouse_stop_y = vt_height;
 				}
 				mouse_stop_x = _mouse_stop_x;
 				mouse_stop_y = _mouse_stop_y;
@@ -841,14 +841,14 @@ namespace Terminal {
 				{
 					mouse_active = false;
 				}
-				this.b();
+				this.rewrite_small();
 			}
 			if (show_license_ok_flag == true)
 			{
 				show_license_ok_flag = false;
 				MessageBox.Show(ok_license, Localization.RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			this.c();
+			this.load_mouse_area();
 			if (show_license_bad_flag == true)
 			{
 				show_license_bad_flag = false;
@@ -859,7 +859,7 @@ namespace Terminal {
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
-			if (Screen.xq)
+			if (xvt.macro_recording)
 			{
 				return;
 			}
@@ -869,9 +869,9 @@ namespace Terminal {
 			{
 				// A plain click: remember the cursor and move it to the clicked cell...
 				mouse_active = false;
-				husk_x = Screen.yb;
-				husk_y = Screen.ya;
-				Screen.A(column, row);
+				husk_x = xvt.cursor_x;
+				husk_y = xvt.cursor_y;
+				xvt.set_cursor(column, row);
 			}
 			base.OnMouseUp(e);
 		}
@@ -886,21 +886,30 @@ namespace Terminal {
 			char key_char = e.KeyChar;
 			if (key_char >= 32)
 			{
-				byte[] key_bytes = Screen.A(key_char.ToString() ?? Localization.RegistryKeys.W());
+				byte[] key_bytes = xvt.StrToByteArray(key_char.ToString() ?? Localization.RegistryKeys.W());
 				if (key_bytes.Length != 0)
 				{
-					Screen.A(key_bytes[0], false, false);
+					// a full auto-enter field, or text mode, queues what goes to the host
+					if (xvt.put_char(key_bytes[0], false, false))
+					{
+						byte[] send_bytes = xvt.SendToHost();
+						if (send_bytes.Length != 0)
+						{
+							SendEscapedBytes(send_bytes, send_bytes.Length);
+						}
+					}
 				}
 			}
 			// Clear out default...
 			e.Handled = true;
-			this.UpdateStatusBar();
+			this.rewrite_small();
+			this.update_toolbar_status();
 			base.OnKeyPress(e);
 		}
 
 		private void status_xwait_Click(object sender, System.EventArgs e)
 		{
-			if (ConnectionStatusLabel.Text.CompareTo(Localization.RegistryKeys.FM()) == 0)
+			if (status_xwait.Text.CompareTo(Localization.RegistryKeys.FM()) == 0)
 			{
 				do_toolbar_key(Localization.RegistryKeys.cu());
 			}
@@ -909,7 +918,7 @@ namespace Terminal {
 		private void status_insert_Click(object sender, System.EventArgs e)
 		{
 			do_toolbar_key(Localization.RegistryKeys.Dx());
-			UpdateStatusBar();
+			update_toolbar_status();
 		}
 
 		protected override void OnKeyUp(KeyEventArgs e)
@@ -920,15 +929,15 @@ namespace Terminal {
 			if (flag_left_ctrl_down == true)
 			{
 				flag_left_ctrl_down = false;
-				if (Screen.a(keyActionNames[79]))
+				if (xvt.ChangeKey(key_array[79]))
 				{
-					byte[] inp_bytes = Screen.c();
+					byte[] inp_bytes = xvt.SendToHost();
 					if (inp_bytes != null && inp_bytes.Length != 0)
 					{
 						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
 					}
 				}
-				this.UpdateStatusBar();
+				this.update_toolbar_status();
 			}
 			//
 			// Print Screen is handled when the key is released...
@@ -936,15 +945,15 @@ namespace Terminal {
 			if (e.KeyCode == System.Windows.Forms.Keys.Snapshot)
 			{
 				int idx_KeyClipboard = 68;
-				if (Screen.a(keyActionNames[idx_KeyClipboard]))
+				if (xvt.ChangeKey(key_array[idx_KeyClipboard]))
 				{
-					byte[] inp_bytes = Screen.c();
+					byte[] inp_bytes = xvt.SendToHost();
 					if (inp_bytes != null && inp_bytes.Length != 0)
 					{
 						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
 					}
 				}
-				this.UpdateStatusBar();
+				this.update_toolbar_status();
 				return;
 			}
 			if (lci_ctrl == false)
@@ -968,8 +977,8 @@ namespace Terminal {
 				flag_left_ctrl_down = false;
 			}
 			OnKeyDown2(e.KeyCode, control, shift);
-			this.b();
-			this.UpdateStatusBar();
+			this.rewrite_small();
+			this.update_toolbar_status();
 		}
 
 		private void OnKeyDown2(System.Windows.Forms.Keys KeyCode, bool is_ctrl, bool is_shift)
@@ -978,7 +987,7 @@ namespace Terminal {
 			// Maps a key with its control and shift state to an index
 			// into the key action table and sends that action.
 			//
-			bool wf4 = ((ModeFlags & 16777216) == 16777216);
+			bool wf4 = ((mylparam & 16777216) == 16777216);
 			int key_value = ((int)KeyCode);
 			int idx = -1;
 			if (is_ctrl)
@@ -1006,35 +1015,35 @@ namespace Terminal {
 						idx = 80;
 					}
 				}
-				if (global_alt == false && this.KeyboardLocked && is_ctrl && (key_value == 67 || key_value == 1284))
+				if (global_alt == false && this.param_use_c_and_v && is_ctrl && (key_value == 67 || key_value == 1284))
 				{
 					flag_left_ctrl_down = false;
 					// Control-C copies the selection...
 					copyToolStripButton_Click(null, null);
 					return;
 				}
-				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 86)
+				else if (global_alt == false && this.param_use_c_and_v && is_ctrl && key_value == 86)
 				{
 					flag_left_ctrl_down = false;
 					// Control-V pastes...
 					pasteToolStripButton_Click(null, null);
 					return;
 				}
-				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 88)
+				else if (global_alt == false && this.param_use_c_and_v && is_ctrl && key_value == 88)
 				{
 					flag_left_ctrl_down = false;
 					// Control-X cuts the selection...
 					this.cutToolStripButton_Click(null, null);
 					return;
 				}
-				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 65) // A
+				else if (global_alt == false && this.param_use_c_and_v && is_ctrl && key_value == 65) // A
 				{
 					flag_left_ctrl_down = false;
 					// Control-A selects all...
 					this.selectAllToolStripMenuItem_Click(null, null);
 					return;
 				}
-				else if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 78) // N
+				else if (global_alt == false && this.param_use_c_and_v && is_ctrl && key_value == 78) // N
 				{
 					flag_left_ctrl_down = false;
 					// Control-N appends the selection to the clipboard...
@@ -1043,7 +1052,7 @@ namespace Terminal {
 				}
 				else
 				{
-					if (global_alt == false && this.KeyboardLocked && is_ctrl && key_value == 80) // P - plain text print
+					if (global_alt == false && this.param_use_c_and_v && is_ctrl && key_value == 80) // P - plain text print
 					{
 						flag_left_ctrl_down = false;
 						idx = 83;
@@ -1241,10 +1250,10 @@ namespace Terminal {
 								break;
 							case System.Windows.Forms.Keys.Return:
 								ignore_next = true;
-								if (!BinaryMode)
+								if (!eor_state)
 								{
 									byte[] to;
-									if (Echo)
+									if (param_proxy_crlf)
 									{
 										byte[] to_1 = new byte[2];
 										to_1[0] = 13;
@@ -1309,9 +1318,9 @@ namespace Terminal {
 					// Don't actually send it now, it is sent when the key is released...
 					flag_left_ctrl_down = true;
 				}
-				else if (Screen.a(keyActionNames[idx]))
+				else if (xvt.ChangeKey(key_array[idx]))
 				{
-					byte[] inp_bytes = Screen.c();
+					byte[] inp_bytes = xvt.SendToHost();
 					if (inp_bytes != null && inp_bytes.Length != 0)
 					{
 						this.SendEscapedBytes(inp_bytes, inp_bytes.Length);
@@ -1324,9 +1333,9 @@ namespace Terminal {
 			//
 			// Called only from buttons...
 			//
-			if (Screen.a(tt))
+			if (xvt.ChangeKey(tt))
 			{
-				byte[] inp_bytes = Screen.c();
+				byte[] inp_bytes = xvt.SendToHost();
 				if (inp_bytes != null && inp_bytes.Length != 0)
 				{
 					this.SendEscapedBytes(inp_bytes, inp_bytes.Length);

@@ -8,13 +8,10 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Collections;
 using RegistryKeys = Localization.RegistryKeys;
-namespace Terminal
+namespace tn5250
 {
-    public partial class TerminalForm : Form
+    public partial class Form1 : Form
     {
-        [DllImport("gdi32", EntryPoint = "SetTextCharacterExtra")]
-        public static extern int SetTextCharacterExtra(int h, int val);
-
         /// <summary>
         /// Turns a string with backslash-octal escapes into raw bytes and sends them. A backslash
         /// starts an escape of up to three octal digits. A second backslash ends the value, emits
@@ -101,18 +98,18 @@ namespace Terminal
 
         }
 
-        public void SendText(string str)
+        public void Onvtwrite(string str)
         {
             byte[] buff;
-            buff = Screen.ConvertToASCII(str);
-            Screen.send_packet(ref buff, buff.Length);
+            buff = xvt.StrToByteArray(str);
+            xvt.send_packet(ref buff, buff.Length);
             this.Invalidate();
         }
 
-        public void SendBytes(byte[] buff)
+        public void Onvtwrite_ansi(byte[] buff)
         {
-            Screen.send_packet(ref buff, buff.Length);
-            UpdateStatusBar();
+            xvt.send_packet(ref buff, buff.Length);
+            update_toolbar_status();
             this.Invalidate();
         }
 
@@ -120,10 +117,10 @@ namespace Terminal
         {
         }
 
-        public void ResetConnectionTimer()
+        public void Ontcpfail()
         {
             connect_time_counter = 0;
-            ConnectionStatus.Text = RegistryKeys.W();
+            status_menutext.Text = RegistryKeys.W();
         }
 
         /// <summary>
@@ -131,10 +128,10 @@ namespace Terminal
         /// parses it. If parsing asks for a reply, the reply goes out at once through
         /// SendEscapedBytes, before the status bar and cursor are refreshed.
         /// </summary>
-        public void ReceiveData(byte[] buff, int start, int len)
+        public void Onterminal_data(byte[] buff, int start, int len)
         {
             mouse_active = false;
-            ConnectionStatus.Text = RegistryKeys.W();
+            status_menutext.Text = RegistryKeys.W();
 
             byte[] temp_buff = new byte[len];
 
@@ -142,9 +139,9 @@ namespace Terminal
             {
                 temp_buff[i] = buff[i + start];
             }
-            if (Screen.UpdateScreenWithPacket(ref temp_buff, len))
+            if (xvt.UpdateScreenWithPacket(ref temp_buff, len))
             {
-                byte[] sendbytes = Screen.SendToHost();
+                byte[] sendbytes = xvt.SendToHost();
 
                 if (sendbytes.Length != 0)
                 {
@@ -152,38 +149,35 @@ namespace Terminal
                 }
             }
 
-            UpdateStatusBar();
+            update_toolbar_status();
             update_cursor();
 
-            // automap needs some special code run after the first screen has been drawn
-            if (ConnectionEntries[ActiveFieldIndex].automap && auto_flag_done == false && len > KEEP_ALIVE_INTERVAL)
+            // automacro needs some special code run after the first screen has been drawn
+            if (connect_ary[my_session].doautomacro && auto_flag_done == false && len > KEEP_ALIVE_INTERVAL)
             {
                 auto_flag_done = true;
-                // The cursor move has to reach the host before the automap text is typed, or the
-                // text lands at the host's default cursor position.
-                Screen.MoveCursor(ConnectionEntries[ActiveFieldIndex].Atrow, ConnectionEntries[ActiveFieldIndex].Atcol);
-                byte[] bytes = Screen.SendToHost();
+                byte[] bytes = xvt.SendToHost();
 
                 if (bytes.Length != 0)
                 {
                     SendEscapedBytes(bytes, bytes.Length);
                 }
-                if (ConnectionEntries[ActiveFieldIndex].en_auto_enter && ConnectionEntries[ActiveFieldIndex].automap_str != null && ConnectionEntries[ActiveFieldIndex].automap_str.Length > 0)
+                if (connect_ary[my_session].automacro != null && connect_ary[my_session].automacro.Length > 0)
                 {
                     // Clearing cursor_ok marks input as pending, so the status bar shows the
-                    // last-key text while the automap string is being sent.
-                    Screen.cursor_ok = false;
-                    conv_and_send(ConnectionEntries[ActiveFieldIndex].automap_str);
+                    // last-key text while the automacro string is being sent.
+                    xvt.cursor_ok = false;
+                    conv_and_send(connect_ary[my_session].automacro);
                 }
             }
         }
 
-        public void LogTraffic(string str, byte[] buff, int start, int size)
+        public void Onlogdata(string str, byte[] buff, int start, int size)
         {
             WriteTrafficLog(str, buff, start, size);
         }
 
-        public void ShowMessage(string message)
+        public void Onshowmessage(string message)
         {
             MessageBox.Show(message, RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -191,10 +185,10 @@ namespace Terminal
         private void saveToFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // if already saving to a file, just report where we're saving at, and that's it
-            if (SaveFilePath.Length > 0)
+            if (write_filename.Length > 0)
             {
-                MessageBox.Show(this, RegistryKeys.Fo() + SaveFilePath);
-                SaveFilePath = RegistryKeys.W();
+                MessageBox.Show(this, RegistryKeys.Fo() + write_filename);
+                write_filename = RegistryKeys.W();
             }
             else
             {
@@ -208,7 +202,7 @@ namespace Terminal
 
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    SaveFilePath = sfd.FileName;
+                    write_filename = sfd.FileName;
                 }
             }
         }
@@ -244,11 +238,11 @@ namespace Terminal
 
         private void options_Click(object sender, EventArgs e)
         {
-            OptionsForm opt = new OptionsForm(this);
+            settingsdialog opt = new settingsdialog(this);
             opt.ShowDialog();
             opt.Dispose();
             // re-set the API to match the required character set etc.
-            Screen.set_symbols();
+            xvt.set_symbols();
         }
 
         private void about_Click(object sender, EventArgs e)
@@ -258,7 +252,7 @@ namespace Terminal
 
                 AboutForm cn = new AboutForm(this);
 
-                cn.copyright.Text = AboutText;
+                cn.copyright.Text = param_company;
 
 
                 // set licence type if this is a real copy
@@ -283,7 +277,7 @@ namespace Terminal
             }
             else
             {
-                LicenseForm ffm4 = new LicenseForm(this);
+                license ffm4 = new license(this);
                 ffm4.ShowDialog();
             }
 
@@ -303,7 +297,7 @@ namespace Terminal
 
             int new_size;
 
-            if (BinaryMode == true)
+            if (eor_state == true)
             {
                 // The two extra bytes leave room for the trailing IAC EOR pair. Each 0xFF found
                 // adds one more byte.
@@ -349,9 +343,9 @@ namespace Terminal
                 }
             }
 
-            if (Session != null && Session.IsConnected())
+            if (mytcp != null && mytcp.has_connection())
             {
-                retcode = Session.WriteBufferToRemote(copy_buff, new_size);
+                retcode = mytcp.send_to_net(copy_buff, new_size);
             }
 
             return retcode;
@@ -360,13 +354,13 @@ namespace Terminal
 
         private void menuDisconnect_Click(object sender, EventArgs e)
         {
-            // Setting AutoReconnect here stops HandleDisconnect from showing its disconnect
+            // Setting lost_session_message_shown here stops Ondisconnect from showing its disconnect
             // warnings after a disconnect the user asked for.
-            AutoReconnect = true;
+            lost_session_message_shown = true;
 
-            if (Session != null)
+            if (mytcp != null)
             {
-                Session.CloseStream();
+                mytcp.disconnect();
             }
 
             put_vram_chain();
@@ -386,15 +380,15 @@ namespace Terminal
 
             cms.AutoClose = true;
 
-            for (int i = 0; i < ConnectionEntryCount; i++)
+            for (int i = 0; i < P_MAX_SESSIONS; i++)
             {
-                if (ConnectionEntries[i].dataInUse == true)
+                if (connect_ary[i].inuse == true)
                 {
-                    if (ConnectionEntries[i].IBM5250_title.Length > 0)
+                    if (connect_ary[i].name.Length > 0)
                     {
                         // Only entries that are in use and have a non-empty title are listed.
                         // connect_name_Click receives the title as the item text.
-                        cms.Items.Add(ConnectionEntries[i].IBM5250_title).Click += new System.EventHandler(this.connect_name_Click);
+                        cms.Items.Add(connect_ary[i].name).Click += new System.EventHandler(this.connect_name_Click);
                     }
                 }
             }
@@ -425,7 +419,7 @@ namespace Terminal
             bool cnx;
 
             cnx = false;
-            if (Session != null && Session.IsConnected())
+            if (mytcp != null && mytcp.has_connection())
             {
                 cnx = true;
             }
@@ -495,9 +489,9 @@ namespace Terminal
         /// </summary>
         private void do_toolbar_key(string text)
         {
-            if (Screen.ChangeKey(text) == true)
+            if (xvt.ChangeKey(text) == true)
             {
-                byte[] buff = Screen.SendToHost();
+                byte[] buff = xvt.SendToHost();
 
                 if (buff != null && buff.Length != 0)
                 {
@@ -506,7 +500,7 @@ namespace Terminal
             }
 
             update_cursor();
-            UpdateStatusBar();
+            update_toolbar_status();
         }
 
         private void ToolStripButton_Click(object sender, EventArgs e)
@@ -518,19 +512,19 @@ namespace Terminal
             if (selectedButton.CompareTo(RegistryKeys.bj()) == 0)
             {
                 do_toolbar_key(RegistryKeys.cu());
-                UpdateStatusBar();
+                update_toolbar_status();
             }
 
             else if (selectedButton.CompareTo(RegistryKeys.Fu()) == 0)
             {
                 do_toolbar_key(RegistryKeys.Dy());
-                UpdateStatusBar();
+                update_toolbar_status();
             }
 
             else if (selectedButton.CompareTo(RegistryKeys.FV()) == 0)
             {
                 do_toolbar_key(RegistryKeys.da());
-                UpdateStatusBar();
+                update_toolbar_status();
             }
 
             else if (selectedButton.CompareTo(RegistryKeys.Fv()) == 0)
@@ -541,13 +535,13 @@ namespace Terminal
             else if (selectedButton.CompareTo(RegistryKeys.FW()) == 0)
             {
                 do_toolbar_key(RegistryKeys.Dw());
-                UpdateStatusBar();
+                update_toolbar_status();
             }
 
             else if (selectedButton.CompareTo(RegistryKeys.Fw()) == 0)
             {
                 do_toolbar_key(RegistryKeys.DX());
-                UpdateStatusBar();
+                update_toolbar_status();
             }
 
             else if (selectedButton.CompareTo(RegistryKeys.FX()) == 0)
@@ -573,7 +567,7 @@ namespace Terminal
                     if (selectedButton.CompareTo(key) == 0)
                     {
                         tool_fxx_key(key);
-                        UpdateStatusBar();
+                        update_toolbar_status();
                         return;
                     }
                 }
@@ -591,40 +585,39 @@ namespace Terminal
 
             // if this data slot's data is already in use then simply show the dialog
             // in edit mode rather then opening a new data slot 
-            if (ActiveFieldIndex >= 0 && ActiveFieldIndex < 20 && ConnectionEntries[ActiveFieldIndex].dataInUse == true)
+            if (my_session >= 0 && my_session < 20 && connect_ary[my_session].inuse == true)
             {
                 load_connect_dialog();
                 return;
             }
 
             // find first connect data slot that is in use and valid
-            ActiveFieldIndex = 0;
-            // Slot search order: first an in-use slot with a valid session id, then any in-use
+            my_session = 0;
+            // Slot search order: first an in-use slot with a non-empty name, then any in-use
             // slot. If none is found, slot 0 is filled with defaults (port 23, not secure).
-            while (ActiveFieldIndex < 20 && (ConnectionEntries[ActiveFieldIndex].dataInUse == false || ConnectionEntries[ActiveFieldIndex].validSessid == false))
+            while (my_session < 20 && (connect_ary[my_session].inuse == false || connect_ary[my_session].name.Length == 0))
             {
-                ActiveFieldIndex++;
+                my_session++;
             }
-            if (ActiveFieldIndex == 20)
+            if (my_session == 20)
             {
                 // find first connect data slot in use
-                ActiveFieldIndex = 0;
-                while (ActiveFieldIndex < 20 && ConnectionEntries[ActiveFieldIndex].dataInUse == false)
+                my_session = 0;
+                while (my_session < 20 && connect_ary[my_session].inuse == false)
                 {
-                    ActiveFieldIndex++;
+                    my_session++;
                 }
                 // generate brand new entry
-                if (ActiveFieldIndex == 20)
+                if (my_session == 20)
                 {
-                    ActiveFieldIndex = 0;
-                    ConnectionEntries[ActiveFieldIndex].validSessid = true;
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_title = RegistryKeys.W();
-                    ConnectionEntries[ActiveFieldIndex].dataInUse = true;
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_port = 23;
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_secure = false;
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_host = RegistryKeys.Fx();
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_charset = RegistryKeys.Bl();
-                    ConnectionEntries[ActiveFieldIndex].IBM5250_new_host_def = RegistryKeys.W();
+                    my_session = 0;
+                    connect_ary[my_session].name = RegistryKeys.W();
+                    connect_ary[my_session].inuse = true;
+                    connect_ary[my_session].port = 23;
+                    connect_ary[my_session].is_ssl = false;
+                    connect_ary[my_session].ip = RegistryKeys.Fx();
+                    connect_ary[my_session].termtype = RegistryKeys.Bl();
+                    connect_ary[my_session].devicename = RegistryKeys.W();
 
                     load_connect_dialog();
                 }
@@ -642,28 +635,28 @@ namespace Terminal
         void load_connect_dialog()
         {
             /* show connect dialog AS MODAL */
-            ConnectDialog dtc = new ConnectDialog(this);
+            connectdialog dtc = new connectdialog(this);
             dtc.ShowDialog();
             dtc.Dispose();
         }
 
         /// <summary>
         /// Only the first call after a connect shows a message or closes the form, because it sets
-        /// AutoReconnect straight away. If the drop comes less than 20,000,000 ticks (2 seconds)
+        /// lost_session_message_shown straight away. If the drop comes less than 20,000,000 ticks (2 seconds)
         /// after connect_start_tick, it is treated as a failed connect. An unattended session that
         /// has completed closes the form instead.
         /// </summary>
-        public void HandleDisconnect()
+        public void Ondisconnect()
         {
-            if (AutoReconnect == false)
+            if (lost_session_message_shown == false)
             {
-                AutoReconnect = true;
+                lost_session_message_shown = true;
 
                 if (DateTime.Now.Ticks - connect_start_tick < 20000000)
                 {
                     MessageBox.Show(RegistryKeys.FY(), RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                else if (ConnectionEntries[ActiveFieldIndex].unattendedComplete == false)
+                else if (connect_ary[my_session].exit_on_session == false)
                 {
                     MessageBox.Show(RegistryKeys.Fy(), RegistryKeys.ag(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -675,43 +668,43 @@ namespace Terminal
 
             // The stream is closed and the screen repainted on every call, whether or not a
             // message was shown.
-            if (Session != null)
+            if (mytcp != null)
             {
-                Session.CloseStream();
+                mytcp.disconnect();
             }
             put_vram_chain();
         }
 
         private void Form1_Shown(object sender, EventArgs e)
         {
-            if (CloseOnStart)
+            if (force_close_flag)
             {
                 Close();
                 return;
             }
             if (!check_license()) // evaluation version has no license - force modal eval screen
             {
-                LicenseForm ffm4 = new LicenseForm(this);
+                license ffm4 = new license(this);
                 ffm4.ShowDialog();
             }
         }
 
-        public void Connect(bool enabled)
+        public void do_connect(bool enabled)
         {
-            if (CloseOnStart == true)
+            if (force_close_flag == true)
                 return;
 
             // Cursor state and binary mode are reset before the screen is cleared, so the new
             // session starts with telnet records not yet negotiated.
             auto_flag_done = false;  // new session - re-try all server calls!
 
-            Screen.rowpos = 0; Screen.colpos = 0; Screen.cpos = Screen.last_cpos = 0;
+            xvt.rowpos = 0; xvt.colpos = 0; xvt.cpos = xvt.last_cpos = 0;
 
-            BinaryMode = false;
-            ClearScreen();
+            eor_state = false;
+            init_vram();
             put_vram_chain();
 
-            if (LoggingEnabled == true)
+            if (param_log_traffic == true)
             {
                 if (MessageBox.Show(RegistryKeys.FZ(), RegistryKeys.CP(), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                 {
@@ -721,7 +714,7 @@ namespace Terminal
 
             // A host needs more than one character and a port above zero; otherwise nothing is
             // attempted and no message is shown.
-            if (ConnectionEntries[ActiveFieldIndex].dataInUse == true && ConnectionEntries[ActiveFieldIndex].IBM5250_port > 0 && ConnectionEntries[ActiveFieldIndex].IBM5250_host.Length > 1)
+            if (connect_ary[my_session].inuse == true && connect_ary[my_session].port > 0 && connect_ary[my_session].ip.Length > 1)
             {
                 connect_start_tick = DateTime.Now.Ticks;
 
@@ -733,15 +726,15 @@ namespace Terminal
                 }
                 else
                 {
-                    this.Text = ConnectionEntries[ActiveFieldIndex].IBM5250_title;
+                    this.Text = connect_ary[my_session].name;
                 }
 
-                if (Session.Connect(ConnectionEntries[ActiveFieldIndex].IBM5250_host.Trim(), ConnectionEntries[ActiveFieldIndex].IBM5250_port) == false)
+                if (mytcp.connect(connect_ary[my_session].ip.Trim(), connect_ary[my_session].port) == false)
                 {
                     this.Text = RegistryKeys.Fz();
-                    ConnectionStatus.Text = RegistryKeys.W();
+                    status_menutext.Text = RegistryKeys.W();
                     connect_time_counter = 0;
-                    MessageBox.Show(RegistryKeys.fA() + ConnectionEntries[ActiveFieldIndex].IBM5250_host + RegistryKeys.fa() + ConnectionEntries[ActiveFieldIndex].IBM5250_port.ToString(), RegistryKeys.CP(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(RegistryKeys.fA() + connect_ary[my_session].ip + RegistryKeys.fa() + connect_ary[my_session].port.ToString(), RegistryKeys.CP(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
             }
@@ -749,13 +742,13 @@ namespace Terminal
 
         public void TryClose()
         {
-            if (Session != null)
+            if (mytcp != null)
             {
-                Session.CloseStream();
+                mytcp.disconnect();
             }
 
             // put_vram_chain still runs after Close.
-            if (ConnectionEntries[ActiveFieldIndex].unattendedComplete == false)
+            if (connect_ary[my_session].exit_on_session == false)
                 MessageBox.Show(RegistryKeys.fB());
             else
                 Close();
@@ -769,14 +762,14 @@ namespace Terminal
             customizeToolStrip1.ShowLayoutTypeDialog(this);
         }
 
-        private void customizeToolStrip1_SelectedToolStripChanged(object sender, ToolStripSelectionEventArgs ctsea)
+        private void customizeToolStrip1_SelectedToolStripChanged(object sender, tn5250.toolstrip.CustomizeToolStripAvailableEventArgs ctsea)
         {
             System.Reflection.FieldInfo[] fi;
             ArrayList arrDisplayToolStripItem = new ArrayList();
             // Finds every private instance field whose type is one of the listed ToolStrip item
             // types, and offers those items in the customise dialog. A field of a derived item
             // type is not picked up, because the types must match exactly.
-            fi = typeof(TerminalForm).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField);
+            fi = typeof(Form1).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField);
             for (int i = 0; i < fi.Length; i++)
             {
                 Type t = fi[i].FieldType;
@@ -791,22 +784,22 @@ namespace Terminal
                     )
                     arrDisplayToolStripItem.Add(fi[i].GetValue(this));
             }
-            ctsea.SetDisplayToolStripItems((System.Windows.Forms.ToolStripItem[])arrDisplayToolStripItem.ToArray(typeof(ToolStripItem)));
+            ctsea.AvailableItems = (System.Windows.Forms.ToolStripItem[])arrDisplayToolStripItem.ToArray(typeof(ToolStripItem));
         }
 
         private void menuExit_Click(object sender, EventArgs e)
         {
-            if (Session != null && Session.IsConnected())
+            if (mytcp != null && mytcp.has_connection())
             {
-                if (ConnectionEntries[ActiveFieldIndex].dataInUse)
+                if (connect_ary[my_session].inuse)
                 {
-                    if (ConnectionEntries[ActiveFieldIndex].ws5250)
+                    if (connect_ary[my_session].confirm_exit)
                     {
-                        // Only sessions with ws5250 set ask for confirmation, and answering No
+                        // Only sessions with confirm_exit set ask for confirmation, and answering No
                         // keeps the form open.
                         if (MessageBox.Show(RegistryKeys.fb(), RegistryKeys.CO(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            ExitAccepted = true;
+                            force_close_exit = true;
                             Close();
                         }
                     }
@@ -830,13 +823,13 @@ namespace Terminal
         {
 
             string szAddress = RegistryKeys.W();
-            byte[] oneline = new byte[ColumnCount2];
+            byte[] oneline = new byte[vt_width];
 
             // get the data 
-            for (int i = 1; i <= RowCount; i++)
+            for (int i = 1; i <= vt_height; i++)
             {
                 bool gotsome = false;
-                for (int j = 1; j <= ColumnCount2; j++)
+                for (int j = 1; j <= vt_width; j++)
                 {
                     // remove any reserved bits
                     if ((GetCell(i, j) & 0x01000000) == 0x01000000)
@@ -855,7 +848,7 @@ namespace Terminal
                 }
                 if (gotsome)
                 {
-                    string tmp = Screen.ConvertToUCODE(oneline, 0, ColumnCount2);
+                    string tmp = xvt.ByteArrayToStr(oneline, 0, vt_width);
                     szAddress += tmp;
                     szAddress += RegistryKeys.fC();
                 }
@@ -875,7 +868,7 @@ namespace Terminal
         private void menuMail_Click(object sender, EventArgs e)
         {
 
-            if (PrintEnabled)
+            if (param_mapi_mail)
             {
                 do_mapi_mail();
                 return;
@@ -887,13 +880,13 @@ namespace Terminal
 
             p1.StartInfo.FileName = RegistryKeys.fD();
 
-            byte[] oneline = new byte[ColumnCount2];
+            byte[] oneline = new byte[vt_width];
 
             // get the data 
-            for (int i = 1; i <= RowCount; i++)
+            for (int i = 1; i <= vt_height; i++)
             {
                 bool gotsome = false;
-                for (int j = 1; j <= ColumnCount2; j++)
+                for (int j = 1; j <= vt_width; j++)
                 {
                     // remove any reserved bits
                     if ((GetCell(i, j) & 0x01000000) == 0x01000000)
@@ -912,7 +905,7 @@ namespace Terminal
                 }
                 if (gotsome)
                 {
-                    string szAddress = Screen.ConvertToUCODE(oneline, 0, ColumnCount2);
+                    string szAddress = xvt.ByteArrayToStr(oneline, 0, vt_width);
                     // Some characters are replaced in each line before it is added to the
                     // shell-executed target text.
                     szAddress = szAddress.Replace(RegistryKeys.fd(), RegistryKeys.Bm()).Replace(RegistryKeys.FF(), RegistryKeys.Bm()).Replace(RegistryKeys.fE(), RegistryKeys.Bm());
@@ -932,7 +925,7 @@ namespace Terminal
         }
 
 
-        public void ClearScreen()
+        public void init_vram()
         {
             Array.Clear(d_status, 0, d_status.Length);
             Array.Clear(vram_rewrite_flag, 0, vram_rewrite_flag.Length);
@@ -964,9 +957,9 @@ namespace Terminal
             int i, j;
             bool ret = false;
 
-            for (i = 1; i <= RowCount; i++)
+            for (i = 1; i <= vt_height; i++)
             {
-                for (j = 1; j <= ColumnCount2; j++)
+                for (j = 1; j <= vt_width; j++)
                 {
                     if ((vram[i, j] & 0x00400000) == 0x00400000)  // Attribute character
                     {
@@ -978,7 +971,7 @@ namespace Terminal
                             vram_rewrite_flag[i, j] = 1;
                         }
                     }
-                    if (HighlightEnabled && Screen.IsConnected())
+                    if (param_blink_cursor && xvt.IsConnected())
                     {
 
                         if ((vram[i, j] & 0x02000000) == 0x02000000)  // Temp data flag
@@ -998,12 +991,12 @@ namespace Terminal
             int j, k;
 
             int row;
-            // Only rows 1 to 24 are checked, whatever RowCount is. Setting j to 999 ends the
-            // column scan at the first attribute cell.
-            for (k = 1; k <= 24; k++)
+            // Rows 1 to vt_height are checked. Setting j to 999 ends the column scan at the
+            // first attribute cell.
+            for (k = 1; k <= vt_height; k++)
             {
                 row = k;
-                for (j = 1; j <= ColumnCount2; j++)
+                for (j = 1; j <= vt_width; j++)
                 {
                     if ((vram[row, j] & 0x00400000) == 0x00400000)  // Attribute character 
                     {
@@ -1053,18 +1046,18 @@ namespace Terminal
             int j;
 
             // Copy vram data
-            for (int i = 1; i < RowCount; i++)
+            for (int i = 1; i < vt_height; i++)
             {
-                for (j = 0; j < ColumnCount2; j++)
+                for (j = 0; j <= vt_width; j++)
                 {
                     vram[i, j] = vram[i + 1, j];
                 }
             }
 
             // Clear bottom
-            for (j = 0; j < ColumnCount2; j++)
+            for (j = 0; j <= vt_width; j++)
             {
-                vram[RowCount, j] = 32;
+                vram[vt_height, j] = 32;
             }
 
             // Re-draw
@@ -1114,12 +1107,12 @@ namespace Terminal
         public void AppendLogLine(string str)
         {
             // do nothing if file logging is not enabled
-            if (LoggingEnabled == false)
+            if (param_log_traffic == false)
             {
                 return;
             }
 
-            if (LogFilePath == null)
+            if (param_logfilename == null)
             {
                 return; // return if no filename to write to
             }
@@ -1128,10 +1121,10 @@ namespace Terminal
             {
                 // The log file is deleted once, on the first write after a reset is requested. If
                 // the delete fails it is ignored and the new text is appended.
-                if (LogFileNeedsReset == true)
+                if (vtlogstart == true)
                 {
-                    File.Delete(LogFilePath);
-                    LogFileNeedsReset = false;
+                    File.Delete(param_logfilename);
+                    vtlogstart = false;
                 }
             }
             catch (Exception)
@@ -1141,7 +1134,7 @@ namespace Terminal
 
             try
             {
-                using (StreamWriter sw = File.AppendText(LogFilePath))
+                using (StreamWriter sw = File.AppendText(param_logfilename))
                 {
                     sw.Write(str);
                     sw.Write(RegistryKeys.fC());
@@ -1151,7 +1144,7 @@ namespace Terminal
             {
                 // After a write failure the path is blanked. WriteTrafficLog then stops logging
                 // because of its length check, but AppendLogLine tests only for null.
-                LogFilePath = RegistryKeys.W();
+                param_logfilename = RegistryKeys.W();
                 return;
             }
         }
@@ -1167,22 +1160,22 @@ namespace Terminal
             byte[] byte2str = new byte[1];
 
             // do nothing if file logging is not enabled
-            if (LoggingEnabled == false)
+            if (param_log_traffic == false)
             {
                 return;
             }
 
-            if (LogFilePath == null || LogFilePath.Length == 0)
+            if (param_logfilename == null || param_logfilename.Length == 0)
             {
                 return; // return if no filename to write to
             }
 
             try
             {
-                if (LogFileNeedsReset == true)
+                if (vtlogstart == true)
                 {
-                    File.Delete(LogFilePath);
-                    LogFileNeedsReset = false;
+                    File.Delete(param_logfilename);
+                    vtlogstart = false;
                 }
             }
             catch (Exception)
@@ -1192,7 +1185,7 @@ namespace Terminal
             // write traffic detail in a hex dump format
             try
             {
-                using (StreamWriter sw = File.AppendText(LogFilePath))
+                using (StreamWriter sw = File.AppendText(param_logfilename))
                 {
                     sw.Write(RegistryKeys.fC());
                     sw.Write(str + RegistryKeys.ff());
@@ -1210,11 +1203,11 @@ namespace Terminal
                             j = i - 0x0F;
                             for (; j <= i; j++)
                             {  // bytes
-                                ch = Screen.ConvertToASCII(buff[j + pos]);
+                                ch = xvt.to_ascii(buff[j + pos]);
                                 if (ch >= 0x20)
                                 {               // space or printable
                                     byte2str[0] = ch;
-                                    string x = Screen.ConvertToUCODE(byte2str, 0, 1);
+                                    string x = xvt.ByteArrayToStr(byte2str, 0, 1);
                                     sw.Write(x);
 
                                 }
@@ -1241,11 +1234,11 @@ namespace Terminal
 
                         for (; k < i; k++)
                         {  // bytes
-                            ch = Screen.ConvertToASCII(buff[k + pos]);
+                            ch = xvt.to_ascii(buff[k + pos]);
                             if (ch >= 0x20)
                             {               //  space or printable
                                 byte2str[0] = ch;
-                                string x = Screen.ConvertToUCODE(byte2str, 0, 1);
+                                string x = xvt.ByteArrayToStr(byte2str, 0, 1);
                                 sw.Write(x);
 
                             }
@@ -1261,7 +1254,7 @@ namespace Terminal
             }
             catch (Exception)
             {
-                LogFilePath = RegistryKeys.W();
+                param_logfilename = RegistryKeys.W();
                 return;
             }
         }
@@ -1269,7 +1262,7 @@ namespace Terminal
 
         private void contentsToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Help.ShowHelp(this, HelpProvider.HelpNamespace, HelpNavigator.TableOfContents);
+            Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.TableOfContents);
         }
 
         private void detailsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1291,18 +1284,18 @@ namespace Terminal
 
         private void logTrafficToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TrafficLogForm lgf = new TrafficLogForm(this);
+            logtraffic lgf = new logtraffic(this);
             lgf.ShowDialog();
         }
 
         /// <summary>
         /// Update user interface with status indicators. 
         /// </summary>
-        public void UpdateStatusBar()
+        public void update_toolbar_status()
         {
             Color c = Color.Black;
             string str, i2;
-            int MsgCnt = Screen.update_GetMessageCount();
+            int MsgCnt = xvt.update_GetMessageCount();
             if (MsgCnt == 0)
             {
                 i2 = RegistryKeys.W();
@@ -1313,16 +1306,16 @@ namespace Terminal
             }
 
             bool gotlastkey = false;
-            bool connected = Session != null && Session.IsConnected();
+            bool connected = mytcp != null && mytcp.has_connection();
 
             // beepon holds the alert beep to once per error-light episode, and resets when the
             // light goes off.
-            if (beepon && !Screen.error_lightOn)
+            if (beepon && !xvt.error_lightOn)
             {
                 beepon = false;
             }
 
-            if (!BinaryMode && connected)
+            if (!eor_state && connected)
             {
                 str = string.Format(RegistryKeys.fi());
             }
@@ -1330,17 +1323,17 @@ namespace Terminal
             {
                 str = string.Format(RegistryKeys.Bm());
             }
-            else if (!Screen.input_inhibited)
+            else if (!xvt.input_inhibited)
             {
-                if (!Screen.cursor_ok)
+                if (!xvt.cursor_ok)
                 {
                     str = string.Format(RegistryKeys.fJ() + i2);
                     gotlastkey = true;
                 }
-                else if (Screen.error_lightOn)
+                else if (xvt.error_lightOn)
                 {                         // error indicator
                     c = Color.Red;
-                    if (Screen.symbol_error)
+                    if (xvt.symbol_error)
                     {
                         str = string.Format(RegistryKeys.fj());
                     }
@@ -1348,13 +1341,13 @@ namespace Terminal
                     {
                         str = string.Format(RegistryKeys.fK());
                     }
-                    if (beepon == false && BeepOnAlert == true)
+                    if (beepon == false && param_bell == true)
                     {            // beep one time
                         System.Media.SystemSounds.Exclamation.Play();
                     }
                     beepon = true;
                 }
-                else if (Screen.message_waitingON)
+                else if (xvt.message_waitingON)
                 {
                     c = Color.Green;
                     str = string.Format(RegistryKeys.FM());
@@ -1364,7 +1357,7 @@ namespace Terminal
                     str = string.Format(RegistryKeys.W());
                 }
             }
-            else if (Screen.message_waitingON == true)
+            else if (xvt.message_waitingON == true)
             {
                 c = Color.Green;
                 str = string.Format(RegistryKeys.FM());
@@ -1376,29 +1369,29 @@ namespace Terminal
             }
 
             // Once the label is red, this method never changes its colour.
-            if (ConnectionStatusLabel.ForeColor != Color.Red)
+            if (status_xwait.ForeColor != Color.Red)
             {
-                ConnectionStatusLabel.ForeColor = c;
+                status_xwait.ForeColor = c;
             }
             // A status text shorter than two characters, or one starting with a space, is shown as
             // the blank text.
             if (str.Length > 1 && str[0] != ' ')
             {
-                ConnectionStatusLabel.Text = str;
+                status_xwait.Text = str;
             }
             else
             {
-                ConnectionStatusLabel.Text = RegistryKeys.Bm();
+                status_xwait.Text = RegistryKeys.Bm();
             }
             if (gotlastkey)
             {
-                status_lastkey.Text = Screen.last_key;
+                status_lastkey.Text = xvt.last_key;
             }
             else
             {
                 status_lastkey.Text = RegistryKeys.Bm();
             }
-            if (Screen.insert_modeON)
+            if (xvt.insert_modeON)
             {
                 status_insert.Text = RegistryKeys.Dx();
             }
@@ -1406,7 +1399,7 @@ namespace Terminal
             {
                 status_insert.Text = RegistryKeys.Bm();
             }
-            if (Screen.message_lightON == true)
+            if (xvt.message_lightON == true)
             {
                 status_messagelight.Text = RegistryKeys.fL();
             }
@@ -1416,10 +1409,10 @@ namespace Terminal
             }
             // The convert-request flag is cleared once it has been shown, so the notice appears
             // once per request.
-            if (Screen.convert_request)
+            if (xvt.convert_request)
             {   // convert request received from host
-                Screen.convert_request = false;
-                ConnectionStatus.Text = RegistryKeys.fl();
+                xvt.convert_request = false;
+                status_menutext.Text = RegistryKeys.fl();
             }
         }
     }

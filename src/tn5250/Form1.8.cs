@@ -2,21 +2,21 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Terminal {
-public partial class TerminalForm : Form {
+namespace tn5250 {
+public partial class Form1 : Form {
 
 	/// <summary>
 	/// Sets bit 0x20000000 on key-label cells and keyword runs and flags them for redraw. It does
-	/// nothing unless InsertMode is set, and it never clears the bit.
+	/// nothing unless param_hotspots is set, and it never clears the bit.
 	/// </summary>
 	public void MarkKeywordRuns() {
 		byte cc;
-		if (!InsertMode) {
+		if (!param_hotspots) {
 			return;
 		}
 		int w, v;
-		for (v = 1; v <= RowCount; v++) {
-			for (w = 1; w <= ColumnCount2-3; w++) {
+		for (v = 1; v <= vt_height; v++) {
+			for (w = 1; w <= vt_width-3; w++) {
 				byte b0 = (byte)(vram[v,w] & 0xff);
 				byte b1 = (byte)(vram[v,w+1] & 0xff);
 				byte b2 = (byte)(vram[v,w+2] & 0xff);
@@ -40,7 +40,7 @@ public partial class TerminalForm : Form {
 						}
 						// The third cell is marked only when it is a digit, so the '=' of a
 						// one-digit label is never marked here, and b3 is never marked.
-						if (b2 <= ColumnCount2 && b2 >= '0' && b2 <= '9') {
+						if (b2 <= vt_width && b2 >= '0' && b2 <= '9') {
 							if ((vram[v,w+2] & 0x20000000UL) != 0x20000000UL) {
 								vram[v,w+2] |= 0x20000000UL;
 								vram_rewrite_flag[v,w+2] = 1;
@@ -51,18 +51,18 @@ public partial class TerminalForm : Form {
 				}
 
 				cc = 0;
-				// The fifth byte is read only while w+4 stays within ColumnCount2; near the row
+				// The fifth byte is read only while w+4 stays within vt_width; near the row
 				// end it is 0, which keeps the index inside the row.
-				if (w <= ColumnCount2-4) {
+				if (w <= vt_width-4) {
 					cc = (byte)(vram[v,w+4] & 0xff);
 				}
-				string s = Screen.A(new byte[]{b0, b1, b2, b3, cc}, 0, 5);
+				string s = xvt.ByteArrayToStr(new byte[]{b0, b1, b2, b3, cc}, 0, 5);
 				// The first two prefixes are compared ignoring case and the third with case; a
 				// null culture means the current culture.
 				if (s.StartsWith(Localization.RegistryKeys.fM(), true, null) || s.StartsWith(Localization.RegistryKeys.Fg(), true, null) || s.StartsWith(Localization.RegistryKeys.fm(), false, null)) {
-					// The run stops at the first space (32) or before column ColumnCount2, so the
+					// The run stops at the first space (32) or before column vt_width, so the
 					// last column is never marked by this loop.
-					for (int i = 0; w+i < ColumnCount2; i++) {
+					for (int i = 0; w+i < vt_width; i++) {
 						if ((vram[v,w+i] & 0xff) == 32) {
 							break;
 						}
@@ -73,69 +73,69 @@ public partial class TerminalForm : Form {
 						}
 					}
 				}
-			} // End for w = 1 to ColumnCount2-3
-		} // End for v = 1 to RowCount
+			} // End for w = 1 to vt_width-3
+		} // End for v = 1 to vt_height
 	}// End MarkKeywordRuns
 
 	/// <summary>
-	/// Returns while Screen.xq is set. Screen.xq is set only after the dialog is confirmed, and the
+	/// Returns while xvt.macro_recording is set. xvt.macro_recording is set only after the dialog is confirmed, and the
 	/// stop handler clears it.
 	/// </summary>
 	private void startrecordMacroToolStripMenuItem_Click(object sender, EventArgs e) {
-		if (Screen.xq) {
+		if (xvt.macro_recording) {
 			return;
 		}
 		MacroRecordDialog frm = new MacroRecordDialog(this);
-		frm.a.Text = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + Localization.RegistryKeys.Bk();
-		if (!Directory.Exists(frm.a.Text)) {
-			Directory.CreateDirectory(frm.a.Text);
+		frm.textBox_file.Text = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + Localization.RegistryKeys.Bk();
+		if (!Directory.Exists(frm.textBox_file.Text)) {
+			Directory.CreateDirectory(frm.textBox_file.Text);
 		}
-		if (!Directory.Exists(frm.a.Text)) {
-			MessageBox.Show(Localization.RegistryKeys.fN() + frm.a.Text);
+		if (!Directory.Exists(frm.textBox_file.Text)) {
+			MessageBox.Show(Localization.RegistryKeys.fN() + frm.textBox_file.Text);
 			return;
 		}
 		// find next filename
 		int m;
 		// Takes the first unused numeric suffix from 0 to 999. For example, if suffixes 0 and 1
 		// exist, m ends at 2.
-		for (m = 0; m < 1000 && File.Exists(frm.a.Text + Localization.RegistryKeys.fn() + m.ToString()); m++) {}
+		for (m = 0; m < 1000 && File.Exists(frm.textBox_file.Text + Localization.RegistryKeys.fn() + m.ToString()); m++) {}
 		// All 1000 names are taken, so no recording can start.
 		if (m == 1000) {
-			MessageBox.Show(Localization.RegistryKeys.fO() + frm.a.Text);
+			MessageBox.Show(Localization.RegistryKeys.fO() + frm.textBox_file.Text);
 			return;
 		}
 
-		frm.a.Text = frm.a.Text + Localization.RegistryKeys.fn() + m.ToString();
+		frm.textBox_file.Text = frm.textBox_file.Text + Localization.RegistryKeys.fn() + m.ToString();
 		if (frm.ShowDialog() != DialogResult.OK) {
 			return;
 		}
 
-		Screen.xq = true;
-		Screen.xp = frm.a.Text;
+		xvt.macro_recording = true;
+		xvt.macro_filename = frm.textBox_file.Text;
 		// A chosen file that already exists is kept as it is and no header is written to it.
-		if (!File.Exists(Screen.xp)) {
+		if (!File.Exists(xvt.macro_filename)) {
 			try {
-				using (StreamWriter f = File.CreateText(Screen.xp)) {
+				using (StreamWriter f = File.CreateText(xvt.macro_filename)) {
 					f.WriteLine(Localization.RegistryKeys.fo());
 					// ReadMacroTitle finds this line by the fP() prefix and takes everything after
 					// the first six characters as the title.
-					f.WriteLine(Localization.RegistryKeys.fP() + frm.A.Text);
+					f.WriteLine(Localization.RegistryKeys.fP() + frm.textBox_title.Text);
 					f.Close();
 				}
 			} catch (Exception) {
 				MessageBox.Show(Localization.RegistryKeys.fp());
-				// Screen.xq was set before the file was created, so it is cleared again when
+				// xvt.macro_recording was set before the file was created, so it is cleared again when
 				// creating the file fails.
-				Screen.xq = false;
+				xvt.macro_recording = false;
 			}
 		}
 		status_online.ToolTipText = Localization.RegistryKeys.fQ();
 	}// End startrecordMacroToolStripMenuItem_Click
 
 	private void stopRecordingToolStripMenuItem_Click(object sender, EventArgs e) {
-		Screen.xq = false;
+		xvt.macro_recording = false;
 		status_online.ToolTipText = Localization.RegistryKeys.fq();
-		b();
+		rewrite_small();
 	}
 
 	/// <summary>
@@ -154,7 +154,7 @@ public partial class TerminalForm : Form {
 	}// End antal_macro_files
 
 	private void macrorunToolStripButton_Click(object sender, EventArgs e) {
-		if (Screen.xq) {
+		if (xvt.macro_recording) {
 			return;
 		}
 		string s = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + Localization.RegistryKeys.Bk();
@@ -186,7 +186,7 @@ public partial class TerminalForm : Form {
 		ContextMenuStrip mnu = sender as ContextMenuStrip;
 		if (mnu != null) {
 			mnu.Close(ToolStripDropDownCloseReason.AppFocusChange);
-			ConnectionStatus.Text = Localization.RegistryKeys.W();
+			status_menutext.Text = Localization.RegistryKeys.W();
 		}
 	}
 	
@@ -204,7 +204,7 @@ public partial class TerminalForm : Form {
 			} else {
 				s = name;
 			}
-			ConnectionStatus.Text = Localization.RegistryKeys.fs()+s;
+			status_menutext.Text = Localization.RegistryKeys.fs()+s;
 		}
 	}// End macro_name_hover
 	
@@ -221,33 +221,33 @@ public partial class TerminalForm : Form {
 	private void macro_name_Click(object sender, EventArgs e) {
 		ToolStripMenuItem item = sender as ToolStripMenuItem;
 		string text = item.Text;
-		ConnectionStatus.Text = Localization.RegistryKeys.Bm();
+		status_menutext.Text = Localization.RegistryKeys.Bm();
 		string name = item.Name;
 		if (name != null) {
 			try {
-				// The reader is not disposed here; it is left in Screen.xr.
-				Screen.xr = new StreamReader(name);
+				// The reader is not disposed here; it is left in xvt.macro_reader.
+				xvt.macro_reader = new StreamReader(name);
 			} catch (Exception) {
 				MessageBox.Show(Localization.RegistryKeys.fU() + name);
-				Screen.xr = null;
+				xvt.macro_reader = null;
 			}
-			// Screen.b() and Screen.c() still run when opening fails, with Screen.xr set to null.
-			Screen.b();
+			// xvt.play_macro() and xvt.SendToHost() still run when opening fails, with xvt.macro_reader set to null.
+			xvt.play_macro();
 
-			byte[] bw = Screen.c();
-			// Nothing is sent when Screen.c() returns null or an empty array.
+			byte[] bw = xvt.SendToHost();
+			// Nothing is sent when xvt.SendToHost() returns null or an empty array.
 			if (bw != null && bw.Length != 0) {
 				SendEscapedBytes(bw, bw.Length);
 			}
-			UpdateStatusBar();
+			update_toolbar_status();
 		}
 	}// End macro_name_Click
 
 	/// <summary>
-	/// Returns without a message when Screen.xq is set or the title is null or empty.
+	/// Returns without a message when xvt.macro_recording is set or the title is null or empty.
 	/// </summary>
 	public void RunMacroNamed(string text) {
-		if (Screen.xq) {
+		if (xvt.macro_recording) {
 			return;
 		}
 		if (text == null || text.Length == 0) {
@@ -265,18 +265,18 @@ public partial class TerminalForm : Form {
 			// title, only the first one Directory.GetFiles returns is played.
 			if (name != null && text.CompareTo(name) == 0) {
 				try {
-					Screen.xr = new StreamReader(dir);
+					xvt.macro_reader = new StreamReader(dir);
 				} catch (Exception) {
 					MessageBox.Show(Localization.RegistryKeys.fU() + dir);
-					Screen.xr = null;
+					xvt.macro_reader = null;
 				}
-				Screen.b();
+				xvt.play_macro();
 
-				byte[] bw = Screen.c();
+				byte[] bw = xvt.SendToHost();
 				if (bw != null && bw.Length != 0) {
 					SendEscapedBytes(bw, bw.Length);
 				}
-				UpdateStatusBar();
+				update_toolbar_status();
 				return;
 			}
 		}
@@ -311,7 +311,7 @@ public partial class TerminalForm : Form {
 						if (linje[0] != '#') {
 							continue;
 						}
-						frm.A.Items.Add(linje.Substring(1));
+						frm.listBox_lines.Items.Add(linje.Substring(1));
 					}
 					f.Close();
 				}
@@ -320,15 +320,15 @@ public partial class TerminalForm : Form {
 				return;
 			}// End catch
 			if (timeout != null) {
-				frm.tu.Text = timeout.Substring(6);
+				frm.textBox_title.Text = timeout.Substring(6);
 			}
 			// The placeholder makes sure index 0 exists before it is selected below.
-			if (frm.A.Items.Count == 0) {
-				frm.A.Items.Add(Localization.RegistryKeys.by());
+			if (frm.listBox_lines.Items.Count == 0) {
+				frm.listBox_lines.Items.Add(Localization.RegistryKeys.by());
 			}
-			frm.A.SelectedIndex = 0;
+			frm.listBox_lines.SelectedIndex = 0;
 			DialogResult dr = frm.ShowDialog();
-			ConnectionStatus.Text = Localization.RegistryKeys.Bm();
+			status_menutext.Text = Localization.RegistryKeys.Bm();
 			if (dr == DialogResult.Retry) { // delete
 				try {
 					File.Delete(item.Name);
@@ -343,14 +343,14 @@ public partial class TerminalForm : Form {
 					File.Delete(item.Name);
 				} catch (Exception) {
 				}
-				timeout = Localization.RegistryKeys.fP() + frm.tu.Text;
+				timeout = Localization.RegistryKeys.fP() + frm.textBox_title.Text;
 				try {
 					using (StreamWriter f1 = new StreamWriter(item.Name)) {
 						// If the file had no fv() line, desktop is null and WriteLine writes an
 						// empty line.
 						f1.WriteLine(desktop);
 						f1.WriteLine(timeout);
-						foreach (string l in frm.A.Items){
+						foreach (string l in frm.listBox_lines.Items){
 							f1.WriteLine(Localization.RegistryKeys.fX() + l);
 						}
 						f1.Close();
@@ -363,17 +363,17 @@ public partial class TerminalForm : Form {
 	}// End e_macro_name_Click
 
 	private void showKeyboardMappingToolStripMenuItem_Click(object sender, EventArgs e) {
-		VirtualKeyboardForm frm = new VirtualKeyboardForm(this);
-		frm.AddVirtualKeyPressed(new EventHandler(keydown_virtual));
+		keymap frm = new keymap(this);
+		frm.keydown += new EventHandler(keydown_virtual);
 		frm.Show();
 	}// End showKeyboardMappingToolStripMenuItem_Click
 
 	private void keydown_virtual(object sender, EventArgs e) {
-		VirtualKeyboardForm frm = (VirtualKeyboardForm)sender;
-		do_toolbar_key(frm.OutputText);
+		keymap frm = (keymap)sender;
+		do_toolbar_key(frm.keyname);
 	}
 
-	public string ResolveMenuText(string text) {
+	public string translate_5250function(string text) {
 		if (text == null) {
 			return null;
 		}
@@ -482,10 +482,6 @@ public partial class TerminalForm : Form {
 		return null;
 	}
 
-	public bool IsLicensed() {
-		return check_license();
-	}
-
 	public string ReadMacroTitle(string filename) {
 		try {
 			using (StreamReader f = new StreamReader(filename)) {
@@ -514,148 +510,148 @@ public partial class TerminalForm : Form {
 	}
 
 	private void ClearmenuInfo(object sender, EventArgs e) {
-		ConnectionStatus.Text = Localization.RegistryKeys.Bm();
+		status_menutext.Text = Localization.RegistryKeys.Bm();
 	}
 	
 	private void ShowmenuInfo(object sender, EventArgs e) {
 		ToolStripMenuItem mnu = (ToolStripMenuItem)sender;
 		// While the status text starts with Bi(), menu help does not overwrite it.
-		if (ConnectionStatus.Text.StartsWith(Localization.RegistryKeys.Bi())) {
+		if (status_menutext.Text.StartsWith(Localization.RegistryKeys.Bi())) {
 			return;
 		}
 		// The first matching item sets the text; items not listed leave it unchanged.
 		if (mnu == contentsToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gE();
+			status_menutext.Text = Localization.RegistryKeys.gE();
 			return;
 		}
 		if (mnu == aboutToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.ge();
+			status_menutext.Text = Localization.RegistryKeys.ge();
 			return;
 		}
 		if (mnu == importToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gF();
+			status_menutext.Text = Localization.RegistryKeys.gF();
 			return;
 		}
 		if (mnu == exportToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gf();
+			status_menutext.Text = Localization.RegistryKeys.gf();
 			return;
 		}
 		if (mnu == resetToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gG();
+			status_menutext.Text = Localization.RegistryKeys.gG();
 			return;
 		}
 		if (mnu == logTrafficToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gg();
+			status_menutext.Text = Localization.RegistryKeys.gg();
 			return;
 		}
 		if (mnu == startrecordMacroToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gH();
+			status_menutext.Text = Localization.RegistryKeys.gH();
 			return;
 		}
 		if (mnu == stopRecordingToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gh();
+			status_menutext.Text = Localization.RegistryKeys.gh();
 			return;
 		}
 		if (mnu == editMacroToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gI();
+			status_menutext.Text = Localization.RegistryKeys.gI();
 			return;
 		}
 		if (mnu == playMacroToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gi();
+			status_menutext.Text = Localization.RegistryKeys.gi();
 			return;
 		}
 		if (mnu == macroToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gJ();
+			status_menutext.Text = Localization.RegistryKeys.gJ();
 			return;
 		}
 		if (mnu == configurationToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gj();
+			status_menutext.Text = Localization.RegistryKeys.gj();
 			return;
 		}
 		if (mnu == saveShortcutToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gK();
+			status_menutext.Text = Localization.RegistryKeys.gK();
 			return;
 		}
 		if (mnu == keyboardLayoutToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gk();
+			status_menutext.Text = Localization.RegistryKeys.gk();
 			return;
 		}
 		if (mnu == licenseToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gL();
+			status_menutext.Text = Localization.RegistryKeys.gL();
 			return;
 		}
 		if (mnu == optionsToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gl();
+			status_menutext.Text = Localization.RegistryKeys.gl();
 			return;
 		}
 		if (mnu == customizeToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gM();
+			status_menutext.Text = Localization.RegistryKeys.gM();
 			return;
 		}
 		if (mnu == statusBarToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gm();
+			status_menutext.Text = Localization.RegistryKeys.gm();
 			return;
 		}
 		if (mnu == toolBarToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gN();
+			status_menutext.Text = Localization.RegistryKeys.gN();
 			return;
 		}
 		if (mnu == pasteInExcelCSVFormatToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gn();
+			status_menutext.Text = Localization.RegistryKeys.gn();
 			return;
 		}
 		if (mnu == pasteToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gO();
+			status_menutext.Text = Localization.RegistryKeys.gO();
 			return;
 		}
 		if (mnu == appendToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.go();
+			status_menutext.Text = Localization.RegistryKeys.go();
 			return;
 		}
 		if (mnu == selectAllToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gP();
+			status_menutext.Text = Localization.RegistryKeys.gP();
 			return;
 		}
 		if (mnu == cutToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gp();
+			status_menutext.Text = Localization.RegistryKeys.gp();
 			return;
 		}
 		if (mnu == copyToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gQ();
+			status_menutext.Text = Localization.RegistryKeys.gQ();
 			return;
 		}
 		if (mnu == mailToolStripMenuItem1) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gq();
+			status_menutext.Text = Localization.RegistryKeys.gq();
 			return;
 		}
 		if (mnu == exitToolStripMenuItem1) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gR();
+			status_menutext.Text = Localization.RegistryKeys.gR();
 			return;
 		}
 		if (mnu == printToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gr();
+			status_menutext.Text = Localization.RegistryKeys.gr();
 			return;
 		}
 		if (mnu == pagesetupToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gS();
+			status_menutext.Text = Localization.RegistryKeys.gS();
 			return;
 		}
 		if (mnu == printPreviewToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gs();
+			status_menutext.Text = Localization.RegistryKeys.gs();
 			return;
 		}
 		if (mnu == connectToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gT();
+			status_menutext.Text = Localization.RegistryKeys.gT();
 			return;
 		}
 		if (mnu == disconnectToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gt();
+			status_menutext.Text = Localization.RegistryKeys.gt();
 			return;
 		}
 		if (mnu == newSessionToolStripMenuItem) {
-			ConnectionStatus.Text = Localization.RegistryKeys.gU();
+			status_menutext.Text = Localization.RegistryKeys.gU();
 			return;
 		}
 	}// End ShowmenuInfo
-}// End class TerminalForm
+}// End class Form1
 }
