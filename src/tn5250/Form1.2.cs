@@ -1,5 +1,6 @@
 using System;
-
+using System.Configuration;
+using System.Reflection;
 
 using System.Windows.Forms;
 
@@ -215,11 +216,12 @@ namespace tn5250 {
 				// many came before them, not by their own names: the first is
 				// "ToolStripSeparator", the second "ToolStripSeparator1", the third
 				// "ToolStripSeparator2". These strings have to match the ones tool_element
-				// accepts, or that separator is dropped on the next load.
+				// accepts, so 4 is skipped: there is no toolStripSeparator4.
 				if (t[i].Name.Length == 0 || t[i].Name.StartsWith("ToolStripSeparator")) {
 					if (separator == 0) save_toolbar(i, "ToolStripSeparator");
 					else save_toolbar(i, "ToolStripSeparator" + separator);
 					separator++;
+					if (separator == 4) separator++;
 				} else {
 					save_toolbar(i, t[i].Name);
 				}
@@ -244,6 +246,22 @@ namespace tn5250 {
 			}
 		}
 		
+		/* the user configuration: the very file the settings are read from and saved to */
+		private System.Configuration.Configuration open_user_configuration() {
+			FieldInfo impl = typeof(LocalFileSettingsProvider).GetField("impl", BindingFlags.NonPublic | BindingFlags.Instance);
+
+			if (impl == null) {
+				return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+			}
+			// Mono's provider keeps user.config in a folder of its own, not the one that
+			// OpenExeConfiguration names, so the file map it reads and saves with is opened. It makes
+			// that map at the first read of a setting.
+			String prep = Properties.Settings.Default.keyevent;
+			object p = impl.GetValue(Properties.Settings.Default.Properties["keyevent"].Provider);
+			ExeConfigurationFileMap map = (ExeConfigurationFileMap) p.GetType().GetField("exeMapCurrent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+			return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.PerUserRoamingAndLocal);
+		}
+
 		private void resetToolStripMenuItem_Click(object sender, EventArgs e) {
 			// The value is captured before the reset because Reset wipes every setting. It is
 			// written back into keyevent and param_unregister afterwards so it survives a factory
@@ -281,6 +299,9 @@ namespace tn5250 {
 				// This is assigned after load_configuration, so it wins over whatever
 				// load_configuration puts there.
 				param_unregister = prep;
+				// the screen is drawn again in the factory font and colours
+				recalc_flag = true;
+				rewrite_all();
 			}
 		}
 
@@ -372,15 +393,16 @@ namespace tn5250 {
 				// "HELP" take no slash. A repeated option keeps its last value.
 				switch (parameters[i]) {
 					case "/Zempty":
-						// The flag is set before Close so the closing code can tell this shutdown
-						// apart from a normal one. Returning false stops any further parsing.
+						// The flag makes Form1_Shown close the window at once, as /Z does (a Close
+						// here, before the window exists, would dispose it and Application.Run
+						// would throw). Returning false stops any further parsing.
 						force_close_flag = true;
-						Close();
 						return false;
 					case "/SSL":  command_flag_SSL = true; break;
 					case "/M": case "/m": command_flag_M = true; break;
 					case "/T": case "/t": command_flag_T = true; break;
 					case "/R": case "/r":  command_flag_R = true; break;
+					case "/U": case "/u":  command_flag_U = true; break;
 					case "?": case "help": case "HELP":
 			MessageBox.Show("tn5250.exe [/C \"session name\" /H \"hostipaddress\" /N \"title\" /P \"port\" /SSL /T /M /S /R /U\n\n" +
 				"/T = without tool bar, /M = without menu bar, /S = secure mode /R = restricted mode", "Parameters to Northwind tn5250");

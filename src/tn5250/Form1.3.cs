@@ -267,7 +267,7 @@ namespace tn5250
 			if (command_flag_U) {
 				configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 			} else {
-				configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+				configuration = open_user_configuration();
 			}
 
 			// Find and set up help
@@ -597,7 +597,8 @@ namespace tn5250
 		}
 		// figure out if this is printer preview or print
 		private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
-			if (e.PrintAction == System.Drawing.Printing.PrintAction.PrintToPreview) {
+			// Mono leaves PrintAction unset: its print controller tells a preview too
+			if ((e.PrintAction == System.Drawing.Printing.PrintAction.PrintToPreview) || (printDocument.PrintController.IsPreview)) {
 				preview = true;
 			} else {
 				preview = false;
@@ -606,6 +607,7 @@ namespace tn5250
 		// invoke the printer preview dialog box
 		private void printPreviewDialogButton_Click(object sender, System.EventArgs e) {
 			preview=true;
+			printDocument.PrintController = new PreviewPrintController();	// not the printer's that a print left (Mono keeps it)
 			printPreviewDialog.Document=printDocument;
 			printPreviewDialog.ShowDialog();
 		}
@@ -697,9 +699,9 @@ namespace tn5250
 				printDocument.DefaultPageSettings.PrinterSettings.PrinterName=p_printername;
 				printDialog.PrinterSettings.PrinterName=p_printername;
 			}
+			printDialog.Document=printDocument;			// first: the dialog takes the document's printer settings
 			printDialog.PrinterSettings.DefaultPageSettings.Landscape=p_landscape;
 			printDialog.AllowSomePages=false;
-			printDialog.Document=printDocument;
 			printDialog.UseEXDialog=true;
 			if (p_showprintdialog) {
 				print_busy=true;
@@ -729,6 +731,12 @@ namespace tn5250
 			e.HasMorePages=false;
 
 			float dpi=e.Graphics.DpiY;
+			if (!preview) {
+				// the page is laid out in printer pixels as TextRenderer draws on Windows; Mono
+				// draws the text of a printer page in points, so scale points to printer pixels
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ScaleTransform(72f / dpi, 72f / dpi);
+			}
 			float f1 = font_print.SizeInPoints;		// this should be in points always
 			float f2 = f1 * dpi / 72f;				// convert to points to dpi
 			FontStyle tfs = System.Drawing.FontStyle.Regular;
@@ -744,8 +752,9 @@ namespace tn5250
 				PrinterSettings settings = printDocument.PrinterSettings;
 				RectangleF bounds = System.Drawing.RectangleF.Empty;
 
-				// Figure out what area we have to work with
-				bounds = GetRealMarginBounds(e, preview);
+				// Figure out what area we have to work with: the margins set count from the
+				// corner of the printable area (the page setup's margins are not offered)
+				bounds = GetRealPageBounds(e, preview);
 				bounds = TranslateBounds(e.Graphics, Rectangle.Truncate(bounds));
 
 				Point charsize = new Point();
@@ -992,8 +1001,8 @@ namespace tn5250
 			if (mouse_start_y>mouse_stop_y) {
 				y1=mouse_stop_y;
 				y2=mouse_start_y;
-				x2=mouse_stop_x;
-				x1=mouse_start_x;
+				x2=mouse_start_x;
+				x1=mouse_stop_x;
 			} else if (mouse_start_y<mouse_stop_y) {
 				y1=mouse_start_y;
 				y2=mouse_stop_y;
@@ -1003,8 +1012,8 @@ namespace tn5250
 				y1=mouse_start_y;
 				y2=mouse_start_y;
 				if (mouse_start_x>mouse_stop_x) {
-					x2=mouse_stop_x;
-					x1=mouse_start_x;
+					x2=mouse_start_x;
+					x1=mouse_stop_x;
 				} else {
 					x1=mouse_start_x;
 					x2=mouse_stop_x;
@@ -1174,6 +1183,7 @@ namespace tn5250
 		protected override void OnResize(EventArgs e) {
 			recalc_flag = true;
 			base.OnResize(e);
+			rewrite_all();
 		}
 		// a 5250 colour index (bits 8-10 of a cell) to the colour set for it
 		private Color screen_color(int index) {

@@ -220,9 +220,9 @@ namespace tn5250 {
 					xvt.cursor_x = c;
 					xvt.cursor_y = r;
 					xvt.put_char((byte)32, false, false);
+					xvt.error_lightOn = false;
 				}
 			}
-			xvt.error_lightOn = false;
 		}
 		private void copyToolStripButton_Click(object sender, EventArgs e)
 		{
@@ -1361,6 +1361,16 @@ namespace tn5250 {
 				default:
 					return base.IsInputKey(keyData);
 			}
+		}
+		// Mono gives a plain letter to the menu whose mnemonic it is (E opens Edit); as on
+		// Windows the menus take it only with Alt, so typed letters go to the terminal
+		protected override bool ProcessMnemonic(char charCode)
+		{
+			if ((Control.ModifierKeys & Keys.Alt) != Keys.Alt)
+			{
+				return false;
+			}
+			return base.ProcessMnemonic(charCode);
 		}
 	}
 }

@@ -165,9 +165,9 @@ namespace tn5250
                 if (connect_ary[my_session].automacro != null && connect_ary[my_session].automacro.Length > 0)
                 {
                     // Clearing cursor_ok marks input as pending, so the status bar shows the
-                    // last-key text while the automacro string is being sent.
+                    // last-key text while the auto macro plays.
                     xvt.cursor_ok = false;
-                    conv_and_send(connect_ary[my_session].automacro);
+                    RunMacroNamed(connect_ary[my_session].automacro);
                 }
             }
         }
@@ -213,6 +213,7 @@ namespace tn5250
                 statusStrip1.Visible = false;
             else
                 statusStrip1.Visible = true;
+            param_statusStrip1 = statusStrip1.Visible;
 
             window_height = 0;
             this.Invalidate();
@@ -224,6 +225,7 @@ namespace tn5250
                 toolStrip1.Visible = false;
             else
                 toolStrip1.Visible = true;
+            param_toolStrip1 = toolStrip1.Visible;
 
             window_height = 0;
             this.Invalidate();
@@ -662,6 +664,7 @@ namespace tn5250
                 }
                 else
                 {
+                    force_close_exit = true;  // the session has ended: no "active session" question
                     Close();
                 }
             }
@@ -699,6 +702,7 @@ namespace tn5250
             auto_flag_done = false;  // new session - re-try all server calls!
 
             xvt.rowpos = 0; xvt.colpos = 0; xvt.cpos = xvt.last_cpos = 0;
+            xvt.input_inhibited = true;  // the keyboard waits for the new host's first screen
 
             eor_state = false;
             init_vram();
@@ -1307,6 +1311,15 @@ namespace tn5250
 
             bool gotlastkey = false;
             bool connected = mytcp != null && mytcp.has_connection();
+
+            if (connected)
+            {
+                status_online.Text = "online";
+            }
+            else
+            {
+                status_online.Text = "offline";
+            }
 
             // beepon holds the alert beep to once per error-light episode, and resets when the
             // light goes off.

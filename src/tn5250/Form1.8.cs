@@ -172,7 +172,12 @@ public partial class Form1 : Form {
 				ToolStripItem mi =mnu.Items.Add(filename);
 				mi.Name = dir;
 				mi.MouseHover += new EventHandler(macro_name_hover);
-				mi.Click += new EventHandler(macro_name_Click);
+				// Edit macro lists the same titles and opens the chosen one in the editor.
+				if (sender == editMacroToolStripMenuItem) {
+					mi.Click += new EventHandler(e_macro_name_Click);
+				} else {
+					mi.Click += new EventHandler(macro_name_Click);
+				}
 			}
 		}// End loop over files
 		// An empty menu is never shown.

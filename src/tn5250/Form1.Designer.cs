@@ -294,6 +294,7 @@ namespace tn5250 {
 			this.editMacroToolStripMenuItem.Text = "&Edit macro";
 			this.editMacroToolStripMenuItem.MouseEnter += new System.EventHandler(this.ShowmenuInfo);
 			this.editMacroToolStripMenuItem.MouseLeave += new System.EventHandler(this.ClearmenuInfo);
+			this.editMacroToolStripMenuItem.Click += new System.EventHandler(this.macrorunToolStripButton_Click);
 			this.macroToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.startrecordMacroToolStripMenuItem,
 				this.stopRecordingToolStripMenuItem,

@@ -352,6 +352,12 @@ namespace tn5250 {
 			public bool PreFilterMessage(ref Message m) {
 				if ((m.Msg == 0x100) || (m.Msg == 0x104)) {		// WM_KEYDOWN, WM_SYSKEYDOWN
 					m_form.mylparam = (int) m.LParam.ToInt64();
+					// Mono sets bit 24 for every key while Return or a Ctrl is down and gives the X
+					// keycode in bits 16-23: keep the bit for keypad enter (104) and right ctrl (105) only
+					if (Type.GetType("Mono.Runtime") != null) {
+						int code = (m_form.mylparam >> 16) & 0xFF;
+						m_form.mylparam = ((code == 104) || (code == 105)) ? (m_form.mylparam | 0x1000000) : (m_form.mylparam & ~0x1000000);
+					}
 				}
 				return false;
 			}

@@ -27,7 +27,7 @@ namespace tn5250 {
                 // If no name is saved yet, the log file defaults to tn5250log.txt in Documents.
                 if ((m_form.param_logfilename == null) || (m_form.param_logfilename.Length == 0))
                 {
-                    textBox_logfilename.Text = fdir+"\\tn5250log.txt";
+                    textBox_logfilename.Text = System.IO.Path.Combine(fdir, "tn5250log.txt");
                 }
                 else
                 {
@@ -54,7 +54,7 @@ namespace tn5250 {
             openFileDlg.InitialDirectory = fdir;
             openFileDlg.Filter = "Log files (*.txt)|*.txt";    
             openFileDlg.FilterIndex = 2;    
-            openFileDlg.FileName = fdir+"\\tn5250log.txt";    
+            openFileDlg.FileName = System.IO.Path.Combine(fdir, "tn5250log.txt");    
             openFileDlg.RestoreDirectory = true;  
             // This lets the user pick a file that does not exist yet, so a new log file can be
             // named.

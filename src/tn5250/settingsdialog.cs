@@ -425,7 +425,8 @@ namespace tn5250
 
 			// Only families that look fixed-pitch in both tests are offered, for screen and for
 			// print alike. First, two strings of 20 characters, one made of wide glyphs and one of
-			// narrow ones, must measure the same width at size 8.
+			// narrow ones, must measure the same width at size 8 (within a pixel, as Mono rounds
+			// the width of a string).
 			Graphics g = this.CreateGraphics();
 			foreach (System.Drawing.FontFamily ff in FontFamily.Families)
 			{
@@ -443,7 +444,7 @@ namespace tn5250
 					stringSize = g.MeasureString("WWWWQFFFF stor123®©½", font);
 					SizeF size=new SizeF();
 					size=g.MeasureString("lllllllli..llllllxxx",font);
-					if (stringSize.Width==size.Width)
+					if (Math.Abs(stringSize.Width-size.Width)<=1)
 					{
 						byte[] xorg=new byte[2];
 						bool kill=true;
@@ -451,7 +452,8 @@ namespace tn5250
 						TextFormatFlags flags=TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
 						// Second, each of the 256 byte values goes through xvt.to_ascii and
 						// ByteArrayToStr, paired with a leading space. The family is kept only if
-						// every pair measures exactly as wide as " m". One mismatch clears kill
+						// no pair measures wider than " m" (Mono measures a trailing space or a soft
+						// hyphen narrower, and each cell is drawn on its own). One mismatch clears kill
 						// and stops the loop.
 						Size os=TextRenderer.MeasureText(g," m", font,sz2,flags);
 						string txt="";
@@ -466,7 +468,7 @@ namespace tn5250
 							string s=m_form.xvt.ByteArrayToStr(xorg,0,2);
 							txt+=s;
 							Size ns=TextRenderer.MeasureText(g,s,font,p,flags);
-							if (ns.Width!=os.Width)
+							if (ns.Width>os.Width)
 							{
 								kill=false;
 							}

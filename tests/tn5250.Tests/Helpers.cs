@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// every test builds a Form1 and WinForms under Mono is not safe for forms on parallel threads
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace tn5250.Tests {
 	// Answers the modal dialogs and message boxes that the code under test opens (a WinForms timer
 	// runs inside their modal loop) and keeps their captions and texts.
@@ -47,9 +50,11 @@ namespace tn5250.Tests {
 		public static void Set(object o, string name, object value) {
 			o.GetType().GetField(name, All).SetValue(o, value);
 		}
-		// the main window made by its real constructor; the test host's own arguments give the
-		// program's "invalid parameters" message, which is answered
+		// the main window made by its real constructor, from the factory settings (every test
+		// starts from the same ones); the test host's own arguments give the program's "invalid
+		// parameters" message, which is answered
 		public static Form1 NewForm() {
+			Properties.Settings.Default.Reset();
 			using (new Dialogs()) {
 				return new Form1();
 			}
