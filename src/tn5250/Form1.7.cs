@@ -1381,8 +1381,7 @@ namespace tn5250
                 gotlastkey = true;
             }
 
-            // Once the label is red, this method never changes its colour.
-            if (status_xwait.ForeColor != Color.Red)
+            if (status_xwait.ForeColor != c)
             {
                 status_xwait.ForeColor = c;
             }
