@@ -902,7 +902,6 @@ namespace tn5250 {
 			}
 			// Clear out default...
 			e.Handled = true;
-			this.rewrite_small();
 			this.update_toolbar_status();
 			base.OnKeyPress(e);
 		}

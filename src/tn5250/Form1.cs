@@ -345,6 +345,7 @@ namespace tn5250 {
 		// the extended keys (right ctrl, keypad enter) apart
 		class MyMessageFilter : IMessageFilter {
 			private Form1 m_form;
+			private static readonly bool on_mono = Type.GetType("Mono.Runtime") != null;
 
 			public MyMessageFilter(Form1 form) {
 				m_form = form;
@@ -354,7 +355,7 @@ namespace tn5250 {
 					m_form.mylparam = (int) m.LParam.ToInt64();
 					// Mono sets bit 24 for every key while Return or a Ctrl is down and gives the X
 					// keycode in bits 16-23: keep the bit for keypad enter (104) and right ctrl (105) only
-					if (Type.GetType("Mono.Runtime") != null) {
+					if (on_mono) {
 						int code = (m_form.mylparam >> 16) & 0xFF;
 						m_form.mylparam = ((code == 104) || (code == 105)) ? (m_form.mylparam | 0x1000000) : (m_form.mylparam & ~0x1000000);
 					}

@@ -111,10 +111,7 @@ namespace tn5250.Tests {
 			host.Start();
 			form.mytcp.connect("127.0.0.1", ((IPEndPoint) host.LocalEndpoint).Port);
 			TcpClient server = host.AcceptTcpClient();
-			for (int i = 0; (i < 500) && !form.mytcp.has_connection(); i++) {
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
+			Priv.Until(() => form.mytcp.has_connection());
 			using (Dialogs d = new Dialogs(DialogResult.Yes)) {
 				Priv.Call(form, "resetToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.Single(d.Shown);

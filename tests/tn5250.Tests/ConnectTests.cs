@@ -12,16 +12,6 @@ using RegistryKeys = Localization.RegistryKeys;
 
 namespace tn5250.Tests {
 	public class ConnectTests {
-		// pumps the form's messages (the link calls back through Invoke) until done() or 10 s
-		static bool Until(Func<bool> done) {
-			DateTime end = DateTime.Now.AddSeconds(10);
-			while (!done() && DateTime.Now < end) {
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			return done();
-		}
-
 		// a form whose session 1 is the listener on 127.0.0.1
 		static Form1 Session(TcpListener host, bool exit_on_session) {
 			Form1 form = Priv.NewForm();
@@ -34,25 +24,17 @@ namespace tn5250.Tests {
 			return form;
 		}
 
-		// connects through do_connect; gives the host's end
-		static TcpClient Connect(Form1 form, TcpListener host) {
-			form.do_connect(false);
-			TcpClient server = host.AcceptTcpClient();
-			Assert.True(Until(() => form.mytcp.has_connection()));
-			return server;
-		}
-
 		[Fact]
 		public void Do_connect_reaches_the_host_keeps_alive_asks_on_exit_and_tells_when_the_host_closes() {
 			TcpListener host = new TcpListener(IPAddress.Loopback, 0);
 			host.Start();
 			Form1 form = Session(host, false);
 			using (Dialogs d = new Dialogs(DialogResult.No)) {
-				TcpClient server = Connect(form, host);
+				TcpClient server = Priv.Connect(form, host);
 				ToolStripStatusLabel online = Priv.Get<ToolStripStatusLabel>(form, "status_online");
 				Assert.Equal("stand-in", form.Text);
 				server.GetStream().Write(Encoding.ASCII.GetBytes("hello"), 0, 5);		// text before EOR is agreed
-				Assert.True(Until(() => online.Text == "online"));
+				Assert.True(Priv.Until(() => online.Text == "online"));
 
 				// keep-alive: IAC NOP every KEEP_ALIVE_INTERVAL timer ticks once EOR is agreed
 				form.connect_ary[1].send_keep_alive = true;
@@ -71,7 +53,7 @@ namespace tn5250.Tests {
 				// the host ends a session that has run for a while: the lost-session message
 				Priv.Set(form, "connect_start_tick", DateTime.Now.Ticks - 30000000);
 				server.Close();
-				Assert.True(Until(() => form.Text == "tn5250 - offline"));
+				Assert.True(Priv.Until(() => form.Text == "tn5250 - offline"));
 				Assert.Equal(new[] { RegistryKeys.CO() + ": " + RegistryKeys.fb(), RegistryKeys.ag() + ": " + RegistryKeys.Fy() }, d.Shown);
 				Assert.Equal("offline", online.Text);
 				form.Dispose();
@@ -85,8 +67,8 @@ namespace tn5250.Tests {
 			host.Start();
 			Form1 form = Session(host, false);
 			using (Dialogs d = new Dialogs(DialogResult.No)) {
-				Connect(form, host).Close();
-				Assert.True(Until(() => d.Shown.Count > 0));
+				Priv.Connect(form, host).Close();
+				Assert.True(Priv.Until(() => d.Shown.Count > 0));
 				Assert.Equal(new[] { RegistryKeys.ag() + ": " + RegistryKeys.FY() }, d.Shown);
 			}
 			form.Dispose();
@@ -95,10 +77,10 @@ namespace tn5250.Tests {
 			bool closed = false;
 			form.FormClosed += delegate { closed = true; };
 			using (Dialogs d = new Dialogs(DialogResult.No)) {
-				TcpClient server = Connect(form, host);
+				TcpClient server = Priv.Connect(form, host);
 				Priv.Set(form, "connect_start_tick", DateTime.Now.Ticks - 30000000);
 				server.Close();
-				Assert.True(Until(() => closed));
+				Assert.True(Priv.Until(() => closed));
 				Assert.Empty(d.Shown);		// confirm_exit is set, but the session is over
 			}
 			host.Stop();
@@ -112,7 +94,7 @@ namespace tn5250.Tests {
 			host.Stop();				// nothing listens on the port now
 			using (Dialogs d = new Dialogs()) {
 				form.do_connect(false);
-				Assert.True(Until(() => d.Shown.Count > 0 && form.status_menutext.Text == RegistryKeys.W()));
+				Assert.True(Priv.Until(() => d.Shown.Count > 0 && form.status_menutext.Text == RegistryKeys.W()));
 				Assert.Equal(RegistryKeys.ag() + ": Sorry, cannot create a connection to the selected IBM Mainframe.", d.Shown[0]);
 			}
 			Assert.False(form.mytcp.has_connection());
@@ -231,7 +213,7 @@ namespace tn5250.Tests {
 			form.param_lickey = "";
 			using (Dialogs d = new Dialogs(DialogResult.Cancel)) {
 				form.Show();
-				Assert.True(Until(() => d.Shown.Count == 1));
+				Assert.True(Priv.Until(() => d.Shown.Count == 1));
 				Priv.Call(form, "about_Click", null, EventArgs.Empty);
 				Assert.Equal(new[] { "License: license", "License: license" }, d.Shown);
 			}

@@ -13,17 +13,13 @@ namespace tn5250.Tests {
 			int n = 10 + data.Length;
 			return new byte[] { (byte) (n >> 8), (byte) n, 0x12, 0xA0, 0x00, 0x00, 0x04, 0x00, 0x00, op }.Concat(data).ToArray();
 		}
-		// EBCDIC of plain letters, digits and blanks
-		static byte[] E(string s) {
-			return s.Select(c => c == ' ' ? (byte) 0x40 : c <= '9' ? (byte) (0xF0 + c - '0') : c <= 'I' ? (byte) (0xC1 + c - 'A') : c <= 'R' ? (byte) (0xD1 + c - 'J') : (byte) (0xE2 + c - 'S')).ToArray();
-		}
 		// Start Of Field at the column before (row, col): FFW, attribute, length
 		static byte[] Field(int row, int col, int len, byte ffw1, byte ffw2, byte attr = 0x24) {
 			return new byte[] { 0x11, (byte) row, (byte) (col - 1), 0x1D, ffw1, ffw2, attr, 0x00, (byte) len };
 		}
 		// Set Buffer Address, then text
 		static byte[] Text(int row, int col, string s) {
-			return new byte[] { 0x11, (byte) row, (byte) col }.Concat(E(s)).ToArray();
+			return new byte[] { 0x11, (byte) row, (byte) col }.Concat(Priv.E(s)).ToArray();
 		}
 		// clear unit, write to display that unlocks, the orders, insert cursor at the first field, read MDT
 		static byte[] Screen(params byte[][] orders) {
@@ -43,14 +39,6 @@ namespace tn5250.Tests {
 			Feed(form, Screen(orders));
 			return form;
 		}
-		static void Type(Form1 form, string s) {
-			foreach (char c in s) {
-				form.xvt.put_char((byte) c, false, false);
-			}
-		}
-		static string Row(Form1 form, int row, int col, int n) {
-			return new string(Enumerable.Range(col, n).Select(c => (char) (form.GetCell(row, c) & 0xFF)).ToArray());
-		}
 		static string Hex(IEnumerable<byte> b) {
 			return BitConverter.ToString(b.ToArray()).Replace("-", " ");
 		}
@@ -60,22 +48,12 @@ namespace tn5250.Tests {
 			Form1 form = Priv.NewForm();
 			TcpListener host = new TcpListener(IPAddress.Loopback, 0);
 			host.Start();
-			int s = form.my_session;
-			form.connect_ary[s].inuse = true;
-			form.connect_ary[s].ip = "127.0.0.1";
-			form.connect_ary[s].port = ((IPEndPoint) host.LocalEndpoint).Port;
-			form.connect_ary[s].is_ssl = false;
-			form.do_connect(true);
-			TcpClient client = host.AcceptTcpClient();
-			for (int i = 0; (i < 200) && !form.mytcp.has_connection(); i++) {
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
-			}
+			TcpClient client = Priv.Connect(form, host);
 			form.eor_state = true;				// as the telnet negotiation of END-OF-RECORD leaves it
 
 			byte[] rec = Screen(Field(6, 53, 10, 0x40, 0x00), Field(7, 53, 10, 0x40, 0x00, 0x27), Field(8, 53, 6, 0x43, 0x00), Text(6, 17, "USER"));
 			form.Onterminal_data(rec, 0, rec.Length);
-			Assert.Equal("USER", Row(form, 6, 17, 4));
+			Assert.Equal("USER", Priv.Row(form, 6, 17, 4));
 			Assert.Equal(new[] { 53, 6 }, new[] { form.xvt.cursor_x, form.xvt.cursor_y });
 			Assert.False(form.xvt.input_inhibited);
 
@@ -86,8 +64,8 @@ namespace tn5250.Tests {
 					Priv.Call(form, "OnKeyDown", new KeyEventArgs((Keys) k));
 				}
 			}
-			Assert.Equal("joe", Row(form, 6, 53, 3));
-			Assert.Equal("  ", Row(form, 7, 53, 2));		// non display
+			Assert.Equal("joe", Priv.Row(form, 6, 53, 3));
+			Assert.Equal("  ", Priv.Row(form, 7, 53, 2));		// non display
 			Assert.True(form.xvt.input_inhibited);
 
 			byte[] got = new byte[64];
@@ -110,10 +88,10 @@ namespace tn5250.Tests {
 				filter.PreFilterMessage(ref m);
 				Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Return));
 			};
-			Type(form, "ab");
+			Priv.Type(form, "ab");
 			form.xvt.ChangeKey("LEFT");
 			press(0x41680001);					// Mono's lParam of keypad enter: X keycode 104 and bit 24
-			Assert.Equal("a    ", Row(form, 5, 10, 5));
+			Assert.Equal("a    ", Priv.Row(form, 5, 10, 5));
 			Assert.False(form.xvt.input_inhibited);
 			press(0x41240001);					// Return (36), bit 24 set by Mono as well
 			Assert.True(form.xvt.input_inhibited);
@@ -127,33 +105,33 @@ namespace tn5250.Tests {
 				Field(8, 10, 5, 0x40, 0x20), Field(9, 10, 5, 0x60, 0x00), Field(10, 10, 5, 0x47, 0x00));
 			// alpha only, numeric only, digits only: the first character is refused, the rest typed after Reset
 			foreach (string t in new[] { "1ab", "x-1", ".7" }) {
-				Type(form, t.Substring(0, 1));
+				Priv.Type(form, t.Substring(0, 1));
 				Assert.True(form.xvt.error_lightOn && form.xvt.symbol_error, t);
-				Type(form, "9");							// nothing is typed until Reset
+				Priv.Type(form, "9");							// nothing is typed until Reset
 				form.xvt.ChangeKey("RESET");
 				Assert.False(form.xvt.error_lightOn);
-				Type(form, t.Substring(1));
+				Priv.Type(form, t.Substring(1));
 				form.xvt.ChangeKey("NEXT");
 			}
-			Type(form, "ab");								// monocase
-			Assert.Equal(new[] { "ab   ", "-1   ", "7    ", "AB   " }, Enumerable.Range(5, 4).Select(r => Row(form, r, 10, 5)));
+			Priv.Type(form, "ab");								// monocase
+			Assert.Equal(new[] { "ab   ", "-1   ", "7    ", "AB   " }, Enumerable.Range(5, 4).Select(r => Priv.Row(form, r, 10, 5)));
 			form.xvt.ChangeKey("NEXT");						// skips the bypass field
 			Assert.Equal(new[] { 10, 10 }, new[] { form.xvt.cursor_x, form.xvt.cursor_y });
 			form.xvt.set_cursor(14, 10);					// the sign position of the signed numeric field
-			Type(form, "1");
+			Priv.Type(form, "1");
 			Assert.True(form.xvt.error_lightOn && !form.xvt.symbol_error);
 			form.xvt.ChangeKey("RESET");
 			form.xvt.set_cursor(10, 9);						// bypass field
-			Type(form, "a");
+			Priv.Type(form, "a");
 			Assert.True(form.xvt.error_lightOn && !form.xvt.symbol_error);
-			Assert.Equal("     ", Row(form, 9, 10, 5));
+			Assert.Equal("     ", Priv.Row(form, 9, 10, 5));
 			form.Dispose();
 		}
 
 		[Fact]
 		public void Filling_an_auto_enter_field_sends_enter() {
 			Form1 form = Engine(Field(5, 10, 3, 0x40, 0x80));
-			Type(form, "AB");
+			Priv.Type(form, "AB");
 			Assert.Empty(form.xvt.SendToHost());
 			Assert.True(form.xvt.put_char((byte) 'C', false, false));
 			Assert.Equal("00 13 12 A0 00 00 04 00 00 03 05 0C F1 11 05 0A C1 C2 C3", Hex(form.xvt.SendToHost()));
@@ -164,9 +142,9 @@ namespace tn5250.Tests {
 		[Fact]
 		public void Field_minus_makes_a_signed_numeric_field_negative_in_the_reply() {
 			Form1 form = Engine(Field(5, 10, 5, 0x47, 0x00), Field(6, 10, 5, 0x40, 0x00));
-			Type(form, "12");
+			Priv.Type(form, "12");
 			form.xvt.ChangeKey("FIELD-");
-			Assert.Equal("  12-", Row(form, 5, 10, 5));		// right adjusted, sign in the last position
+			Assert.Equal("  12-", Priv.Row(form, 5, 10, 5));		// right adjusted, sign in the last position
 			Assert.True(form.xvt.ChangeKey("ENTER"));
 			// the sign position is not sent; the last digit carries the negative zone D
 			Assert.Equal("00 14 12 A0 00 00 04 00 00 03 06 0A F1 11 05 0A 40 40 F1 D2", Hex(form.xvt.SendToHost()));
@@ -176,16 +154,16 @@ namespace tn5250.Tests {
 		[Fact]
 		public void Restore_screen_brings_back_what_save_screen_replied() {
 			Form1 form = Engine(Field(5, 10, 5, 0x40, 0x00), Text(3, 2, "MENU"));
-			Type(form, "AB");
+			Priv.Type(form, "AB");
 			Assert.True(Feed(form, Rec(0x03, 0x04, 0x02)));
 			byte[] saved = form.xvt.SendToHost();
 			Assert.Equal(0x04, saved[9]);					// save screen reply
 			Feed(form, Screen(Field(10, 2, 3, 0x40, 0x00), Text(1, 2, "POPUP")));
-			Assert.Equal("     ", Row(form, 3, 2, 5));
+			Assert.Equal("     ", Priv.Row(form, 3, 2, 5));
 			Feed(form, Rec(0x05, saved.Skip(10).ToArray()));
-			Assert.Equal("MENU", Row(form, 3, 2, 4));
-			Assert.Equal("AB", Row(form, 5, 10, 2));
-			Type(form, "C");								// the cursor and the field are back too
+			Assert.Equal("MENU", Priv.Row(form, 3, 2, 4));
+			Assert.Equal("AB", Priv.Row(form, 5, 10, 2));
+			Priv.Type(form, "C");								// the cursor and the field are back too
 			form.xvt.ChangeKey("ENTER");
 			Assert.Equal("11 05 0A C1 C2 C3", Hex(form.xvt.SendToHost().Skip(13)));
 			form.Dispose();
@@ -194,16 +172,16 @@ namespace tn5250.Tests {
 		[Fact]
 		public void Write_error_code_holds_the_keyboard_until_reset_restores_the_line() {
 			Form1 form = Engine(Field(5, 10, 5, 0x40, 0x00), Text(24, 2, "OLD"));
-			Feed(form, Rec(0x03, new byte[] { 0x04, 0x21, 0x22 }.Concat(E("BAD")).Concat(new byte[] { 0x20, 0x04, 0x52, 0x00, 0x00 }).ToArray()));
-			Assert.Equal("BAD", Row(form, 24, 2, 3));
+			Feed(form, Rec(0x03, new byte[] { 0x04, 0x21, 0x22 }.Concat(Priv.E("BAD")).Concat(new byte[] { 0x20, 0x04, 0x52, 0x00, 0x00 }).ToArray()));
+			Assert.Equal("BAD", Priv.Row(form, 24, 2, 3));
 			Assert.True(form.xvt.message_waitingON);
-			Type(form, "X");
-			Assert.Equal(" ", Row(form, 5, 10, 1));
+			Priv.Type(form, "X");
+			Assert.Equal(" ", Priv.Row(form, 5, 10, 1));
 			form.xvt.ChangeKey("RESET");
 			Assert.False(form.xvt.message_waitingON);
-			Assert.Equal("OLD", Row(form, 24, 2, 3));
-			Type(form, "X");
-			Assert.Equal("X", Row(form, 5, 10, 1));
+			Assert.Equal("OLD", Priv.Row(form, 24, 2, 3));
+			Priv.Type(form, "X");
+			Assert.Equal("X", Priv.Row(form, 5, 10, 1));
 			form.Dispose();
 		}
 

@@ -112,10 +112,7 @@ namespace tn5250.Tests {
 			Form1 form = Priv.NewForm();
 			using (Dialogs d = new Dialogs(DialogResult.Cancel)) {		// the licence notice at start
 				form.Show();
-				for (int i = 0; (i < 300) && (d.Shown.Count == 0); i++) {
-					Application.DoEvents();
-					System.Threading.Thread.Sleep(10);
-				}
+				Priv.Until(() => d.Shown.Count > 0);
 			}
 			Priv.Call(form, "Ontoolbartoggle", null, EventArgs.Empty);
 			Priv.Call(form, "Onstatusbartoggle", null, EventArgs.Empty);
