@@ -1280,8 +1280,8 @@ namespace tn5250
 			}
 			byte ch = (byte) (v & 0xFF);
 			bool hidden = ((v & 0x1000000UL) == 0x1000000UL) || (((v & 0x400000UL) == 0x400000UL) && (blink_mode == false));
-			if ((!hidden) && (ch != 32) && (ch != 0)) {
-				TextRenderer.DrawText(g, xvt.ByteArrayToStr(new byte[] { ch }, 0, 1), font_display, r.Location, fg, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
+			if ((!hidden) && (ch != 32) && (ch != 0)) {		// unclipped: Mono clips a glyph narrower than its cell
+				TextRenderer.DrawText(g, xvt.ByteArrayToStr(new byte[] { ch }, 0, 1), font_display, r.Location, fg, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
 			}
 			using (Pen p = new Pen(fg)) {
 				if ((v & 0x200000UL) == 0x200000UL) {		// underline

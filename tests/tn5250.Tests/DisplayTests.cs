@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -38,6 +39,43 @@ namespace tn5250.Tests {
 			Assert.Equal(new[] { false, true }, Paint(0x41 | 0x1000000, green, bg));			// non display: nothing drawn
 			Assert.Equal(new[] { true }, Paint(0x20 | 0x200000, green));						// underline of a blank field
 			Assert.Equal(new[] { true, false }, Paint(0x20 | 0x2000000, cursor, bg));			// full block cursor
+		}
+		// the pixels of an area that hold ink brighter than the background, row by row
+		static string Ink(Bitmap bmp, Rectangle area) {
+			string s = "";
+			for (int y = area.Top; y < area.Bottom; y++) {
+				for (int x = area.Left; x < area.Right; x++) {
+					s += bmp.GetPixel(x, y).G > 10 ? '#' : '.';
+				}
+				s += "\n";
+			}
+			return s;
+		}
+
+		[Fact]
+		public void Wide_screen_cell_shows_the_whole_character_of_the_font_chosen() {
+			Form1 form = Priv.NewForm();
+			form.setheight(27, 132);
+			form.SetCell((ulong) 'O', 2, 3);
+			using (Bitmap bmp = new Bitmap(form.ClientSize.Width, form.ClientSize.Height))
+			using (Bitmap alone = new Bitmap(100, 100))
+			using (Graphics g = Graphics.FromImage(bmp))
+			using (Graphics ga = Graphics.FromImage(alone)) {
+				Priv.Call(form, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, bmp.Size)));
+				int cw = Priv.Get<int>(form, "charwidth"), ch = Priv.Get<int>(form, "charheight");
+				int top = (int) Priv.Call(form, "screen_top");
+				// what the chosen font draws for the character with room around it, from a cell's
+				// corner at (cw, 0)
+				ga.Clear(Color.Black);
+				TextRenderer.DrawText(ga, "O", Priv.Get<Font>(form, "font_display"), new Rectangle(cw, 0, 100, 100), Color.Lime, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
+				string drawn = Ink(alone, new Rectangle(0, 0, 2 * cw, ch));
+				string[] rows = drawn.Split('\n');
+				int left = rows.Min(r => r.Contains('#') ? r.IndexOf('#') : 99), right = rows.Max(r => r.LastIndexOf('#'));
+				Assert.True(right - left < cw, "the font draws wider than its cell:\n" + drawn);
+				// the cell and the one before it (a glyph may start a pixel early) show all of it
+				Assert.Equal(drawn, Ink(bmp, new Rectangle(cw, top + ch, 2 * cw, ch)));
+			}
+			form.Dispose();
 		}
 	}
 }
