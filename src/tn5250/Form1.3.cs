@@ -1372,6 +1372,50 @@ namespace tn5250
 			mouse_active = true;
 			rewrite_small();
 		}
+		// carries out the key functions that belong to the form (the engine refuses them); gives
+		// what is left for xvt.ChangeKey
+		private string do_form_key(string name) {
+			switch (name) {
+				case "CURSOR":						// normal or crosshair cursor
+					crosshair = !crosshair;
+					rewrite_all();
+					return null;
+				case "HARDCOPY":
+					printButton_Click(null, null);
+					return null;
+				case "SELECTUP":
+					return select_area(name, 0, -1);
+				case "SELECTDOWN":
+					return select_area(name, 0, 1);
+				case "SELECTLEFT":
+					return select_area(name, -1, 0);
+				case "SELECTRIGHT":
+					return select_area(name, 1, 0);
+			}
+			return name;
+		}
+		// Shift + arrow: the selection grows or shrinks by a cell, from the cursor cell at one corner
+		// to the cell moved, kept top left to bottom right as copy and cut read it; without
+		// param_shift_arrow_select it is the arrow alone
+		private string select_area(string name, int dx, int dy) {
+			if (param_shift_arrow_select == false) {
+				return name.Substring(6);			// SELECTUP -> UP
+			}
+			int ax = xvt.cursor_x;
+			int ay = xvt.cursor_y;
+			if ((mouse_active == false) || ((mouse_start_x != ax) && (mouse_stop_x != ax)) || ((mouse_start_y != ay) && (mouse_stop_y != ay))) {
+				mouse_start_x = mouse_stop_x = ax;		// a new selection at the cursor
+				mouse_start_y = mouse_stop_y = ay;
+			}
+			int x = Math.Min(vt_width, Math.Max(1, ((mouse_start_x == ax) ? mouse_stop_x : mouse_start_x) + dx));
+			int y = Math.Min(vt_height, Math.Max(1, ((mouse_start_y == ay) ? mouse_stop_y : mouse_start_y) + dy));
+			mouse_start_x = Math.Min(ax, x);
+			mouse_stop_x = Math.Max(ax, x);
+			mouse_start_y = Math.Min(ay, y);
+			mouse_stop_y = Math.Max(ay, y);
+			mouse_active = true;
+			return null;
+		}
 		private void pasteInExcelCSVFormatToolStripMenuItem_Click(object sender, EventArgs e) {
 			my_paste_csv();
 		}

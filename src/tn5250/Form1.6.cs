@@ -1317,7 +1317,7 @@ namespace tn5250 {
 					// Don't actually send it now, it is sent when the key is released...
 					flag_left_ctrl_down = true;
 				}
-				else if (xvt.ChangeKey(key_array[idx]))
+				else if (xvt.ChangeKey(do_form_key(key_array[idx])))
 				{
 					byte[] inp_bytes = xvt.SendToHost();
 					if (inp_bytes != null && inp_bytes.Length != 0)

@@ -77,5 +77,18 @@ namespace tn5250.Tests {
 			}
 			form.Dispose();
 		}
+
+		// CURSOR (Pause in the default layout) switches the crosshair as the options do
+		[Fact]
+		public void Pause_switches_between_the_normal_and_the_crosshair_cursor() {
+			Form1 form = Priv.NewForm();
+			Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Pause));
+			Assert.True(form.crosshair);
+			Priv.Call(form, "save_config");
+			Assert.True(Properties.Settings.Default.crosshair);
+			Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Pause));
+			Assert.False(form.crosshair);
+			form.Dispose();
+		}
 	}
 }

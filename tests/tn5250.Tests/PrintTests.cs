@@ -125,5 +125,20 @@ namespace tn5250.Tests {
 			}
 			form.Dispose();
 		}
+
+		// HARDCOPY (Ctrl+P in the default layout) prints as the print button does
+		[Fact]
+		public void Ctrl_P_prints_the_screen() {
+			Form1 form = ScreenForm();
+			form.p_showprintdialog = false;
+			string ps = Path.GetTempFileName();
+			PrintDocument doc = Priv.Get<PrintDocument>(form, "printDocument");
+			doc.PrinterSettings.PrintToFile = true;
+			doc.PrinterSettings.PrintFileName = ps;
+			Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.P | Keys.Control));
+			Assert.Contains("%!PS", File.ReadAllText(ps));
+			File.Delete(ps);
+			form.Dispose();
+		}
 	}
 }
