@@ -465,7 +465,7 @@ namespace tn5250
                     tsi.Enabled = true;
                 }
             }
-            catch (ExternalException)
+            catch (Exception)
             {
             }
 
