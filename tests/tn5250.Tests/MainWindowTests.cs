@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +17,15 @@ namespace tn5250.Tests {
 			Assert.True(bar.Items.Count > 10);
 			Assert.NotNull(Priv.Get<StatusStrip>(form, "statusStrip1"));
 			Assert.Equal((byte) 'A', form.xvt.to_ascii(0xC1));		// ebcdic.037 was loaded
+			form.Dispose();
+		}
+
+		[Fact]
+		public void Help_file_that_the_form_names_is_built_with_the_topics_page() {
+			Form1 form = Priv.NewForm();
+			string chm = Encoding.ASCII.GetString(File.ReadAllBytes(form.helpProvider1.HelpNamespace));
+			Assert.StartsWith("ITSF", chm);		// a compiled HTML Help file
+			Assert.Contains("/menus.htm", chm);	// the page that every Help button opens
 			form.Dispose();
 		}
 
