@@ -87,6 +87,45 @@ namespace tn5250.Tests {
 		}
 
 		[Fact]
+		public void A_reset_from_the_host_ends_the_session_as_a_close_does() {
+			TcpListener host = new TcpListener(IPAddress.Loopback, 0);
+			host.Start();
+			Form1 form = Session(host, false);
+			using (Dialogs d = new Dialogs()) {
+				TcpClient server = Priv.Connect(form, host);
+				Priv.Set(form, "connect_start_tick", DateTime.Now.Ticks - 30000000);
+				server.GetStream().Write(new byte[] { 255, 253, 25 }, 0, 3);		// DO EOR: a close with the reply unread resets
+				Assert.True(Priv.Until(() => server.Available > 0));
+				server.Client.Close(0);
+				Assert.True(Priv.Until(() => form.Text == "tn5250 - offline"));
+				Assert.Equal(new[] { RegistryKeys.ag() + ": " + RegistryKeys.Fy() }, d.Shown);
+			}
+			form.Dispose();
+			host.Stop();
+		}
+
+		// each DO of the host gets its WILL next, whatever telnet commands came before it
+		[Fact]
+		public void Negotiation_stays_in_step_after_a_nop_a_data_mark_and_a_long_subnegotiation() {
+			TcpListener host = new TcpListener(IPAddress.Loopback, 0);
+			host.Start();
+			Form1 form = Session(host, false);
+			NetworkStream s = Priv.Connect(form, host).GetStream();
+			s.ReadTimeout = 3000;
+			byte[] sb = new byte[] { 255, 250, 99 }.Concat(Enumerable.Repeat((byte) 'A', 90)).Concat(new byte[] { 255, 240 }).ToArray();
+			var steps = new[] { (new byte[0], 25), (new byte[] { 255, 241 }, 0), (new byte[] { 255, 242 }, 3), (sb, 6) };	// then DO EOR, BINARY, SUPPRESS-GA, TIMING-MARK
+			foreach ((byte[] before, int option) in steps) {
+				byte[] send = before.Concat(new byte[] { 255, 253, (byte) option }).ToArray();
+				s.Write(send, 0, send.Length);
+				byte[] reply = new byte[3];
+				for (int n = 0; n < 3; n += s.Read(reply, n, 3 - n)) { }
+				Assert.Equal(new byte[] { 255, 251, (byte) option }, reply);
+			}
+			form.Dispose();
+			host.Stop();
+		}
+
+		[Fact]
 		public void A_refused_connection_gives_the_failure_message() {
 			TcpListener host = new TcpListener(IPAddress.Loopback, 0);
 			host.Start();

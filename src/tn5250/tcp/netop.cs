@@ -724,9 +724,12 @@ if((ch == SE) && (sb_index > 1) && (sb_data[sb_index-1] == IAC)){
 sb_mode = false;
 tn5250_option_sb();
 }else{
-// Bytes beyond 80 are dropped, but they are still consumed.
+// Bytes beyond 80 are dropped, but they are still consumed; the last byte stored is always the
+// latest, so the closing IAC SE is still seen.
 if(sb_index < 80)
 sb_data[sb_index++] = ch;
+else
+sb_data[sb_index-1] = ch;
 }
 return true;
 }
@@ -746,6 +749,7 @@ if(ch == IAC || iac_mode){
       return false;
       }else{
       iac_mode = true;
+      iac_manner = 0;    // a verb from an earlier command is not applied to this one
       return true;
       }
       }
@@ -753,8 +757,8 @@ if(ch == IAC || iac_mode){
       if (ch == TN_DM){
               if (negotiate_display){
               vtwrite("HOST: IAC DM\n\r");
-              iac_mode = false;
               }
+              iac_mode = false;
         return true;
         }
 

@@ -130,11 +130,12 @@ namespace tn5250.tcp
         /// <summary>
         /// Returns true once the connect is started, not when it completes; the result arrives in
         /// ConnectCallback. Returns false with client null if name lookup fails or yields no
-        /// address.
+        /// IPv4 address.
         /// </summary>
         public bool connect(string myhost,int port)
         {
             m_form.lost_session_message_shown = false;
+            m_sock_aborted = false;
 
             vtsize = 0;
 
@@ -162,14 +163,15 @@ namespace tn5250.tcp
             {
                 IPAddress[] ip;
 
-                // this can do both UP & IP strings
-                ip = Dns.GetHostAddresses(tmp);
+                // this can do both UP & IP strings; the client is IPv4, so only IPv4 addresses are kept
+                ip = Array.FindAll(Dns.GetHostAddresses(tmp), a => a.AddressFamily == AddressFamily.InterNetwork);
 
-                // IPv4 only, and only the first resolved address is tried.
+                // only the first IPv4 address is tried.
                 client.BeginConnect(ip[0],port,new AsyncCallback(ConnectCallback),client);
             }
             catch (Exception)
             {
+                client.Close();
                 client = null;
                 return false;
             }
@@ -229,6 +231,7 @@ namespace tn5250.tcp
 
                     m_form.lost_session_message_shown = true;
                     m_form.Invoke(m_form.m_tcpfail);
+                    t.Close();
                     client = null;
                 }
             }
@@ -368,6 +371,10 @@ namespace tn5250.tcp
             }
             catch (Exception e)
             {
+                // A read that fails on a link this side has not closed (the host reset it) ends
+                // the session as EOF does.
+                if (e is IOException && ((Stream) ar.AsyncState).CanRead && m_form.IsHandleCreated)
+                    m_form.Invoke(m_form.m_disconnect);
             }
         }
 
