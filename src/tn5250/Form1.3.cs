@@ -827,7 +827,7 @@ namespace tn5250
 			float dpiY = g.DpiY;
 			PointF[] points = new PointF[2];
 			points[0] = new PointF(bounds.X * dpiX/100, bounds.Y * dpiY/100);
-			points[1] = new PointF(bounds.Width * dpiX/100, bounds.Height * dpiX/100);
+			points[1] = new PointF(bounds.Width * dpiX/100, bounds.Height * dpiY/100);
 			g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.Device, points);
 			RectangleF retRectf = new RectangleF(points[0].X, points[0].Y, points[1].X, points[1].Y);
 			return retRectf;
@@ -896,7 +896,7 @@ namespace tn5250
 				}
 			}
 			// then works to the right
-			for (i=x;i<vt_width;i++) {
+			for (i=x;i<=vt_width;i++) {
 				if ((vram[y,i] & 0x20000000UL)==0x20000000UL) {		// hotspot
 					vram_rewrite_flag[y,i]=1;
 				} else {
@@ -1019,6 +1019,7 @@ namespace tn5250
 					x2=mouse_stop_x;
 				}
 			}
+			if (x1>x2) { x=x1; x1=x2; x2=x; }		// a drag to the lower left or upper right
 			if (x1<0) {
 				x1=0;
 			}

@@ -209,6 +209,7 @@ namespace tn5250 {
 					_mouse_stop_x = mouse_stop_x;
 				}
 			}
+			if (_mouse_start_x > _mouse_stop_x) { int t = _mouse_start_x; _mouse_start_x = _mouse_stop_x; _mouse_stop_x = t; }	// a drag to the lower left or upper right
 
 			this.do_copy_clipboard(false);
 			xvt.insert_modeON = false;
@@ -268,11 +269,12 @@ namespace tn5250 {
 					_mouse_stop_x = mouse_stop_x;
 				}
 			}
+			if (_mouse_start_x > _mouse_stop_x) { int t = _mouse_start_x; _mouse_start_x = _mouse_stop_x; _mouse_stop_x = t; }	// a drag to the lower left or upper right
 			if (append_mode)
 			{
 				try
 				{
-					s = (string)Clipboard.GetData(DataFormats.Text);
+					s = (string)Clipboard.GetData(DataFormats.Text) ?? s;		// no text there: a plain copy
 				}
 				catch (System.Exception)
 				{
@@ -335,7 +337,7 @@ namespace tn5250 {
 				try
 				{
 					IDataObject iData = Clipboard.GetDataObject();
-					if (iData.GetDataPresent(DataFormats.CommaSeparatedValue))
+					if (iData != null && iData.GetDataPresent(DataFormats.CommaSeparatedValue))
 					{
 						Encoding ae = Encoding.GetEncoding(param_encoding);
 
