@@ -37,7 +37,7 @@ namespace FancyColorDialog
         [
         Category("ButtonColor"),
         AmbientValue(typeof(Color), "Blue"),
-        DefaultValue(typeof(Color), "White"),
+        DefaultValue(typeof(Color), "ControlDark"),
         Browsable(true),
         Description("The color of the button")
         ]
@@ -56,6 +56,7 @@ namespace FancyColorDialog
                 buttonColor = value;
                 // The brush is rebuilt so OnPaint uses the new color, and Invalidate forces the
                 // repaint.
+                buttonColorBrush.Dispose();
                 buttonColorBrush = new SolidBrush(buttonColor);
                 Invalidate();
             }

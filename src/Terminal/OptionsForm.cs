@@ -469,6 +469,7 @@ namespace Terminal {
                 p_font_list_names.Items.Add(family.Name);
               }
             }
+            tmp.Dispose();
           }
         }
       }
@@ -603,7 +604,7 @@ namespace Terminal {
     private void pfont_Click(object sender, System.EventArgs e) {
       if(p_font_list_names.SelectedIndex == -1) return;
 
-      if(p_font_list_names.SelectedIndex == -1)
+      if(p_listBox_sizes.SelectedIndex == -1)
 	return;
 
       // The selected size text is read before Clear drops the items, then selected again if the
@@ -621,7 +622,7 @@ namespace Terminal {
     #region ConvertToDouble
     public static double ParseLocaleDouble(string value) {
       try {
-	return Convert.ToDouble(value);
+	return double.Parse(value, System.Globalization.NumberStyles.Float);
       }
       catch {
 	value = value.Replace('.', ',');
@@ -718,16 +719,15 @@ namespace Terminal {
 
       m_form.AutoConnect = checkBox_fixed.Checked;
 
-      if(font_list_names.SelectedIndex != -1) {
+      // A screen or printer family, or a printer size, that is not selected (the saved one is
+      // not listed) keeps the saved one; every other setting is applied all the same.
+      {
         FontStyle fs = FontStyle.Regular;
 
         if (checkBox_bold.Checked)
           fs |= FontStyle.Bold;
 
-        if(font_list_names.SelectedIndex == -1)
-          return;
-
-        string fname=(string)font_list_names.Items[font_list_names.SelectedIndex];
+        string fname=font_list_names.SelectedIndex == -1 ? m_form.NormalFont.Name : (string)font_list_names.Items[font_list_names.SelectedIndex];
 
 	// The screen font size is fixed at 10 pixels and is not taken from the dialog.
 	m_form.NormalFont = new Font(fname,10,fs,GraphicsUnit.Pixel, (byte)m_form.vz);
@@ -742,13 +742,9 @@ namespace Terminal {
 	if(p_checkBox_italic.Checked == true)
 	  fs2|=FontStyle.Italic;
 
-	fname=(string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
+	fname=p_font_list_names.SelectedIndex == -1 ? m_form.BoldFont.Name : (string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
 
-	if(p_listBox_sizes.SelectedIndex == -1)
-	  return;
-
-	string ssize=(string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
-	int size=m_form.ParseInt(ssize);
+	float size=p_listBox_sizes.SelectedIndex == -1 ? m_form.BoldFont.Size : m_form.ParseInt((string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex]);
 	m_form.BoldFont=new Font(fname,(float)size,fs2,GraphicsUnit.Pixel, (byte)m_form.vz);
 
 	m_form.LogTraffic2=radioButton_cross.Checked;
@@ -856,10 +852,10 @@ namespace Terminal {
 
       ColorButton foo = (ColorButton) sender;
 
-      // The picker opens at the button's left edge and bottom edge, turned into screen
-      // coordinates.
+      // The picker opens at the button's left edge and bottom edge on its tab page, turned into
+      // screen coordinates.
       System.Drawing.Point point = new System.Drawing.Point(foo.Left, foo.Top + foo.Height);
-      point = this.PointToScreen(point);
+      point = foo.Parent.PointToScreen(point);
 
       ColorPickerDialog cp=new ColorPickerDialog(point.X, point.Y);
 
@@ -1580,6 +1576,7 @@ namespace Terminal {
             this.p_font_list_names.Name = global::Localization.RegistryKeys.ma();
             this.p_font_list_names.Size = new System.Drawing.Size(120, 95);
             this.p_font_list_names.TabIndex = 0;
+            this.p_font_list_names.Click += new System.EventHandler(this.pfont_Click);
             this.p_font_list_names.Click += new System.EventHandler(this.update_preview_printer);
             // 
             // label4

@@ -146,7 +146,8 @@ namespace Terminal
 
 			InitializeComponent();
 
-			toolTip1 = new ToolTip();
+			components = new Container();
+			toolTip1 = new ToolTip(components);
 
 			// This must run after InitializeComponent. It captures the default colour so the Shift
 			// and Ctrl highlights can be reset.
@@ -215,26 +216,28 @@ namespace Terminal
 			is_ctrl = e.Control;
 			is_shift = e.Shift;
 
-			// With the keyboard unlocked and the ModeFlags bit clear, Ctrl is dropped but Shift is
-			// kept. The message box appears on every change of modifier state, not just once.
+			// With the keyboard unlocked and the ModeFlags bit clear, Ctrl is dropped from the
+			// labels but Shift is kept. The message box appears on every change of modifier state;
+			// is_ctrl keeps the real state, so a held Ctrl's auto-repeat returns above.
+			bool ctrl = is_ctrl;
 			if (!m_form.KeyboardLocked && !csar_enabled)
 			{
-				is_ctrl = false;
+				ctrl = false;
 				MessageBox.Show("You must enable 5250 Remapping to use\nthe ctrl and shift keys with the On-Screen Keyboard", "", MessageBoxButtons.OK,
 								  MessageBoxIcon.Information);
 			}
 
 			// Ctrl is ignored for labelling while the bit is set, so the plain labels show even if
 			// Shift is also held.
-			if ((is_ctrl) & (csar_enabled))
+			if ((ctrl) & (csar_enabled))
 			{
 				do_normal("");
 			}
-			else if (is_ctrl && is_shift)
+			else if (ctrl && is_shift)
 			{
 				do_normal("SNYDCTRLSHIFT");
 			}
-			else if (is_ctrl)
+			else if (ctrl)
 			{
 				do_normal("SNYDCTRL");
 			}
@@ -427,10 +430,9 @@ namespace Terminal
 			}
 			Point p = obj.Location;
 
-			// Button locations are relative to their container; adding the form position puts the
-			// popup near the clicked key.
-			p.X += this.Location.X;
-			p.Y += this.Location.Y;
+			// Button locations are relative to their container; turning them into screen
+			// coordinates puts the popup near the clicked key.
+			p = obj.Parent.PointToScreen(p);
 
 			Help.ShowPopup(this, s, p);
 		}
@@ -563,6 +565,8 @@ namespace Terminal
 			if (disposing)
 				if (components != null)
 					components.Dispose();
+			if (disposing && myfont != null)
+				myfont.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -1064,6 +1068,7 @@ namespace Terminal
 			this.button_p.TabIndex = 41;
 			this.button_p.Text = "P";
 			this.button_p.UseVisualStyleBackColor = true;
+			this.button_p.Click += new System.EventHandler(this.button_Click);
 			// 
 			// button42
 			// 
@@ -1208,6 +1213,7 @@ namespace Terminal
 			this.button_x.TabIndex = 57;
 			this.button_x.Text = "X";
 			this.button_x.UseVisualStyleBackColor = true;
+			this.button_x.Click += new System.EventHandler(this.button_Click);
 			// 
 			// button_c
 			// 

@@ -290,7 +290,7 @@ Help.ShowHelp(this, m_form.helpProvider1.HelpNamespace, "menus.htm" +"#file");
 		private void reset_session_data(int id)
 		{
 			m_form.connect_ary[id].inuse = false;
-			m_form.connect_ary[id].name = "tom";
+			m_form.connect_ary[id].name = "";
 			m_form.connect_ary[id].ip = " ";
 			m_form.connect_ary[id].termtype = "IBM-3477-FC"; // 27x132 as default, if no type is received
 			m_form.connect_ary[id].devicename = "";

@@ -140,7 +140,8 @@ namespace tn5250 {
 			m_form = form;
 			InitializeComponent();
 
-			toolTip1 = new System.Windows.Forms.ToolTip();
+			components = new System.ComponentModel.Container();
+			toolTip1 = new System.Windows.Forms.ToolTip(components);
 			// Captured after InitializeComponent, so this is the designer's colour. do_normal
 			// restores it when Shift or Ctrl is released.
 			color_bg = button_leftshift.BackColor;
@@ -181,22 +182,25 @@ namespace tn5250 {
 			}
 			is_ctrl = e.Control;
 			is_shift = e.Shift;
-			// With the copy/paste option off, a real Ctrl press is dropped to false so only Shift
-			// labels can show. The box appears on each change of modifier state that includes
-			// Ctrl.
+			// With the copy/paste option off, Ctrl is dropped from the labels so only Shift
+			// labels can show, and a press of Ctrl itself shows the box. is_ctrl keeps the real
+			// state, so a held Ctrl's autorepeat returns above.
+			bool ctrl = is_ctrl;
 			if ((!m_form.param_use_c_and_v)  && (!virtual_key)) {
-				is_ctrl = false; // a bit awkward .... but otherwise it is not
+				ctrl = false; // a bit awkward .... but otherwise it is not
 				// easy to use the X, C and P keys !
-				MessageBox.Show("Ctrl is defined as a single function key.\n"+
-				                "To use Ctrl as a double key, enable\n"+
-				                "menu - edit - ctrl+c+v+x as copy/paste/cut", "Information",
-				                MessageBoxButtons.OK, MessageBoxIcon.Information);
+				if (e.KeyCode == Keys.ControlKey) {
+					MessageBox.Show("Ctrl is defined as a single function key.\n"+
+					                "To use Ctrl as a double key, enable\n"+
+					                "menu - edit - ctrl+c+v+x as copy/paste/cut", "Information",
+					                MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 			} // if ..
-			if (is_ctrl && virtual_key != false) {
+			if (ctrl && virtual_key != false) {
 				do_normal("");
-			} else if (is_ctrl && is_shift) {
+			} else if (ctrl && is_shift) {
 				do_normal("ctrl shift ");
-			} else if (is_ctrl) {
+			} else if (ctrl) {
 				do_normal("ctrl ");
 			} else if (is_shift) {
 				do_normal("shift ");
@@ -349,10 +353,9 @@ namespace tn5250 {
 					temp = "Send data string \"" + mybutton.Text + "\"";
 				}
 				Point pos = mybutton.Location;
-				// Location here is the form's screen position. The button offset is shifted by it
-				// to place the popup near the key.
-				pos.X = pos.X + Location.X;
-				pos.Y = pos.Y + Location.Y;
+				// The button's position in its group box is turned into screen coordinates to
+				// place the popup near the key.
+				pos = mybutton.Parent.PointToScreen(pos);
 				Help.ShowPopup(this, temp, pos);
 			}
 		} // button_Click
@@ -481,6 +484,8 @@ namespace tn5250 {
 		protected override void Dispose( bool disposing ) {
 			if (disposing  &&  (components != null))
 				components.Dispose();
+			if (disposing  &&  (myfont != null))
+				myfont.Dispose();
 
 			base.Dispose( disposing );
 		} // Dispose
@@ -983,6 +988,7 @@ namespace tn5250 {
 			this.button_p.TabIndex = 41;
 			this.button_p.Text = "P";
 			this.button_p.UseVisualStyleBackColor = true;
+			this.button_p.Click += new System.EventHandler(this.button_Click);
 			// 
 			// button42
 			// 
@@ -1127,6 +1133,7 @@ namespace tn5250 {
 			this.button_x.TabIndex = 57;
 			this.button_x.Text = "X";
 			this.button_x.UseVisualStyleBackColor = true;
+			this.button_x.Click += new System.EventHandler(this.button_Click);
 			// 
 			// button_c
 			// 

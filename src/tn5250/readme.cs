@@ -25,8 +25,8 @@ namespace tn5250 {
             Assembly.GetExecutingAssembly().Location;
 
             int n = fname.LastIndexOf('\\');
-            // A backslash at index 0 means the bare relative name is used.
-            if(n==0)
+            // No backslash, or one at index 0, means the bare relative name is used.
+            if(n<=0)
             {
                 path = "readme.txt";
             }

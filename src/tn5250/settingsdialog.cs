@@ -438,7 +438,7 @@ namespace tn5250
 					continue;
 				if (ff.Name.StartsWith("DFKa"))
 					continue;
-				Font font = new Font(ff, 8);
+				using (Font font = new Font(ff, 8))
 				{
 					SizeF stringSize = new SizeF();
 					stringSize = g.MeasureString("WWWWQFFFF stor123®©½", font);
@@ -628,15 +628,15 @@ namespace tn5250
 		}
 
 		/// <summary>
-		/// Parses with the current culture first. If that throws, '.' becomes ',' and the parse is
-		/// retried. Under a comma-decimal culture, "1.5" fails, then "1,5" gives 1.5. An empty
-		/// string throws both times, and the caller stores 0.
+		/// Parses with the current culture first, without group separators. If that throws, '.'
+		/// becomes ',' and the parse is retried. Under a comma-decimal culture, "1.5" fails, then
+		/// "1,5" gives 1.5. An empty string throws both times, and the caller stores 0.
 		/// </summary>
 		public static double janConvertToDouble(string ParseVersion)
 		{
 			try
 			{
-				return Convert.ToDouble(ParseVersion);
+				return double.Parse(ParseVersion, System.Globalization.NumberStyles.Float);
 			}
 			catch
 			{
@@ -736,19 +736,13 @@ namespace tn5250
 			m_form.rewrite_all();
 			m_form.param_fixed_width=checkBox_fixed.Checked;
 
-			// Every setting from here on, and the close below, requires a selected screen font and
-			// a selected print size. Without a print size, the method returns after setting the
-			// screen font.
-			if (font_list_names.SelectedIndex != -1)
+			// A screen or print family, or a print size, that is not selected (the stored one is
+			// not listed) keeps the stored one; every other setting is applied all the same.
 			{
 				FontStyle fs = FontStyle.Regular;
 				if (checkBox_bold.Checked)
 					fs |= FontStyle.Bold;
-				if (font_list_names.SelectedIndex == -1)
-				{
-					return;
-				}
-				string fname = (string) font_list_names.Items[font_list_names.SelectedIndex];
+				string fname = font_list_names.SelectedIndex == -1 ? m_form.font_screen.Name : (string) font_list_names.Items[font_list_names.SelectedIndex];
 				// The screen font is stored at 10 pixels. The Font page text says the displayed
 				// size follows the window size.
 				m_form.font_screen = new Font(fname, (float) 10.0,fs,GraphicsUnit.Pixel,(byte)m_form.scriptno);
@@ -758,13 +752,8 @@ namespace tn5250
 					fs |= FontStyle.Bold;
 				if (p_checkBox_italic.Checked)
 					fs |= FontStyle.Italic;
-				fname = (string) p_font_list_names.Items[p_font_list_names.SelectedIndex];
-				if (p_listBox_sizes.SelectedIndex == -1)
-				{
-					return;
-				}
-				string sz = (string) p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
-				int tsz = m_form.my_convert_string(sz);
+				fname = p_font_list_names.SelectedIndex == -1 ? m_form.font_print.Name : (string) p_font_list_names.Items[p_font_list_names.SelectedIndex];
+				float tsz = p_listBox_sizes.SelectedIndex == -1 ? m_form.font_print.Size : m_form.my_convert_string((string) p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex]);
 				m_form.font_print = new Font(fname, (float) tsz,fs,GraphicsUnit.Pixel, (byte) m_form.scriptno);
 
 				m_form.crosshair=radioButton_cross.Checked;
@@ -895,10 +884,10 @@ namespace tn5250
 		{
 			FancyColorDialog.ColorButton cb = (FancyColorDialog.ColorButton) sender;
 
-			// The palette opens just below the clicked button. The button's client position is
-			// converted to screen coordinates for that.
+			// The palette opens just below the clicked button. The button's position on its tab
+			// page is converted to screen coordinates for that.
 			Point pt = new Point(cb.Left, cb.Top + cb.Height);
-			pt = PointToScreen(pt);
+			pt = cb.Parent.PointToScreen(pt);
 
 			FancyColorDialog.ColorPaletteDialog dialog;
 			dialog = new FancyColorDialog.ColorPaletteDialog(pt.X, pt.Y);
@@ -1600,6 +1589,7 @@ namespace tn5250
 			this.p_font_list_names.Name = "p_font_list_names";
 			this.p_font_list_names.Size = new System.Drawing.Size(120, 95);
 			this.p_font_list_names.TabIndex = 0;
+			this.p_font_list_names.Click += new System.EventHandler(this.pfont_Click);
 			this.p_font_list_names.Click += new System.EventHandler(this.update_preview_printer);
 			// 
 			// label4

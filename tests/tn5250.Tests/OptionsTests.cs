@@ -72,6 +72,27 @@ namespace tn5250.Tests {
 			Assert.Equal(Color.Orange.ToArgb(), Properties.Settings.Default.color_green.ToArgb());
 			Assert.Equal(2, Properties.Settings.Default.param_cursor_type);
 			dlg.Dispose();
+
+			// no family selected keeps the stored one and applies the rest; under a comma-decimal
+			// culture the comma key gives "1.5"
+			Font print = form.font_print;
+			dlg = new settingsdialog(form);
+			Ctl<ListBox>(dlg, "font_list_names").SelectedIndex = -1;
+			Ctl<ListBox>(dlg, "p_font_list_names").SelectedIndex = -1;
+			Ctl<FancyColorDialog.ColorButton>(dlg, "colorButton_green").ButtonColor = Color.Red;
+			Ctl<TextBox>(dlg, "p_top_margin").Text = "1.5";
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try {
+				Priv.Call(dlg, "Onapply", null, EventArgs.Empty);
+			} finally {
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+			Assert.Equal(fname, form.font_screen.Name);
+			Assert.Equal(print.Name, form.font_print.Name);
+			Assert.Equal(Color.Red.ToArgb(), form.color_green.ToArgb());
+			Assert.Equal(1.5f, form.p_top_margin);
+			dlg.Dispose();
 			form.Dispose();
 		}
 
@@ -122,6 +143,8 @@ namespace tn5250.Tests {
 				Priv.Call(dlg, "colorButton_Click", cb, EventArgs.Empty);
 			}
 			Assert.Equal(Color.FromArgb(0, 0, 0).ToArgb(), cb.ButtonColor.ToArgb());
+			cb.ButtonColor = Color.White;				// the designer writes white out
+			Assert.True(System.ComponentModel.TypeDescriptor.GetProperties(cb)["ButtonColor"].ShouldSerializeValue(cb));
 			dlg.Dispose();
 			form.Dispose();
 		}
@@ -188,6 +211,16 @@ namespace tn5250.Tests {
 			Priv.Call(km, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
 			Assert.Equal(form.key_array[24], Priv.Get<Button>(km, "button_f1").Text);	// shift f1
 			Priv.Call(km, "OnKeyUp", new KeyEventArgs(Keys.None));
+			form.param_use_c_and_v = false;					// Ctrl is a key of its own
+			using (Dialogs d = new Dialogs()) {
+				Priv.Call(km, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+				Assert.Empty(d.Shown);								// Shift alone says nothing of Ctrl
+				Priv.Call(km, "OnKeyUp", new KeyEventArgs(Keys.None));
+				Priv.Call(km, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+				Assert.Single(d.Shown);
+			}
+			Priv.Call(km, "OnKeyUp", new KeyEventArgs(Keys.None));
+			form.param_use_c_and_v = true;
 
 			CheckBox virt = Priv.Get<CheckBox>(km, "checkBox_virtual");
 			virt.Checked = true;
