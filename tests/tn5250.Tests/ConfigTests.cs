@@ -56,6 +56,9 @@ namespace tn5250.Tests {
 			string file = Path.Combine(dir, "exported.config");
 			Form1 form = Priv.NewForm();
 			form.color_bg = Color.Navy;
+			// Mono's file dialog opens in the folder of its last use, kept in this file; once that
+			// folder is gone it turns to a missing ~/Desktop and stops on an error box
+			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
 			using (Dialogs d = new Dialogs()) {
 				d.OnShow = f => Answer(f, file);
 				Priv.Call(form, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
