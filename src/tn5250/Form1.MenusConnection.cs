@@ -587,7 +587,7 @@ namespace tn5250
 
             // if this data slot's data is already in use then simply show the dialog
             // in edit mode rather then opening a new data slot 
-            if (my_session >= 0 && my_session < 20 && connect_ary[my_session].inuse == true)
+            if (my_session >= 0 && my_session < MAX_SESSIONS && connect_ary[my_session].inuse == true)
             {
                 load_connect_dialog();
                 return;
@@ -597,20 +597,20 @@ namespace tn5250
             my_session = 0;
             // Slot search order: first an in-use slot with a non-empty name, then any in-use
             // slot. If none is found, slot 0 is filled with defaults (port 23, not secure).
-            while (my_session < 20 && (connect_ary[my_session].inuse == false || connect_ary[my_session].name.Length == 0))
+            while (my_session < MAX_SESSIONS && (connect_ary[my_session].inuse == false || connect_ary[my_session].name.Length == 0))
             {
                 my_session++;
             }
-            if (my_session == 20)
+            if (my_session == MAX_SESSIONS)
             {
                 // find first connect data slot in use
                 my_session = 0;
-                while (my_session < 20 && connect_ary[my_session].inuse == false)
+                while (my_session < MAX_SESSIONS && connect_ary[my_session].inuse == false)
                 {
                     my_session++;
                 }
                 // generate brand new entry
-                if (my_session == 20)
+                if (my_session == MAX_SESSIONS)
                 {
                     my_session = 0;
                     connect_ary[my_session].name = RegistryKeys.W();

@@ -19,15 +19,15 @@ namespace tn5250
 		public bool separator = true;				// use the scs separator for paste (default true)
 		public string param_codepage="037";			// codepage to use
 		public HelpProvider helpProvider1 = new HelpProvider();		// used for help
-		public int P_MAX_SESSIONS=20;						// maximum number of sessions we may have
+		public int P_MAX_SESSIONS=MAX_SESSIONS;						// maximum number of sessions we may have
 
 		private string lictype="";							// which type or license
 		public bool vtlogstart = true;						// start the vt logfile when connecting
 
-		public Form1.connect_t[] connect_ary = new Form1.connect_t[20];		// all the connection info we ever need
+		public Form1.connect_t[] connect_ary = new Form1.connect_t[MAX_SESSIONS];		// all the connection info we ever need
 
 		// Things that can support up to 40 toolbar buttons
-		private string[] toolbar_ary = new string[40];		// the actual buttons for the toolbar
+		private string[] toolbar_ary = new string[MAX_TOOLBAR_ITEMS];		// the actual buttons for the toolbar
 		public string write_filename = "";					// used by owner pc writes
 
 		public bool param_bell = true;						// ring the bell
