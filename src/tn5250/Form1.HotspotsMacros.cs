@@ -201,11 +201,11 @@ public partial class Form1 : Form {
 		if (name != null) {
 			string s;
 			int length = name.Length;
-			// A long path keeps only its last MAX_TOOLBAR_ITEMS-3 characters after the fS()
+			// A long path keeps only its last 40-3 characters after the fS()
 			// prefix. For example, with a limit of 40, a 55-character path shows its last 37
 			// characters.
-			if (length > MAX_TOOLBAR_ITEMS) {
-				s = Localization.RegistryKeys.fS()+name.Substring(length-(MAX_TOOLBAR_ITEMS-3));
+			if (length > 40) {
+				s = Localization.RegistryKeys.fS()+name.Substring(length-(40-3));
 			} else {
 				s = name;
 			}

@@ -153,7 +153,7 @@ namespace tn5250
             update_cursor();
 
             // automacro needs some special code run after the first screen has been drawn
-            if (connect_ary[my_session].doautomacro && auto_flag_done == false && len > KEEP_ALIVE_INTERVAL)
+            if (connect_ary[my_session].doautomacro && auto_flag_done == false && len > 10)
             {
                 auto_flag_done = true;
                 byte[] bytes = xvt.SendToHost();
