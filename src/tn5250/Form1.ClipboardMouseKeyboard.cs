@@ -220,7 +220,7 @@ namespace tn5250 {
 				{
 					xvt.cursor_x = c;
 					xvt.cursor_y = r;
-					xvt.put_char((byte)32, false, false);
+					xvt.put_char(32, false, false);
 					xvt.error_lightOn = false;
 				}
 			}
@@ -309,7 +309,7 @@ namespace tn5250 {
 					{
 						to_1[0] = 32;
 					}
-					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)xvt.to_ascii((byte)1))
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == xvt.to_ascii(1))
 					{
 						to_1[0] = 32;
 					}
@@ -378,7 +378,7 @@ namespace tn5250 {
 					{
 						to_1[0] = 42;
 					}
-					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == (ulong)xvt.to_ascii((byte)1))
+					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == xvt.to_ascii(1))
 					{
 						to_1[0] = 32;
 					}

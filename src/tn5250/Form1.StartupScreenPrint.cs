@@ -440,7 +440,7 @@ namespace tn5250
 		// pick the codepage from the language of the current keyboard layout
 		private void load_default_codepage() {
 			System.Windows.Forms.InputLanguage il = System.Windows.Forms.Application.CurrentInputLanguage;
-			int hkl = (int) il.Handle.ToInt32();
+			int hkl = il.Handle.ToInt32();
 			uint v = (uint) hkl;
 			// the language of the keyboard layout is held in bits 16-23
 
@@ -907,8 +907,8 @@ namespace tn5250
 
 		// turns the cursor on/off (currently always on)
 		private bool make_cursor() {
-			int ay = (int)(xvt.cursor_y);			// y position
-			int ax = (int)(xvt.cursor_x);			// x position
+			int ay = xvt.cursor_y;			// y position
+			int ax = xvt.cursor_x;			// x position
 			bool forcechange;
 			forcechange=false;						// assume no cursor movement
 			if (eor_state==false) {					// can't work now, wait until screen is done painting
@@ -942,16 +942,16 @@ namespace tn5250
 						if (menuStrip1.Visible == true) {
 							i += menuStrip1.Size.Height;
 						}
-						Rectangle rr33 = new Rectangle(((ax-1)*charwidth),i,(int)(1),vt_height*charheight);
+						Rectangle rr33 = new Rectangle(((ax-1)*charwidth),i,1,vt_height*charheight);
 						Invalidate(rr33);
 
-						Rectangle rr34 = new Rectangle(((last_cursor_x - 1)*charwidth), i, (int)(1), vt_height*charheight);
+						Rectangle rr34 = new Rectangle(((last_cursor_x - 1)*charwidth), i, 1, vt_height*charheight);
 						Invalidate(rr34);
 
-						Rectangle rr35 = new Rectangle(((int)(1)),(i+(ay)*charheight-extra_height),(int)(vt_width*charwidth),(int)(1));
+						Rectangle rr35 = new Rectangle(1,(i+(ay)*charheight-extra_height),vt_width*charwidth,1);
 						Invalidate(rr35);
 
-						Rectangle rr36 = new Rectangle(((int)(1)),(i+(last_cursor_y)*charheight-extra_height),(int)(vt_width*charwidth),(int)(1));
+						Rectangle rr36 = new Rectangle(1,(i+(last_cursor_y)*charheight-extra_height),vt_width*charwidth,1);
 						Invalidate(rr36);
 					}
 				}
@@ -1097,7 +1097,7 @@ namespace tn5250
 
 					// always do a full row
 					if (count>=50) {
-						Rectangle r1 =new Rectangle(((int)(0)),(off_top+(y-1)*charheight),(int)(vt_width*charwidth),charheight);
+						Rectangle r1 =new Rectangle(0,(off_top+(y-1)*charheight),vt_width*charwidth,charheight);
 						Invalidate(r1);
 						skipped=true;						// since we are going to redo a full row we may as well mess up the small rewrite lines
 					} else {						
@@ -1106,7 +1106,7 @@ namespace tn5250
 						x=1;
 						for (;x<=vt_width;x++) {
 							if (vram_rewrite_flag[y,x]>0) {
-								Rectangle r2 =new Rectangle((x-1)*(charwidth)-1, off_top+(y-1)*(charheight), (int)(charwidth+2),charheight);
+								Rectangle r2 =new Rectangle((x-1)*(charwidth)-1, off_top+(y-1)*(charheight), charwidth+2,charheight);
 								Invalidate(r2);
 								skipped=true;
 							}
@@ -1158,7 +1158,7 @@ namespace tn5250
 			int i;
 			font_size = 4;
 			for (i = 4; i < 100; i++) {
-				using (Font f = new Font(font_screen.Name, (float) i, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno)) {
+				using (Font f = new Font(font_screen.Name, i, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno)) {
 					Point t = GetCharSize(f, g);
 					if ((t.X * vt_width > window_width) || (t.Y * vt_height > window_height)) {
 						break;
@@ -1170,7 +1170,7 @@ namespace tn5250
 			if (font_display != null) {
 				font_display.Dispose();
 			}
-			font_display = new Font(font_screen.Name, (float) font_size, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno);
+			font_display = new Font(font_screen.Name, font_size, font_screen.Style, GraphicsUnit.Pixel, (byte) scriptno);
 			charwidth = cs.X;
 			charheight = cs.Y;
 			if (param_fixed_width == false) {		// stretch the cells to fill the window
