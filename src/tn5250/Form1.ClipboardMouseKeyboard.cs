@@ -945,8 +945,7 @@ namespace tn5250 {
 			//
 			if (e.KeyCode == System.Windows.Forms.Keys.Snapshot)
 			{
-				int idx_KeyClipboard = 68;
-				if (xvt.ChangeKey(key_array[idx_KeyClipboard]))
+				if (xvt.ChangeKey(key_array[68]))
 				{
 					byte[] inp_bytes = xvt.SendToHost();
 					if (inp_bytes != null && inp_bytes.Length != 0)
@@ -1253,22 +1252,19 @@ namespace tn5250 {
 								ignore_next = true;
 								if (!eor_state)
 								{
-									byte[] to;
 									if (param_proxy_crlf)
 									{
 										byte[] to_1 = new byte[2];
 										to_1[0] = 13;
 										to_1[1] = 10;
-										to = to_1; // CR LF
-										this.SendEscapedBytes(to, 2);
+										this.SendEscapedBytes(to_1, 2); // CR LF
 										return;
 									}
 									else
 									{
 										byte[] to_2 = new byte[1];
 										to_2[0] = 10;
-										to = to_2; // LF only
-										this.SendEscapedBytes(to, 1);
+										this.SendEscapedBytes(to_2, 1); // LF only
 										return;
 									}
 								}

@@ -225,7 +225,6 @@ public partial class Form1 : Form {
 	
 	private void macro_name_Click(object sender, EventArgs e) {
 		ToolStripMenuItem item = sender as ToolStripMenuItem;
-		string text = item.Text;
 		status_menutext.Text = Localization.RegistryKeys.Bm();
 		string name = item.Name;
 		if (name != null) {
@@ -292,7 +291,6 @@ public partial class Form1 : Form {
 	private void e_macro_name_Click(object sender, EventArgs e) {
 		string desktop = null, timeout = null;
 		ToolStripMenuItem item = sender as ToolStripMenuItem;
-		string text = item.Text;
 		MacroEditDialog frm = new MacroEditDialog(this);
 		if (item.Name != null) {
 			try {

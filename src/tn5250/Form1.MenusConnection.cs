@@ -852,8 +852,7 @@ namespace tn5250
                 }
                 if (gotsome)
                 {
-                    string tmp = xvt.ByteArrayToStr(oneline, 0, vt_width);
-                    szAddress += tmp;
+                    szAddress += xvt.ByteArrayToStr(oneline, 0, vt_width);
                     szAddress += RegistryKeys.fC();
                 }
             }
@@ -994,15 +993,13 @@ namespace tn5250
         {
             int j, k;
 
-            int row;
             // Rows 1 to vt_height are checked. Setting j to 999 ends the column scan at the
             // first attribute cell.
             for (k = 1; k <= vt_height; k++)
             {
-                row = k;
                 for (j = 1; j <= vt_width; j++)
                 {
-                    if ((vram[row, j] & 0x00400000) == 0x00400000)  // Attribute character 
+                    if ((vram[k, j] & 0x00400000) == 0x00400000)  // Attribute character 
                     {
                         d_status[k] = true;
                         j = 999;
@@ -1027,15 +1024,11 @@ namespace tn5250
         public void CopyRow(int y, int x)
         {
             int k;
-            int row, row2;
-
-            row = y;
-            row2 = x;
             // The whole row, columns 0 to MAXWIDTH, is copied. Only columns 0 to MAXWIDTH-1 are
             // flagged for repaint.
             for (int i = 0; i < MAXWIDTH + 1; i++)
             {
-                vram[row, i] = vram[row2, i];
+                vram[y, i] = vram[x, i];
             }
 
             d_status[y] = true;
@@ -1211,8 +1204,7 @@ namespace tn5250
                                 if (ch >= 0x20)
                                 {               // space or printable
                                     byte2str[0] = ch;
-                                    string x = xvt.ByteArrayToStr(byte2str, 0, 1);
-                                    sw.Write(x);
+                                    sw.Write(xvt.ByteArrayToStr(byte2str, 0, 1));
 
                                 }
                                 else
@@ -1242,8 +1234,7 @@ namespace tn5250
                             if (ch >= 0x20)
                             {               //  space or printable
                                 byte2str[0] = ch;
-                                string x = xvt.ByteArrayToStr(byte2str, 0, 1);
-                                sw.Write(x);
+                                sw.Write(xvt.ByteArrayToStr(byte2str, 0, 1));
 
                             }
                             else

@@ -686,9 +686,7 @@ namespace tn5250
 				return;
 			}
 			// Assure that they don't get reset
-			PrintController aPrintController = new StandardPrintController();
-
-			printDocument.PrintController = aPrintController;
+			printDocument.PrintController = new StandardPrintController();
 
 			printDocument.PrinterSettings.FromPage=1;
 			printDocument.PrinterSettings.ToPage=1;
@@ -766,17 +764,16 @@ namespace tn5250
 				int y1 = (int)(bounds.Y + dpi * p_top_margin);
 				int x,y;
 				for (y=1;y<=vt_height;y++) {
-					int y2=y;
 					byte[] cc = new byte[200];
 					ulong[] aa = new ulong[200];
 					for (x=1;x<=vt_width;x++) {
-						ulong iii = vram[y2,x];
+						ulong iii = vram[y,x];
 						if ((iii & 0x1000000UL)==0x1000000UL) {		// non display
 							cc[x]=32;
 						} else {
-							cc[x]=(byte) (vram[y2,x]&255);
+							cc[x]=(byte) (vram[y,x]&255);
 						}
-						aa[x]=vram[y2,x];
+						aa[x]=vram[y,x];
 					}
 					int x2=1;
 					int offset=0;
@@ -829,8 +826,7 @@ namespace tn5250
 			points[0] = new PointF(bounds.X * dpiX/100, bounds.Y * dpiY/100);
 			points[1] = new PointF(bounds.Width * dpiX/100, bounds.Height * dpiY/100);
 			g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.Device, points);
-			RectangleF retRectf = new RectangleF(points[0].X, points[0].Y, points[1].X, points[1].Y);
-			return retRectf;
+			return new RectangleF(points[0].X, points[0].Y, points[1].X, points[1].Y);
 		}
 		// get the margin settings in "real" margin boundaries
 		private static Rectangle GetRealMarginBounds(PrintPageEventArgs e, bool preview) {
@@ -942,17 +938,13 @@ namespace tn5250
 						if (menuStrip1.Visible == true) {
 							i += menuStrip1.Size.Height;
 						}
-						Rectangle rr33 = new Rectangle(((ax-1)*charwidth),i,1,vt_height*charheight);
-						Invalidate(rr33);
+						Invalidate(new Rectangle(((ax-1)*charwidth),i,1,vt_height*charheight));
 
-						Rectangle rr34 = new Rectangle(((last_cursor_x - 1)*charwidth), i, 1, vt_height*charheight);
-						Invalidate(rr34);
+						Invalidate(new Rectangle(((last_cursor_x - 1)*charwidth), i, 1, vt_height*charheight));
 
-						Rectangle rr35 = new Rectangle(1,(i+(ay)*charheight-extra_height),vt_width*charwidth,1);
-						Invalidate(rr35);
+						Invalidate(new Rectangle(1,(i+(ay)*charheight-extra_height),vt_width*charwidth,1));
 
-						Rectangle rr36 = new Rectangle(1,(i+(last_cursor_y)*charheight-extra_height),vt_width*charwidth,1);
-						Invalidate(rr36);
+						Invalidate(new Rectangle(1,(i+(last_cursor_y)*charheight-extra_height),vt_width*charwidth,1));
 					}
 				}
 				last_cursor_y=ay;
