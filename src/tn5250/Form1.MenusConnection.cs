@@ -1021,20 +1021,20 @@ namespace tn5250
             }
         }
 
-        public void CopyRow(int y, int x)
+        public void CopyRow(int to_row, int from_row)
         {
             int k;
             // The whole row, columns 0 to MAXWIDTH, is copied. Only columns 0 to MAXWIDTH-1 are
             // flagged for repaint.
             for (int i = 0; i < MAXWIDTH + 1; i++)
             {
-                vram[y, i] = vram[x, i];
+                vram[to_row, i] = vram[from_row, i];
             }
 
-            d_status[y] = true;
+            d_status[to_row] = true;
             for (k = 0; k < MAXWIDTH; k++)
             {
-                vram_rewrite_flag[y, k] = 1;
+                vram_rewrite_flag[to_row, k] = 1;
             }
         }
 
@@ -1070,9 +1070,9 @@ namespace tn5250
         }
 
         /* access vram for background colour picking */
-        public ulong GetCell(int x, int y)
+        public ulong GetCell(int y, int x)
         {
-            return vram[x, y];
+            return vram[y, x];
         }
 
 
