@@ -55,21 +55,21 @@ namespace tn5250 {
 			if (s.Length > 0)
 			{
 				inp_bytes = xvt.StrToByteArray(s);
-				int lci_status = 0;
+				int quote_state = 0;
 				for (int i = 0; i < inp_bytes.Length; i++)
 				{
 					if (inp_bytes[i] == 34) // '"'
 					{
-						if (lci_status != 0)
+						if (quote_state != 0)
 						{
-							lci_status = 0;
+							quote_state = 0;
 						}
 						else
 						{
-							lci_status++;
+							quote_state++;
 						}
 					}
-					else if (inp_bytes[i] == 44 && lci_status == 0 || lci_status == 0 && param_eu_paste && inp_bytes[i] == 59)
+					else if (inp_bytes[i] == 44 && quote_state == 0 || quote_state == 0 && param_eu_paste && inp_bytes[i] == 59)
 					{
 						xvt.ChangeKey(Localization.RegistryKeys.dK());
 					}
@@ -289,15 +289,15 @@ namespace tn5250 {
 				return;
 			}
 
-			byte[] to_1 = new byte[2];
+			byte[] buf = new byte[2];
 
 			if (append_mode)
 			{
 				if (s.Length > 0)
 				{
-					to_1[0] = 13;
-					to_1[1] = 10;
-					s += xvt.ByteArrayToStr(to_1, 0, 2);
+					buf[0] = 13;
+					buf[1] = 10;
+					s += xvt.ByteArrayToStr(buf, 0, 2);
 				}
 			}
 			for (int r = _mouse_start_y; r <= _mouse_stop_y; r++)
@@ -307,23 +307,23 @@ namespace tn5250 {
 					ulong cell = this.GetCell(r, c);
 					if ((cell & 16777216uL) == 16777216uL)
 					{
-						to_1[0] = 32;
+						buf[0] = 32;
 					}
 					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == xvt.to_ascii(1))
 					{
-						to_1[0] = 32;
+						buf[0] = 32;
 					}
 					else
 					{
-						to_1[0] = (byte)(cell & 255uL);
+						buf[0] = (byte)(cell & 255uL);
 					}
-					s += xvt.ByteArrayToStr(to_1, 0, 1);
+					s += xvt.ByteArrayToStr(buf, 0, 1);
 				}
 				if (r < _mouse_stop_y)
 				{
-					to_1[0] = 13;
-					to_1[1] = 10;
-					s += xvt.ByteArrayToStr(to_1, 0, 2);
+					buf[0] = 13;
+					buf[1] = 10;
+					s += xvt.ByteArrayToStr(buf, 0, 2);
 				}
 			}
 			DataObject d = new DataObject();
@@ -351,8 +351,8 @@ namespace tn5250 {
 					return;
 				}
 
-				to_1[0] = 10;
-				csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
+				buf[0] = 10;
+				csv_string += xvt.ByteArrayToStr(buf, 0, 1);
 			}
 			string csv_eol;
 			if (param_eu_paste)
@@ -376,28 +376,28 @@ namespace tn5250 {
 					ulong cell = this.GetCell(r, c);
 					if ((cell & 16777216uL) == 16777216uL)
 					{
-						to_1[0] = 42;
+						buf[0] = 42;
 					}
 					else if ((cell & 8388608uL) == 8388608uL && (cell & 255uL) == xvt.to_ascii(1))
 					{
-						to_1[0] = 32;
+						buf[0] = 32;
 					}
 					else
 					{
-						to_1[0] = (byte)(cell & 255uL);
+						buf[0] = (byte)(cell & 255uL);
 					}
-					bool lci_blank_line_or_last_new_line = false;
+					bool same_field = false;
 					if (!(_mouse_start_x == c || c == 1))
 					{
 						int prev_field = xvt.field_at(c - 1, r);
 						int cur_field = xvt.field_at(c, r);
 						if (prev_field > 0 && cur_field > 0 && prev_field == cur_field)
 						{
-							lci_blank_line_or_last_new_line = true;
+							same_field = true;
 						}
 					}
 
-					if ((lci_blank_line_or_last_new_line == false) && to_1[0] == 32)
+					if ((same_field == false) && buf[0] == 32)
 					{
 						//
 						// If we get in here, it means we have a blank char
@@ -413,7 +413,7 @@ namespace tn5250 {
 							csv_string += Localization.RegistryKeys.FF();
 						}
 					}
-					else if (to_1[0] != 34) // '"'
+					else if (buf[0] != 34) // '"'
 					{
 						//
 						// If we get in here, it means we have a real char, so we
@@ -427,11 +427,11 @@ namespace tn5250 {
 								csv_string += csv_eol;
 							}
 							csv_string += Localization.RegistryKeys.FF();
-							csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
+							csv_string += xvt.ByteArrayToStr(buf, 0, 1);
 						}
 						else
 						{
-							csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
+							csv_string += xvt.ByteArrayToStr(buf, 0, 1);
 						}
 					}
 				}
@@ -441,8 +441,8 @@ namespace tn5250 {
 				}
 				if (r < _mouse_stop_y)
 				{
-					to_1[0] = 10;
-					csv_string += xvt.ByteArrayToStr(to_1, 0, 1);
+					buf[0] = 10;
+					csv_string += xvt.ByteArrayToStr(buf, 0, 1);
 				}
 			}
 			if (csv_string != null && csv_string.Length > 0)
@@ -503,11 +503,11 @@ namespace tn5250 {
 			}
 		}
 
-		private void runexplorer(string t)
+		private void runexplorer(string target)
 		{
 			try
 			{
-				Process.Start(t);
+				Process.Start(target);
 			}
 			catch (System.Exception ex)
 			{
@@ -987,7 +987,7 @@ namespace tn5250 {
 			// Maps a key with its control and shift state to an index
 			// into the key action table and sends that action.
 			//
-			bool wf4 = ((mylparam & 16777216) == 16777216);
+			bool extended_key = ((mylparam & 16777216) == 16777216);
 			int key_value = ((int)KeyCode);
 			int idx = -1;
 			if (is_ctrl)
@@ -998,7 +998,7 @@ namespace tn5250 {
 			{
 				this.status_shift.Text = Localization.RegistryKeys.FO();
 			}
-			if (wf4 && is_ctrl && (KeyCode == System.Windows.Forms.Keys.ControlKey))
+			if (extended_key && is_ctrl && (KeyCode == System.Windows.Forms.Keys.ControlKey))
 			{
 				idx = 80;
 			}
@@ -1006,7 +1006,7 @@ namespace tn5250 {
 			{
 				if (is_ctrl && !global_alt)
 				{
-					if (wf4 == false)
+					if (extended_key == false)
 					{
 						idx = 79;
 					}
@@ -1254,23 +1254,23 @@ namespace tn5250 {
 								{
 									if (param_proxy_crlf)
 									{
-										byte[] to_1 = new byte[2];
-										to_1[0] = 13;
-										to_1[1] = 10;
-										this.SendEscapedBytes(to_1, 2); // CR LF
+										byte[] crlf = new byte[2];
+										crlf[0] = 13;
+										crlf[1] = 10;
+										this.SendEscapedBytes(crlf, 2); // CR LF
 										return;
 									}
 									else
 									{
-										byte[] to_2 = new byte[1];
-										to_2[0] = 10;
-										this.SendEscapedBytes(to_2, 1); // LF only
+										byte[] lf = new byte[1];
+										lf[0] = 10;
+										this.SendEscapedBytes(lf, 1); // LF only
 										return;
 									}
 								}
 								else
 								{
-									if (wf4)
+									if (extended_key)
 									{
 										if (is_ctrl)
 										{
@@ -1325,12 +1325,12 @@ namespace tn5250 {
 				}
 			}
 		}
-		private void tool_fxx_key(string tt)
+		private void tool_fxx_key(string key_name)
 		{
 			//
 			// Called only from buttons...
 			//
-			if (xvt.ChangeKey(tt))
+			if (xvt.ChangeKey(key_name))
 			{
 				byte[] inp_bytes = xvt.SendToHost();
 				if (inp_bytes != null && inp_bytes.Length != 0)
