@@ -23,7 +23,7 @@ namespace tn5250
         {
             char c;
 
-            bool f_eqch = false;
+            bool in_escape = false;
             int v = 0;
             int idx = 0;
             int digits = 0;
@@ -41,7 +41,7 @@ namespace tn5250
 
                 if (c == '\\')
                 {
-                    if (f_eqch)
+                    if (in_escape)
                     {
                         buff[idx++] = (byte)(v);
                         v = 0;
@@ -49,10 +49,10 @@ namespace tn5250
                     }
                     else
                     {
-                        f_eqch = true;
+                        in_escape = true;
                     }
                 }
-                else if (f_eqch)
+                else if (in_escape)
                 {
                     // At most three octal digits are taken, so "\1234" gives 0123 (83) and then a
                     // plain '4'. A value over 255, such as "\777", is truncated by the byte cast
@@ -67,7 +67,7 @@ namespace tn5250
                         buff[idx++] = (byte)v;
                         v = 0;
                         digits = 0;
-                        f_eqch = false;
+                        in_escape = false;
                         // Step back so the character that ended the escape is processed again as
                         // ordinary input on the next pass.
                         i--;
@@ -81,7 +81,7 @@ namespace tn5250
 
             // An escape still open at the end of the string is emitted with whatever value it has
             // gathered. A lone trailing backslash therefore emits 0.
-            if (f_eqch) // finished with "\\" - eg  myfile.txt\ [received "\"]
+            if (in_escape) // finished with "\\" - eg  myfile.txt\ [received "\"]
             {
                 buff[idx++] = (byte)v;
             }
@@ -413,32 +413,32 @@ namespace tn5250
         private void menu_context()
         {
 
-            bool f_cp_clr = false, f_pst = false;
+            bool can_copy = false, can_paste = false;
 
             // create context menu
             ContextMenuStrip cms1 = new ContextMenuStrip();
 
-            bool cnx;
+            bool connected;
 
-            cnx = false;
+            connected = false;
             if (mytcp != null && mytcp.has_connection())
             {
-                cnx = true;
+                connected = true;
             }
 
 
             // set items that depend on the user being connected or not...
-            if (cnx == true && mouse_active == true)
+            if (connected == true && mouse_active == true)
             {
-                f_cp_clr = true;
+                can_copy = true;
             }
             // Clipboard access can throw, for example when another process holds the clipboard.
             // Paste then just stays disabled.
             try
             {
-                if (cnx == true && Clipboard.ContainsText() == true)
+                if (connected == true && Clipboard.ContainsText() == true)
                 {
-                    f_pst = true;
+                    can_paste = true;
                 }
             }
             catch (Exception)
@@ -449,16 +449,16 @@ namespace tn5250
 
             tsi = cms1.Items.Add(RegistryKeys.Fr());
             tsi.Click += new System.EventHandler(this.copyToolStripButton_Click);
-            tsi.Enabled = f_cp_clr;
+            tsi.Enabled = can_copy;
 
             tsi = cms1.Items.Add(RegistryKeys.FS());
             tsi.Click += new System.EventHandler(this.pasteToolStripButton_Click);
-            tsi.Enabled = f_pst;
+            tsi.Enabled = can_paste;
 
             try
             {
                 IDataObject iDataObject = Clipboard.GetDataObject();
-                if ((cnx == true) && iDataObject.GetDataPresent(DataFormats.CommaSeparatedValue))
+                if ((connected == true) && iDataObject.GetDataPresent(DataFormats.CommaSeparatedValue))
                 {
                     tsi = cms1.Items.Add(RegistryKeys.Fs());
                     tsi.Click += new System.EventHandler(this.pasteInExcelCSVFormatToolStripMenuItem_Click);
@@ -471,11 +471,11 @@ namespace tn5250
 
             tsi = cms1.Items.Add(RegistryKeys.FT());
             tsi.Click += new System.EventHandler(this.appendToolStripMenuItem_Click);
-            tsi.Enabled = f_cp_clr;
+            tsi.Enabled = can_copy;
 
             tsi = cms1.Items.Add(RegistryKeys.Ft());
             tsi.Click += new System.EventHandler(this.cutToolStripButton_Click);
-            tsi.Enabled = f_cp_clr;
+            tsi.Enabled = can_copy;
 
             tsi = cms1.Items.Add(RegistryKeys.FU());
             tsi.Click += new System.EventHandler(this.copy_screen_to_clipboard_as_img);
@@ -826,7 +826,7 @@ namespace tn5250
         private void do_mapi_mail()
         {
 
-            string szAddress = RegistryKeys.W();
+            string body = RegistryKeys.W();
             byte[] oneline = new byte[vt_width];
 
             // get the data 
@@ -852,15 +852,15 @@ namespace tn5250
                 }
                 if (gotsome)
                 {
-                    szAddress += xvt.ByteArrayToStr(oneline, 0, vt_width);
-                    szAddress += RegistryKeys.fC();
+                    body += xvt.ByteArrayToStr(oneline, 0, vt_width);
+                    body += RegistryKeys.fC();
                 }
             }
 
             try
             {
                 tn5250.MAPI mapi = new tn5250.MAPI();
-                mapi.SendMailPopup(RegistryKeys.W(), szAddress);
+                mapi.SendMailPopup(RegistryKeys.W(), body);
             }
             catch (Exception)
             {
@@ -908,11 +908,11 @@ namespace tn5250
                 }
                 if (gotsome)
                 {
-                    string szAddress = xvt.ByteArrayToStr(oneline, 0, vt_width);
+                    string line = xvt.ByteArrayToStr(oneline, 0, vt_width);
                     // Some characters are replaced in each line before it is added to the
                     // shell-executed target text.
-                    szAddress = szAddress.Replace(RegistryKeys.fd(), RegistryKeys.Bm()).Replace(RegistryKeys.FF(), RegistryKeys.Bm()).Replace(RegistryKeys.fE(), RegistryKeys.Bm());
-                    p1.StartInfo.FileName += szAddress;
+                    line = line.Replace(RegistryKeys.fd(), RegistryKeys.Bm()).Replace(RegistryKeys.FF(), RegistryKeys.Bm()).Replace(RegistryKeys.fE(), RegistryKeys.Bm());
+                    p1.StartInfo.FileName += line;
                     p1.StartInfo.FileName += RegistryKeys.fe();
                 }
             }
@@ -1080,10 +1080,10 @@ namespace tn5250
         /// scroll_index wraps into 0 to VRAM_MAX_Y-1. For example, with VRAM_MAX_Y 100, index 2
         /// plus -5 gives 97. A single wrap covers only steps smaller than VRAM_MAX_Y.
         /// </summary>
-        public void ScrollBy(int num)
+        public void ScrollBy(int rows)
         {
             nextscreen();
-            scroll_index += num;
+            scroll_index += rows;
 
             if (scroll_index < 0)
             {
@@ -1289,15 +1289,15 @@ namespace tn5250
         public void update_toolbar_status()
         {
             Color c = Color.Black;
-            string str, i2;
+            string str, msg_count_text;
             int MsgCnt = xvt.update_GetMessageCount();
             if (MsgCnt == 0)
             {
-                i2 = RegistryKeys.W();
+                msg_count_text = RegistryKeys.W();
             }
             else
             {
-                i2 = RegistryKeys.fh() + MsgCnt.ToString() + RegistryKeys.fI();
+                msg_count_text = RegistryKeys.fh() + MsgCnt.ToString() + RegistryKeys.fI();
             }
 
             bool gotlastkey = false;
@@ -1331,7 +1331,7 @@ namespace tn5250
             {
                 if (!xvt.cursor_ok)
                 {
-                    str = string.Format(RegistryKeys.fJ() + i2);
+                    str = string.Format(RegistryKeys.fJ() + msg_count_text);
                     gotlastkey = true;
                 }
                 else if (xvt.error_lightOn)
@@ -1368,7 +1368,7 @@ namespace tn5250
             }
             else
             {
-                str = string.Format(RegistryKeys.fk() + i2);
+                str = string.Format(RegistryKeys.fk() + msg_count_text);
                 gotlastkey = true;
             }
 
