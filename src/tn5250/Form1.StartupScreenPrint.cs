@@ -343,8 +343,8 @@ namespace tn5250
 			}
 
 			do_toolbar();								// set up the tool bar
-			msgFliter = new MyMessageFilter(this);		// keydown occurs before the OnKeyDown, so we can handle double/triple keys.
-			Application.AddMessageFilter(msgFliter);
+			msgFilter = new MyMessageFilter(this);		// keydown occurs before the OnKeyDown, so we can handle double/triple keys.
+			Application.AddMessageFilter(msgFilter);
 			if (param_statusStrip1==false) {
 				statusStrip1.Visible=false;
 			}
@@ -764,31 +764,31 @@ namespace tn5250
 				int y1 = (int)(bounds.Y + dpi * p_top_margin);
 				int x,y;
 				for (y=1;y<=vt_height;y++) {
-					byte[] cc = new byte[200];
-					ulong[] aa = new ulong[200];
+					byte[] chars = new byte[200];
+					ulong[] cells = new ulong[200];
 					for (x=1;x<=vt_width;x++) {
-						ulong iii = vram[y,x];
-						if ((iii & 0x1000000UL)==0x1000000UL) {		// non display
-							cc[x]=32;
+						ulong cell = vram[y,x];
+						if ((cell & 0x1000000UL)==0x1000000UL) {		// non display
+							chars[x]=32;
 						} else {
-							cc[x]=(byte) (vram[y,x]&255);
+							chars[x]=(byte) (vram[y,x]&255);
 						}
-						aa[x]=vram[y,x];
+						cells[x]=vram[y,x];
 					}
 					int x2=1;
 					int offset=0;
 					while (x2<=vt_width) {
 						offset=1;
 						Color bColor = Color.Black;
-						string bString = xvt.ByteArrayToStr(cc,x2,offset);
+						string bString = xvt.ByteArrayToStr(chars,x2,offset);
 					
 						// Don't print the spaces
 						Point pp = new Point(x1+(x2-1)*charwidth,y1+(y-1)*charheight);
-						if (cc[x2]!=32) {
+						if (chars[x2]!=32) {
 							TextRenderer.DrawText(e.Graphics,
 								bString,f,pp,bColor,myTextFormatFlags);
 						}
-						if ((aa[x2] & 0x200000UL)==0x200000UL) {		// field display
+						if ((cells[x2] & 0x200000UL)==0x200000UL) {		// field display
 							TextRenderer.DrawText(e.Graphics,
 								"_",f,pp,bColor,myTextFormatFlags);
 						}
@@ -931,20 +931,20 @@ namespace tn5250
 				}
 				if (crosshair) {
 					if ((xvt.cursor_y!=cross_last_cursor_y) ||( xvt.cursor_x!=cross_last_cursor_x)) {
-						int i=0;
+						int off_top=0;
 						if (toolStrip1.Visible == true) {
-							i += toolStrip1.Size.Height;
+							off_top += toolStrip1.Size.Height;
 						}
 						if (menuStrip1.Visible == true) {
-							i += menuStrip1.Size.Height;
+							off_top += menuStrip1.Size.Height;
 						}
-						Invalidate(new Rectangle(((ax-1)*charwidth),i,1,vt_height*charheight));
+						Invalidate(new Rectangle(((ax-1)*charwidth),off_top,1,vt_height*charheight));
 
-						Invalidate(new Rectangle(((last_cursor_x - 1)*charwidth), i, 1, vt_height*charheight));
+						Invalidate(new Rectangle(((last_cursor_x - 1)*charwidth), off_top, 1, vt_height*charheight));
 
-						Invalidate(new Rectangle(1,(i+(ay)*charheight-extra_height),vt_width*charwidth,1));
+						Invalidate(new Rectangle(1,(off_top+(ay)*charheight-extra_height),vt_width*charwidth,1));
 
-						Invalidate(new Rectangle(1,(i+(last_cursor_y)*charheight-extra_height),vt_width*charwidth,1));
+						Invalidate(new Rectangle(1,(off_top+(last_cursor_y)*charheight-extra_height),vt_width*charwidth,1));
 					}
 				}
 				last_cursor_y=ay;
@@ -1062,7 +1062,7 @@ namespace tn5250
 		// we will rewrite a max of 2 x screens in the small method before
 		// making it a large method
 		public bool rewrite_small() {
-			bool skipped=false;
+			bool changed=false;
 			int count,x;
 			int off_top=0;
 			if (toolStrip1.Visible == true) {
@@ -1072,7 +1072,7 @@ namespace tn5250
 				off_top += menuStrip1.Size.Height;
 			}
 
-			skipped= make_cursor();
+			changed= make_cursor();
 			int y;
 			for (y=1;y<=vt_height;y++) {
 				if (d_status[y]) {
@@ -1091,7 +1091,7 @@ namespace tn5250
 					if (count>=50) {
 						Rectangle r1 =new Rectangle(0,(off_top+(y-1)*charheight),vt_width*charwidth,charheight);
 						Invalidate(r1);
-						skipped=true;						// since we are going to redo a full row we may as well mess up the small rewrite lines
+						changed=true;						// since we are going to redo a full row we may as well mess up the small rewrite lines
 					} else {						
 						// draw each character individually, for some reason this
 						// looks faster than doing a range paint
@@ -1100,13 +1100,13 @@ namespace tn5250
 							if (vram_rewrite_flag[y,x]>0) {
 								Rectangle r2 =new Rectangle((x-1)*(charwidth)-1, off_top+(y-1)*(charheight), charwidth+2,charheight);
 								Invalidate(r2);
-								skipped=true;
+								changed=true;
 							}
 						}
 					}
 				}
 			}
-			return skipped;
+			return changed;
 		}
 		// the size of one character cell of a font, in pixels
 		public Point GetCharSize(Font f, Graphics g) {

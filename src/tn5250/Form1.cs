@@ -91,7 +91,7 @@ namespace tn5250 {
  
         public tn5250.tcp.tn5250tcp mytcp;
         public xvt.tn5250xvt xvt;
-		MyMessageFilter msgFliter;
+		MyMessageFilter msgFilter;
         public int mylparam;
 
 		public bool param_fixed_width = false;
