@@ -10,7 +10,7 @@ public partial class Form1 : Form {
 	/// nothing unless param_hotspots is set, and it never clears the bit.
 	/// </summary>
 	public void MarkKeywordRuns() {
-		byte cc;
+		byte b4;
 		if (!param_hotspots) {
 			return;
 		}
@@ -50,13 +50,13 @@ public partial class Form1 : Form {
 					}
 				}
 
-				cc = 0;
+				b4 = 0;
 				// The fifth byte is read only while w+4 stays within vt_width; near the row
 				// end it is 0, which keeps the index inside the row.
 				if (w <= vt_width-4) {
-					cc = (byte)(vram[v,w+4] & 0xff);
+					b4 = (byte)(vram[v,w+4] & 0xff);
 				}
-				string s = xvt.ByteArrayToStr(new byte[]{b0, b1, b2, b3, cc}, 0, 5);
+				string s = xvt.ByteArrayToStr(new byte[]{b0, b1, b2, b3, b4}, 0, 5);
 				// The first two prefixes are compared ignoring case and the third with case; a
 				// null culture means the current culture.
 				if (s.StartsWith(Localization.RegistryKeys.fM(), true, null) || s.StartsWith(Localization.RegistryKeys.Fg(), true, null) || s.StartsWith(Localization.RegistryKeys.fm(), false, null)) {
@@ -163,14 +163,14 @@ public partial class Form1 : Form {
 			return;
 		}// End if ikke eksisterer path
 		ContextMenuStrip mnu = new ContextMenuStrip();
-		string filename;
+		string title;
 		// Files without a title line are left out. Each item's Name holds the full path, and its
 		// Text holds the title.
-		foreach (string dir in Directory.GetFiles(s, Localization.RegistryKeys.BL())) {
-			filename = ReadMacroTitle(dir);
-			if (filename != null) {
-				ToolStripItem mi =mnu.Items.Add(filename);
-				mi.Name = dir;
+		foreach (string path in Directory.GetFiles(s, Localization.RegistryKeys.BL())) {
+			title = ReadMacroTitle(path);
+			if (title != null) {
+				ToolStripItem mi =mnu.Items.Add(title);
+				mi.Name = path;
 				mi.MouseHover += new EventHandler(macro_name_hover);
 				// Edit macro lists the same titles and opens the chosen one in the editor.
 				if (sender == editMacroToolStripMenuItem) {
@@ -263,15 +263,15 @@ public partial class Form1 : Form {
 			return;
 		}
 		string name;
-		foreach (string dir in Directory.GetFiles(s, Localization.RegistryKeys.BL())) {
-			name = ReadMacroTitle(dir);
+		foreach (string path in Directory.GetFiles(s, Localization.RegistryKeys.BL())) {
+			name = ReadMacroTitle(path);
 			// CompareTo compares with the current culture and with case. If several files share a
 			// title, only the first one Directory.GetFiles returns is played.
 			if (name != null && text.CompareTo(name) == 0) {
 				try {
-					xvt.macro_reader = new StreamReader(dir);
+					xvt.macro_reader = new StreamReader(path);
 				} catch (Exception) {
-					MessageBox.Show(Localization.RegistryKeys.fU() + dir);
+					MessageBox.Show(Localization.RegistryKeys.fU() + path);
 					xvt.macro_reader = null;
 				}
 				xvt.play_macro();
@@ -289,7 +289,7 @@ public partial class Form1 : Form {
 	}// End RunMacroNamed
 	
 	private void e_macro_name_Click(object sender, EventArgs e) {
-		string desktop = null, timeout = null;
+		string desktop = null, title_line = null;
 		ToolStripMenuItem item = sender as ToolStripMenuItem;
 		MacroEditDialog frm = new MacroEditDialog(this);
 		if (item.Name != null) {
@@ -302,7 +302,7 @@ public partial class Form1 : Form {
 							continue;
 						}
 						if (linje.StartsWith(Localization.RegistryKeys.fW())) {
-							timeout = linje;
+							title_line = linje;
 							continue;
 						}
 						// Only lines of at least 7 characters that start with '#' become list
@@ -322,8 +322,8 @@ public partial class Form1 : Form {
 				MessageBox.Show(Localization.RegistryKeys.fU() + item.Name);
 				return;
 			}// End catch
-			if (timeout != null) {
-				frm.textBox_title.Text = timeout.Substring(6);
+			if (title_line != null) {
+				frm.textBox_title.Text = title_line.Substring(6);
 			}
 			// The placeholder makes sure index 0 exists before it is selected below.
 			if (frm.listBox_lines.Items.Count == 0) {
@@ -346,13 +346,13 @@ public partial class Form1 : Form {
 					File.Delete(item.Name);
 				} catch (Exception) {
 				}
-				timeout = Localization.RegistryKeys.fP() + frm.textBox_title.Text;
+				title_line = Localization.RegistryKeys.fP() + frm.textBox_title.Text;
 				try {
 					using (StreamWriter f1 = new StreamWriter(item.Name)) {
 						// If the file had no fv() line, desktop is null and WriteLine writes an
 						// empty line.
 						f1.WriteLine(desktop);
-						f1.WriteLine(timeout);
+						f1.WriteLine(title_line);
 						foreach (string l in frm.listBox_lines.Items){
 							f1.WriteLine(Localization.RegistryKeys.fX() + l);
 						}
