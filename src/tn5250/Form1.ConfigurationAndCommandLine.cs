@@ -440,13 +440,13 @@ namespace tn5250 {
 		}
 		
 		public int my_convert_string(String dat) {
-			int size = 0;
+			int value = 0;
 			try {
 				// Non-numeric or out-of-range text gives 0, so callers cannot tell a failed parse
 				// from a real 0.
-				size = Convert.ToInt32(dat);
+				value = Convert.ToInt32(dat);
 			} catch (Exception){ }
-			return size;
+			return value;
 		}
 
 		public uint my_convert_string_hex(String hexValue) {
