@@ -33,7 +33,7 @@ namespace tn5250
 		private System.Windows.Forms.TabControl tabControl1;
 		private FancyColorDialog.ColorButton colorButton_bg;
 		private FancyColorDialog.ColorButton colorButton_cursor;
-		private System.Windows.Forms.Label labelopenweb;
+		private System.Windows.Forms.Label label_cursor_color;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Label label12;
@@ -1007,7 +1007,7 @@ namespace tn5250
 			this.label7 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.labelopenweb = new System.Windows.Forms.Label();
+			this.label_cursor_color = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.colorButton_pink = new FancyColorDialog.ColorButton();
 			this.colorButton_yellow = new FancyColorDialog.ColorButton();
@@ -1674,7 +1674,7 @@ namespace tn5250
 			this.tabPage2.Controls.Add(this.label7);
 			this.tabPage2.Controls.Add(this.label6);
 			this.tabPage2.Controls.Add(this.label2);
-			this.tabPage2.Controls.Add(this.labelopenweb);
+			this.tabPage2.Controls.Add(this.label_cursor_color);
 			this.tabPage2.Controls.Add(this.label5);
 			this.tabPage2.Controls.Add(this.colorButton_pink);
 			this.tabPage2.Controls.Add(this.colorButton_yellow);
@@ -1821,14 +1821,14 @@ namespace tn5250
 			this.label2.TabIndex = 5;
 			this.label2.Text = "Select:";
 			// 
-			// labelopenweb
+			// label_cursor_color
 			// 
-			this.labelopenweb.AutoSize = true;
-			this.labelopenweb.Location = new System.Drawing.Point(22, 53);
-			this.labelopenweb.Name = "labelopenweb";
-			this.labelopenweb.Size = new System.Drawing.Size(66, 13);
-			this.labelopenweb.TabIndex = 3;
-			this.labelopenweb.Text = "Cursor color:";
+			this.label_cursor_color.AutoSize = true;
+			this.label_cursor_color.Location = new System.Drawing.Point(22, 53);
+			this.label_cursor_color.Name = "label_cursor_color";
+			this.label_cursor_color.Size = new System.Drawing.Size(66, 13);
+			this.label_cursor_color.TabIndex = 3;
+			this.label_cursor_color.Text = "Cursor color:";
 			// 
 			// label5
 			// 
