@@ -132,7 +132,7 @@ namespace tn5250
 			initit();
 		}
 
-		private void shortcutdialog_HelpRequested(object sender, HelpEventArgs e)
+		private void settingsdialog_HelpRequested(object sender, HelpEventArgs e)
 		{
 			// Get the mouse position and get the control at this point.
 			Point pt = this.PointToClient(e.MousePos);
@@ -2093,7 +2093,7 @@ namespace tn5250
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Settings";
-			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.shortcutdialog_HelpRequested);
+			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.settingsdialog_HelpRequested);
 			this.tabPage6.ResumeLayout(false);
 			this.tabPage6.PerformLayout();
 			this.groupBox1.ResumeLayout(false);
