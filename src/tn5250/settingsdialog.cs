@@ -446,34 +446,34 @@ namespace tn5250
 					size=g.MeasureString("lllllllli..llllllxxx",font);
 					if (Math.Abs(stringSize.Width-size.Width)<=1)
 					{
-						byte[] xorg=new byte[2];
-						bool kill=true;
+						byte[] pair=new byte[2];
+						bool fixed_pitch=true;
 						Size sz2=new Size(int.MaxValue,int.MaxValue);
 						TextFormatFlags flags=TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
 						// Second, each of the 256 byte values goes through xvt.to_ascii and
 						// ByteArrayToStr, paired with a leading space. The family is kept only if
 						// no pair measures wider than " m" (Mono measures a trailing space or a soft
-						// hyphen narrower, and each cell is drawn on its own). One mismatch clears kill
+						// hyphen narrower, and each cell is drawn on its own). One mismatch clears fixed_pitch
 						// and stops the loop.
 						Size os=TextRenderer.MeasureText(g," m", font,sz2,flags);
 						string txt="";
 						for (int cc=0;cc<256;cc++)
 						{
-							if (kill==false)
+							if (fixed_pitch==false)
 								break;
 							Size p=new Size(int.MaxValue,int.MaxValue);
 							byte pp=m_form.xvt.to_ascii((byte)cc);
-							xorg[0]=0x20;
-							xorg[1]=pp;
-							string s=m_form.xvt.ByteArrayToStr(xorg,0,2);
+							pair[0]=0x20;
+							pair[1]=pp;
+							string s=m_form.xvt.ByteArrayToStr(pair,0,2);
 							txt+=s;
 							Size ns=TextRenderer.MeasureText(g,s,font,p,flags);
 							if (ns.Width>os.Width)
 							{
-								kill=false;
+								fixed_pitch=false;
 							}
 						}
-						if (kill)
+						if (fixed_pitch)
 						{
 							font_list_names.Items.Add(ff.Name);
 							p_font_list_names.Items.Add(ff.Name);
