@@ -632,16 +632,16 @@ namespace tn5250
 		/// becomes ',' and the parse is retried. Under a comma-decimal culture, "1.5" fails, then
 		/// "1,5" gives 1.5. An empty string throws both times, and the caller stores 0.
 		/// </summary>
-		public static double janConvertToDouble(string ParseVersion)
+		public static double janConvertToDouble(string value)
 		{
 			try
 			{
-				return double.Parse(ParseVersion, System.Globalization.NumberStyles.Float);
+				return double.Parse(value, System.Globalization.NumberStyles.Float);
 			}
 			catch
 			{
-				ParseVersion = ParseVersion.Replace('.', ',');
-				return Convert.ToDouble(ParseVersion);
+				value = value.Replace('.', ',');
+				return Convert.ToDouble(value);
 			}
 		}
 
