@@ -754,7 +754,7 @@ namespace tn5250
 					fs |= FontStyle.Italic;
 				fname = p_font_list_names.SelectedIndex == -1 ? m_form.font_print.Name : (string) p_font_list_names.Items[p_font_list_names.SelectedIndex];
 				float tsz = p_listBox_sizes.SelectedIndex == -1 ? m_form.font_print.Size : m_form.my_convert_string((string) p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex]);
-				m_form.font_print = new Font(fname, (float) tsz,fs,GraphicsUnit.Pixel, (byte) m_form.scriptno);
+				m_form.font_print = new Font(fname, tsz,fs,GraphicsUnit.Pixel, (byte) m_form.scriptno);
 
 				m_form.crosshair=radioButton_cross.Checked;
 				m_form.delswap=checkBox_swap_del.Checked;
@@ -897,8 +897,7 @@ namespace tn5250
 			// is pressed.
 			if (dialog.DialogResult == DialogResult.OK)
 				{
-				System.Drawing.Color color = dialog.Color;
-				cb.ButtonColor = color;
+				cb.ButtonColor = dialog.Color;
 				}
 
 			this.Invalidate();
