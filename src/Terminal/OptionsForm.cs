@@ -850,12 +850,12 @@ namespace Terminal {
     #region color
     private void colorButton_Click(object sender, System.EventArgs e) {
 
-      ColorButton foo = (ColorButton) sender;
+      ColorButton cb = (ColorButton) sender;
 
       // The picker opens at the button's left edge and bottom edge on its tab page, turned into
       // screen coordinates.
-      System.Drawing.Point point = new System.Drawing.Point(foo.Left, foo.Top + foo.Height);
-      point = foo.Parent.PointToScreen(point);
+      System.Drawing.Point point = new System.Drawing.Point(cb.Left, cb.Top + cb.Height);
+      point = cb.Parent.PointToScreen(point);
 
       ColorPickerDialog cp=new ColorPickerDialog(point.X, point.Y);
 
@@ -863,7 +863,7 @@ namespace Terminal {
       // The button is changed only when the picker returns OK.
       if (cp.DialogResult == DialogResult.OK) {
         System.Drawing.Color cc = cp.ts();
-        foo.B = cc;
+        cb.B = cc;
       }
       this.Invalidate();
       cp.Dispose();
