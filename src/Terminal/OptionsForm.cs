@@ -745,7 +745,7 @@ namespace Terminal {
 	fname=p_font_list_names.SelectedIndex == -1 ? m_form.BoldFont.Name : (string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
 
 	float size=p_listBox_sizes.SelectedIndex == -1 ? m_form.BoldFont.Size : m_form.ParseInt((string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex]);
-	m_form.BoldFont=new Font(fname,(float)size,fs2,GraphicsUnit.Pixel, (byte)m_form.vz);
+	m_form.BoldFont=new Font(fname,size,fs2,GraphicsUnit.Pixel, (byte)m_form.vz);
 
 	m_form.LogTraffic2=radioButton_cross.Checked;
 
@@ -862,8 +862,7 @@ namespace Terminal {
       cp.ShowDialog();
       // The button is changed only when the picker returns OK.
       if (cp.DialogResult == DialogResult.OK) {
-        System.Drawing.Color cc = cp.ts();
-        cb.B = cc;
+        cb.B = cp.ts();
       }
       this.Invalidate();
       cp.Dispose();
