@@ -9,8 +9,8 @@ namespace tn5250.xvt
 	/// <summary>
 	/// The 5250 display station of one session. It keeps the 5250 screen buffer (EBCDIC, the bytes
 	/// 0x20-0x3F are field attributes) and the format table, carries out the records of the host
-	/// (tn5250xvt.2.cs), the keys of the operator (tn5250xvt.3.cs), the text of a host that does
-	/// not talk 5250 and the macros (tn5250xvt.4.cs), and pushes every changed cell into the form.
+	/// (tn5250xvt.DataStream.cs), the keys of the operator (tn5250xvt.Keyboard.cs), the text of a host that does
+	/// not talk 5250 and the macros (tn5250xvt.TextModeAndMacros.cs), and pushes every changed cell into the form.
 	/// </summary>
 	public partial class tn5250xvt
 	{
