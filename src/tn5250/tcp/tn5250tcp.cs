@@ -217,11 +217,11 @@ namespace tn5250.tcp
                             return;
                         }
 
-                        NYSetupRecieveCallback(sslStream);
+                        SetupReceiveCallback(sslStream);
                     }
                     else
                     {
-                        NYSetupRecieveCallback(client.GetStream());
+                        SetupReceiveCallback(client.GetStream());
                     }
                 }
                 else
@@ -243,7 +243,7 @@ namespace tn5250.tcp
             }
         }
 
-        public void NYSetupRecieveCallback(System.IO.Stream ss)
+        public void SetupReceiveCallback(System.IO.Stream ss)
         {
             try
             {
@@ -263,11 +263,11 @@ namespace tn5250.tcp
             {
                 // Only one read is ever outstanding, because data_ing_raw is reused. The next read
                 // starts only after the current buffer has been fully processed.
-                NYSetupRecieveCallback(sslStream);
+                SetupReceiveCallback(sslStream);
             }
             else
             {
-                NYSetupRecieveCallback(client.GetStream());
+                SetupReceiveCallback(client.GetStream());
             }
         }
 
