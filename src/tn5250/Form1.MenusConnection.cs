@@ -1289,15 +1289,15 @@ namespace tn5250
         public void update_toolbar_status()
         {
             Color c = Color.Black;
-            string str, msg_count_text;
-            int MsgCnt = xvt.update_GetMessageCount();
-            if (MsgCnt == 0)
+            string str, typeahead_text;
+            int typeahead = xvt.typeahead_count();
+            if (typeahead == 0)
             {
-                msg_count_text = RegistryKeys.W();
+                typeahead_text = RegistryKeys.W();
             }
             else
             {
-                msg_count_text = RegistryKeys.fh() + MsgCnt.ToString() + RegistryKeys.fI();
+                typeahead_text = RegistryKeys.fh() + typeahead.ToString() + RegistryKeys.fI();
             }
 
             bool gotlastkey = false;
@@ -1331,7 +1331,7 @@ namespace tn5250
             {
                 if (!xvt.cursor_ok)
                 {
-                    str = string.Format(RegistryKeys.fJ() + msg_count_text);
+                    str = string.Format(RegistryKeys.fJ() + typeahead_text);
                     gotlastkey = true;
                 }
                 else if (xvt.error_lightOn)
@@ -1368,7 +1368,7 @@ namespace tn5250
             }
             else
             {
-                str = string.Format(RegistryKeys.fk() + msg_count_text);
+                str = string.Format(RegistryKeys.fk() + typeahead_text);
                 gotlastkey = true;
             }
 

@@ -470,7 +470,7 @@ namespace tn5250.xvt
 		}
 
 		// number of keys typed ahead while the keyboard is locked
-		public int update_GetMessageCount() {
+		public int typeahead_count() {
 			if (!m_form.param_typeahead) {
 				return 0;
 			}
