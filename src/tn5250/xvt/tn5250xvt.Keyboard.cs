@@ -81,11 +81,11 @@ namespace tn5250.xvt
 			return has_output();
 		}
 
-		// type one character (PC code) at the cursor; f1: the key came from the numeric keypad (for
+		// type one character (PC code) at the cursor; keypad: the key came from the numeric keypad (for
 		// delswap); f2 is not used. True when output waits in SendToHost
-		public bool put_char(byte pc, bool f1, bool f2) {
+		public bool put_char(byte pc, bool keypad, bool f2) {
 			macro_record(null, ByteArrayToStr(new byte[] { pc }, 0, 1));
-			type_char(pc, f1);
+			type_char(pc, keypad);
 			if (m_form.eor_state) {
 				render();
 			}
