@@ -120,7 +120,7 @@ namespace tn5250.xvt
 					case CMD_CLEAR_UNIT_ALT:
 						if (i < end) {
 							if (d[i] == 0x00) {
-								clear_unit(27, 132);
+								clear_unit(MAX_ROWS, MAX_COLS);
 							} else {
 								clear_unit(24, 80);
 							}
@@ -640,7 +640,7 @@ namespace tn5250.xvt
 			b.Add(ESC);
 			b.Add(CMD_RESTORE_SCREEN);
 			b.Add(ESC);
-			if (rows == 27) {
+			if (rows == MAX_ROWS) {
 				b.Add(CMD_CLEAR_UNIT_ALT);
 				b.Add(0x00);
 			} else {
