@@ -232,7 +232,7 @@ private void tn5250_option_will(byte ch)
          tn5250_remote[ch] = true;
          opcode = DO;
          break;
-     case 25:
+     case TN_EOR:
          // Set before the duplicate check, so a repeated WILL EOR still sets it.
          m_form.eor_state = true;
 
@@ -242,9 +242,9 @@ private void tn5250_option_will(byte ch)
          tn5250_remote[ch] = true;
          opcode = DO;
          break;
-     case 0:
-     case 3:
-     case 24:
+     case TN_TRANSMIT_BINARY:
+     case TN_SUPPRESS_GA:
+     case TN_TERMTYPE:
          if (tn5250_remote[ch])
              return ;
 
@@ -488,11 +488,11 @@ resplen = m;
          answer[i++] = 83; //S
          answer[i++] = 69; //E
          answer[i++] = 82; //R
-         answer[i++] = 1;
+         answer[i++] = VALUE;
          }
 
      if (ask_eseed){
-         answer[i++] = 3; //USERVAR
+         answer[i++] = USERVAR; //USERVAR
          answer[i++] = 73; //I
          answer[i++] = 66; //B
          answer[i++] = 77; //M
@@ -501,11 +501,11 @@ resplen = m;
          answer[i++] = 69; //E
          answer[i++] = 69; //E
          answer[i++] = 68; //D
-         answer[i++] = 1;
+         answer[i++] = VALUE;
      }
 
     if (ask_subs){
-         answer[i++] = 3; //USERVAR
+         answer[i++] = USERVAR; //USERVAR
          answer[i++] = 73; //I
          answer[i++] = 66; //B
          answer[i++] = 77; //M
@@ -515,7 +515,7 @@ resplen = m;
          answer[i++] = 83; //S
          answer[i++] = 80; //P
          answer[i++] = 87; //W
-         answer[i++] = 1;
+         answer[i++] = VALUE;
      }
 
          answer[i++] = IAC;
@@ -599,7 +599,7 @@ private void tn5250_option_do(byte ch){
          opcode = WILL;
 	 break;
 	
-     case 6: //timing mark
+     case TN_TIMING_MARK: //timing mark
          opcode = WILL;
 	 break;	
 
@@ -639,7 +639,7 @@ case TN_TERMTYPE:
 
      case 2:
      case 4:
-     case 5:
+     case TN_STATUS:
       default:
          if (ch == TN_NEW_ENVIRON) {
 
