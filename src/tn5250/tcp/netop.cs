@@ -59,7 +59,7 @@ byte[] ary = new byte[2];
 // NOP is sent only once end-of-record has been agreed in either direction.
 if (!m_form.eor_state)
 return;
-ary[0] = (byte)IAC;
+ary[0] = IAC;
 ary[1] = 241; //NOP
 send_to_net(ary, 2);
 
@@ -75,7 +75,7 @@ private void  vtwrite(string s)
 {
 
 // Invoke runs the write on the form's UI thread and blocks until it finishes.
-m_form.Invoke((tn5250.Form1.vtwrite) m_form.m_vtwrite, new object[] {s}); 
+m_form.Invoke(m_form.m_vtwrite, new object[] {s}); 
 
 
 
