@@ -374,19 +374,19 @@ string d_env;
     else
     d_env = m_form.command_string_D;
     
-    byte[] sta = m_form.xvt.StrToByteArray(d_env);
-    byte[] tmp = new byte[1024];
+    byte[] dev_bytes = m_form.xvt.StrToByteArray(d_env);
+    byte[] expanded = new byte[1024];
     bool perc = false;
-    int z = 0;
+    int expanded_len = 0;
     int j = 0;
 
     // Expands %C to the machine name and %U to the user name, each cut at its first space or
     // control byte. Any other %x is copied unchanged, and a trailing lone % is dropped. For
     // example, "WS%C" on machine PC01 gives "WSPC01". Output longer than 1024 bytes throws
     // IndexOutOfRangeException.
-    for (i = 0; i < sta.Length; i++){
+    for (i = 0; i < dev_bytes.Length; i++){
     
-    if (sta[i] == 37){
+    if (dev_bytes[i] == 37){
 
     perc = true;
     }
@@ -396,50 +396,50 @@ string d_env;
 
 
 
-        switch (sta[i])
+        switch (dev_bytes[i])
         {
             case 67:
-	byte[] x1 = m_form.xvt.StrToByteArray(Environment.MachineName);
-                if (((x1 != null)) && (x1.Length > 0))
+	byte[] machine = m_form.xvt.StrToByteArray(Environment.MachineName);
+                if (((machine != null)) && (machine.Length > 0))
                 {
-                    for (j = 0; ((j < x1.Length)) && (x1[j] > 32); j++)
+                    for (j = 0; ((j < machine.Length)) && (machine[j] > 32); j++)
                     {
-                        tmp[z] = x1[j];
-                        z++;
+                        expanded[expanded_len] = machine[j];
+                        expanded_len++;
                     }
 
                    }
                 break;
             case 85:
-                byte[] x = m_form.xvt.StrToByteArray(Environment.UserName);
-                if (((x != null)) && (x.Length > 0))
+                byte[] user = m_form.xvt.StrToByteArray(Environment.UserName);
+                if (((user != null)) && (user.Length > 0))
                 {
-                    for (j = 0; ((j < x.Length)) && (x[j] > 32); j++)
+                    for (j = 0; ((j < user.Length)) && (user[j] > 32); j++)
                     {
-                        tmp[z] = x[j];
-                        z++;
+                        expanded[expanded_len] = user[j];
+                        expanded_len++;
                     }
 
                    }
                 break;
             default:
-                 tmp[z] = 37;
-                 tmp[z+1] = sta[i];
-                 z = z+2;
+                 expanded[expanded_len] = 37;
+                 expanded[expanded_len+1] = dev_bytes[i];
+                 expanded_len = expanded_len+2;
                 break;
          }
 }
 else{
-      tmp[z] = sta[i];
-      z++;
+      expanded[expanded_len] = dev_bytes[i];
+      expanded_len++;
 
     }
         }
         }
 
-    byte[] k_dev = new byte[z];
-for (i=0; i<z; i++){
-    k_dev[i] = tmp[i];
+    byte[] k_dev = new byte[expanded_len];
+for (i=0; i<expanded_len; i++){
+    k_dev[i] = expanded[i];
     }
 
 
