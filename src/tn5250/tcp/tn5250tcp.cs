@@ -140,13 +140,13 @@ namespace tn5250.tcp
             vtsize = 0;
 
             // clear out white space...sniff
-            string tmp = "";
+            string host = "";
             // Drops every char <= ' ' anywhere in the string, so " my host\r\n" becomes "myhost".
             for (int i = 0;i<myhost.Length;i++)
             {
                 if (myhost[i] >' ')
                 {
-                    tmp += myhost[i];
+                    host += myhost[i];
                 }
             }
 
@@ -164,7 +164,7 @@ namespace tn5250.tcp
                 IPAddress[] ip;
 
                 // this can do both UP & IP strings; the client is IPv4, so only IPv4 addresses are kept
-                ip = Array.FindAll(Dns.GetHostAddresses(tmp), a => a.AddressFamily == AddressFamily.InterNetwork);
+                ip = Array.FindAll(Dns.GetHostAddresses(host), a => a.AddressFamily == AddressFamily.InterNetwork);
 
                 // only the first IPv4 address is tried.
                 client.BeginConnect(ip[0],port,new AsyncCallback(ConnectCallback),client);
@@ -305,16 +305,16 @@ namespace tn5250.tcp
                 {
                     for (int i = 0; i < bytesRead; i++)
                     {
-                        bool b_is_escape;
+                        bool at_eor;
                         byte ch_ing = data_ing_raw[i];
                         
                         // all telnet negotiation is done in its own module
                         // this is down a byte at a time.
 
-                        if (!m_netop.do_nego(ch_ing, out b_is_escape))
+                        if (!m_netop.do_nego(ch_ing, out at_eor))
                         {
                             // this is where we accumulate chars send up a line at a time.
-                            if (b_is_escape)  // LF, CR, TAB
+                            if (at_eor)  // IAC EOR
                             {
                                 // pass to the vt100 emulator
                                 // run the command/response thread
