@@ -34,7 +34,7 @@ namespace Terminal {
     private System.Windows.Forms.TabControl tabControl1;
     private ColorButton colorButton_bg;
     private ColorButton colorButton_cursor;
-    private System.Windows.Forms.Label labelopenweb;
+    private System.Windows.Forms.Label label_cursor_color;
     private System.Windows.Forms.Label label5;
     private System.Windows.Forms.Label label8;
     private System.Windows.Forms.Label label12;
@@ -969,7 +969,7 @@ namespace Terminal {
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.labelopenweb = new System.Windows.Forms.Label();
+            this.label_cursor_color = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.colorButton_pink = new ColorButton();
             this.colorButton_yellow = new ColorButton();
@@ -1660,7 +1660,7 @@ namespace Terminal {
             this.tabPage2.Controls.Add(this.label7);
             this.tabPage2.Controls.Add(this.label6);
             this.tabPage2.Controls.Add(this.label2);
-            this.tabPage2.Controls.Add(this.labelopenweb);
+            this.tabPage2.Controls.Add(this.label_cursor_color);
             this.tabPage2.Controls.Add(this.label5);
             this.tabPage2.Controls.Add(this.colorButton_pink);
             this.tabPage2.Controls.Add(this.colorButton_yellow);
@@ -1807,14 +1807,14 @@ namespace Terminal {
             this.label2.TabIndex = 5;
             this.label2.Text = global::Localization.RegistryKeys.ms();
             // 
-            // labelopenweb
+            // label_cursor_color
             // 
-            this.labelopenweb.AutoSize = true;
-            this.labelopenweb.Location = new System.Drawing.Point(22, 53);
-            this.labelopenweb.Name = global::Localization.RegistryKeys.aW();
-            this.labelopenweb.Size = new System.Drawing.Size(66, 13);
-            this.labelopenweb.TabIndex = 3;
-            this.labelopenweb.Text = global::Localization.RegistryKeys.mT();
+            this.label_cursor_color.AutoSize = true;
+            this.label_cursor_color.Location = new System.Drawing.Point(22, 53);
+            this.label_cursor_color.Name = global::Localization.RegistryKeys.aW();
+            this.label_cursor_color.Size = new System.Drawing.Size(66, 13);
+            this.label_cursor_color.TabIndex = 3;
+            this.label_cursor_color.Text = global::Localization.RegistryKeys.mT();
             // 
             // label5
             // 
